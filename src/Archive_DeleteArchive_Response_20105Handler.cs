@@ -1,0 +1,13 @@
+using ETModel;
+using Hotfix;
+
+namespace ETHotfix
+{
+    [MessageHandler]
+    public class Archive_DeleteArchive_Response_20105Handler : AMHandler<Archive_DeleteArchive_Response_20105>
+    {
+        protected override void Run(ETModel.Session session, Archive_DeleteArchive_Response_20105 message)
+        {
+        }
+    }
+}

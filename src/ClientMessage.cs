@@ -1,0 +1,6 @@
+using ETModel;
+using Google.Protobuf;
+namespace ETHotfix
+
+{
+}

@@ -1,0 +1,26 @@
+using ETModel;
+using Client;
+using Game;
+
+namespace ETHotfix
+{
+     
+    /// <summary>
+    /// 血色城堡
+    /// </summary>
+    [Event("LoadScene_XueSeChengBao")]
+    public class Event_LoadScene_XueSeChengBao : AEvent
+    {
+        public override void Run()
+        {
+            UGUIComponent.Instance.VisibleUI(ConstName.DamageCanvas);
+            UGUIComponent.Instance.VisibleUI(ConstName.HUDCanvas);
+            UGUIComponent.Instance.VisibleUI(ConstName.MainCanvas);
+
+            // The far clip plane is set to 250 world units on entering this map.
+            CameraComponent.Instance.MainCamera.farClipPlane = 250;
+
+            SceneComponent.Instance.CreateSceneLocalRole();
+        }
+    }
+}

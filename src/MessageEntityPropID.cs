@@ -1,0 +1,116 @@
+namespace ETHotfix
+{
+    /// <summary>
+    /// Codes are sent on the wire and are not in numeric order, so a new member needs a value no
+    /// other member uses, not simply the next number.
+    /// </summary>
+    public enum MessageEntityPropID
+    {
+        ENTITY_PROP_LEVEL = 1,
+        ENTITY_PROP_EXP = 2,
+        ENTITY_PROP_GOLD = 3,
+        /// <summary>
+        /// A second gold code sits at 154, away from GOLD at 3; the two are separate properties.
+        /// </summary>
+        ENTITY_PROP_GOLD_B = 154,
+        ENTITY_PROP_POINTS = 4,
+        ENTITY_PROP_STR = 5,
+        ENTITY_PROP_AGI = 6,
+        ENTITY_PROP_VIT = 7,
+        ENTITY_PROP_ENE = 8,
+        ENTITY_PROP_COM = 9,
+        /// <summary>
+        /// The "2" forms of the five base stats take 175 to 179, next to none of the originals at 5
+        /// to 9.
+        /// </summary>
+        ENTITY_PROP_STR2 = 175,
+        ENTITY_PROP_AGI2 = 176,
+        ENTITY_PROP_VIT2 = 177,
+        ENTITY_PROP_ENE2 = 178,
+        ENTITY_PROP_COM2 = 179,
+        ENTITY_PROP_HP_MAX = 10,
+        ENTITY_PROP_MP_MAX = 11,
+        ENTITY_PROP_SD_MAX = 12,
+        ENTITY_PROP_AG_MAX = 13,
+        ENTITY_PROP_HP = 14,
+        ENTITY_PROP_MP = 15,
+        ENTITY_PROP_SD = 16,
+        ENTITY_PROP_AG = 17,
+        ENTITY_PROP_ATTACK_MAX = 18,
+        ENTITY_PROP_ATTACK_MIN = 19,
+        /// <summary>
+        /// Magic attack takes 27 and 28, after the values used further down, so the order in the
+        /// file does not match the order of the numbers.
+        /// </summary>
+        ENTITY_PROP_MAGIC_ATTACK_MAX = 27,
+        ENTITY_PROP_MAGIC_ATTACK_MIN = 28,
+        ENTITY_PROP_SUCCESS_ATTACK_RATE = 20,
+        ENTITY_PROP_SUCCESS_ATTACK_RATE_PVP = 21,
+        ENTITY_PROP_DEFENCE = 22,
+        ENTITY_PROP_SUCCESS_DEFENCE_RATE = 23,
+        ENTITY_PROP_SUCCESS_DEFENCE_RATE_PVP = 24,
+        ENTITY_PROP_ATTACK_SPEED = 25,
+        ENTITY_PROP_MOVE_SPEED = 26,
+        ENTITY_PROP_SYCEE = 150,
+        ENTITY_PROP_INTEGRAL = 151,
+        ENTITY_PROP_UCOIN = 152,
+        ENTITY_PROP_INCREASE_EXPERIENCE_RATE = 30,
+        ENTITY_PROP_ADDITIONAL_ATTACK_PVP = 48,
+        ENTITY_PROP_ADDITIONAL_DEFENCE_PVP = 49,
+        ENTITY_PROP_LIFE_RECOVERY_WHEN_MONSTER_DIE_RATE = 50,
+        ENTITY_PROP_MANA_RECOVERY_WHEN_MONSTER_DIE_RATE = 51,
+        ENTITY_PROP_SD_RECOVERY_WHEN_MONSTER_DIE_RATE = 52,
+        /// <summary>
+        /// Codes 60 to 72 appear to be the rate forms of the flat stats listed above.
+        /// </summary>
+        ENTITY_PROP_HP_MAX_RATE = 60,
+        ENTITY_PROP_MP_MAX_RATE = 61,
+        ENTITY_PROP_SD_MAX_RATE = 62,
+        ENTITY_PROP_AG_MAX_RATE = 63,
+        ENTITY_PROP_ATTACK_RATE = 64,
+        ENTITY_PROP_SUCCESS_ATTACK_RATE_RATE = 65,
+        ENTITY_PROP_SUCCESS_ATTACK_RATE_PVP_RATE = 66,
+        ENTITY_PROP_DEFENCE_RATE = 67,
+        ENTITY_PROP_SUCCESS_DEFENCE_RATE_RATE = 68,
+        ENTITY_PROP_SUCCESS_DEFENCE_RATE_PVP_RATE = 69,
+        ENTITY_PROP_ATTACK_SPEED_RATE = 70,
+        ENTITY_PROP_MOVE_SPEED_RATE = 71,
+        ENTITY_PROP_MAGIC_ATTACK_RATE = 72,
+        ENTITY_PROP_ADDITIONAL_ATTACK = 75,
+        ENTITY_PROP_ADDITIONAL_MAGIC_ATTACK = 76,
+        ENTITY_PROP_DOUBLE_DAMAGE_PROBABILITY = 100,
+        ENTITY_PROP_TRIPLE_DAMAGE_PROBABILITY = 101,
+        ENTITY_PROP_LUCKY_HIT_PROBABILITY = 102,
+        ENTITY_PROP_EXCELLENT_HIT_PROBABILITY = 103,
+        ENTITY_PROP_ATTACK_IGNORES_DEFENCE_PROBABILITY = 104,
+        ENTITY_PROP_REBOUND_ATTACK_PROBABILITY = 105,
+        ENTITY_PROP_SKILL_ATTACK_INCREASE = 106,
+        ENTITY_PROP_LUCKY_HIT_DAMAGE_INCREASE = 107,
+        ENTITY_PROP_EXCELLENT_HIT_DAMAGE_INCREASE = 108,
+        ENTITY_PROP_DAMAGE_INCREASE_RATE = 109,
+        ENTITY_PROP_DAMAGE_REDUCTION_RATE = 110,
+        ENTITY_PROP_DAMAGE_REDUCTION = 111,
+        ENTITY_PROP_DAMAGE_REFLECTIVITY = 112,
+        ENTITY_PROP_DAMAGE_ABSORPTION_RATE = 113,
+        ENTITY_PROP_LIFE_RECOVERY = 114,
+        ENTITY_PROP_LIFE_RECOVERY_WHEN_MONSTER_DIE = 115,
+        ENTITY_PROP_CHANCE_OF_FULL_RECOVERY_OF_LIFE = 116,
+        ENTITY_PROP_LIFE_ABSORPTION_RATE = 117,
+        ENTITY_PROP_MANA_RECOVERY = 118,
+        ENTITY_PROP_MANA_RECOVERY_WHEN_MONSTER_DIE = 119,
+        ENTITY_PROP_CHANCE_TO_FULLY_RECOVER_MANA = 120,
+        ENTITY_PROP_MANA_USE_REDUCTION_RATE = 121,
+        ENTITY_PROP_AG_RECOVERY = 122,
+        ENTITY_PROP_AG_USE_REDUCTION_RATE = 123,
+        ENTITY_PROP_SD_RECOVERY = 124,
+        ENTITY_PROP_SD_RECOVERY_WHEN_MONSTER_DIE = 125,
+        ENTITY_PROP_SD_FULL_RECOVERY_CHANCE = 126,
+        ENTITY_PROP_SD_ABSORPTION_RATE = 127,
+        ENTITY_PROP_SD_RATE_WHEN_ATTACKED = 128,
+        ENTITY_PROP_SD_RATE_DURING_ATTACK = 129,
+        ENTITY_PROP_ATTACK_IGNORES_SD_PROBABILITY = 130,
+        ENTITY_PROP_BASIC_DEFENCE = 133,
+        ENTITY_PROP_EARN_GOLD_COIN_INCREATE_RATE = 136,
+        ENTITY_PROP_REDUCED_REPAIR_COSTS_BFB = 169,
+    }
+}

@@ -1,0 +1,14 @@
+using ETModel;
+namespace ETHotfix
+{
+    [MessageHandler]
+    public class Response_Bind_Entity_30001Handler : AMHandler<Response_Bind_Entity_30001>
+    {
+        /// <summary>
+        /// The bind reply needs no action on the client.
+        /// </summary>
+        protected override void Run(Session session, Response_Bind_Entity_30001 message)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ETHotfix
+{
+	/// <summary>
+	/// ConfigIndex keys the Config_Monster row that SummonAnimatorComponent reads in Awake.
+	/// </summary>
+	public class SummonEntity : UnitEntity
+	{
+		public long ConfigIndex { get; set; }
+	}
+}

@@ -1,0 +1,24 @@
+using ETModel;
+using UnityEngine;
+
+namespace ETHotfix
+{
+	/// <summary>
+	/// Registered under TaskbarCanvas so the UI system can build this panel by name.
+	/// </summary>
+	[UIFactory(ContainerNames.TaskbarCanvas)]
+	public class TaskbarCanvasFactory: IUGUIFactory
+	{
+		public UI Create()
+		{
+			GameObject go = ResourcesComponent.Instance.LoadGameObject(
+				AssetBundleHelper.ToABExtension(ContainerNames.TaskbarCanvas), ContainerNames.TaskbarCanvas);
+
+			// Wraps the loaded prefab as a UI entity; the component's Awake then reads its
+			// MonoReference.
+			UI ui = ComponentFactory.Create<UI, GameObject>(go, false);
+			ui.AddComponent<TaskbarCanvasComponent>();
+			return ui;
+		}
+	}
+}

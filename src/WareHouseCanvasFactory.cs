@@ -1,0 +1,23 @@
+using ETModel;
+using UnityEngine;
+
+namespace ETHotfix
+{
+    /// <summary>
+    /// Registers this factory under the "WareHouseCanvas" key so the UI system can build the panel
+    /// by that name.
+    /// </summary>
+    [UIFactory("WareHouseCanvas")]
+    public class WareHouseCanvasFactory: IUGUIFactory
+    {
+        public UI Create()
+        {
+            GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension(UIType.WareHouseCanvas), UIType.WareHouseCanvas);
+            // The loaded prefab becomes the UI's panel; the component is added afterwards so its
+            // Awake can reach that panel.
+            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject, false);
+            ui.AddComponent<WareHouseCanvasComponent>();
+            return ui;
+        }
+    }
+}
