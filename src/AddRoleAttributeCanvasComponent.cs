@@ -31,7 +31,7 @@ namespace ETHotfix
 
 			monoReference.GetButton("MaskClose").onClick.AddSingleListener(() => 
 			{
-				UGUIComponent.Instance.InVisibilityUI(CanvasName.AddRoleAttributeCanvas);
+				UGUIComponent.Instance.InVisibilityUI(UIType.AddRoleAttributeCanvas);
 			});
 
 			monoReference.GetButton("Confirm_btn").onClick.AddSingleListener(() => { AddRoleAttributs(); });
@@ -65,7 +65,7 @@ namespace ETHotfix
 				// the value passed in when the panel opened.
 				if (InputattrAcount > UnitEntityComponent.Instance.LocalRole.Property.ENTITY_PROP_POINTS)
 				{
-					UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Not enough attribute points,\nPlease reassign attribute points", "general");
+					UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Not enough attribute points,\nPlease reassign attribute points", "general");
 
 					input.text = string.Empty;
 
@@ -74,7 +74,7 @@ namespace ETHotfix
 				}
 				if (InputattrAcount < 0)
 				{
-					UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Cannot enter negative numbers", "general"); ;
+					UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Cannot enter negative numbers", "general"); ;
 
 					input.text = string.Empty;
 
@@ -86,7 +86,7 @@ namespace ETHotfix
 			{
                 if (InputattrAcount > currentPetAttrPoint)
                 {
-					UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Insufficient attribute points,\nPlease reassign attribute points", "general");
+					UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Insufficient attribute points,\nPlease reassign attribute points", "general");
 
 					input.text = string.Empty;
 
@@ -95,7 +95,7 @@ namespace ETHotfix
 				}
 				if (InputattrAcount < 0)
 				{
-					UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Cannot enter negative numbers", "general"); ;
+					UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Cannot enter negative numbers", "general"); ;
 
 					input.text = string.Empty;
 
@@ -109,17 +109,17 @@ namespace ETHotfix
 				SessionComponent.Instance.SendMessage(new ETHotfix.Request_Entity_Increase_Attribute_23004(){AttrID = tempAttrEnum, Value = InputattrAcount});
 				input.text = string.Empty;
 				InputattrAcount = 0;
-				UGUIComponent.Instance.InVisibilityUI(CanvasName.AddRoleAttributeCanvas);
+				UGUIComponent.Instance.InVisibilityUI(UIType.AddRoleAttributeCanvas);
 			}
 			else
 			{
 				SessionComponent.Instance.SendMessage(new ETHotfix.Request_Pet_Increase_Attribute_26004(){ PetUUID = petUUID ,AttrID = tempAttrEnum, Value = InputattrAcount });
 				// The pet change is broadcast right after sending, without waiting for a server
 				// reply; the role path sends no such event.
-				Game.EventManager.BroadCastEvent<Pair<int, int>>(EventIdType.PET_DATA_CHANGE, new Pair<int, int>(tempAttrEnum, InputattrAcount));
+				Game.EventManager.BroadCastEvent<Pair<int, int>>(EventTypeId.PET_DATA_CHANGE, new Pair<int, int>(tempAttrEnum, InputattrAcount));
 				input.text = string.Empty;
 				InputattrAcount = 0;
-				UGUIComponent.Instance.InVisibilityUI(CanvasName.AddRoleAttributeCanvas);
+				UGUIComponent.Instance.InVisibilityUI(UIType.AddRoleAttributeCanvas);
 			}
          
 		}

@@ -24,13 +24,13 @@ namespace ETHotfix
             Game.Scene.GetComponent<SDKManager>().ToAndroidLog("Tap：", "Enter Game");
             // The canvas is destroyed before the SDK call; only for SDKs other than BF does the
             // client open the login canvas itself.
-            UGUIComponent.Instance.DestroyUI(CanvasName.AnnouncementCanvas);
+            UGUIComponent.Instance.DestroyUI(UIType.AnnouncementCanvas);
             Game.Scene.GetComponent<SDKManager>().OnSDKMessage();
             Game.Scene.GetComponent<SDKManager>().ToAndroidLog("Tap 123：", "Enter Game");
             if (ETModel.Init.instance.e_SDK != ETModel.E_SDK.BF)
             {
-                UGUIComponent.Instance.DestroyUI(CanvasName.AnnouncementCanvas);
-                UGUIComponent.Instance.VisibleUI(CanvasName.LoginCanvas);
+                UGUIComponent.Instance.DestroyUI(UIType.AnnouncementCanvas);
+                UGUIComponent.Instance.VisibleUI(UIType.LoginCanvas);
             }
 			
 			

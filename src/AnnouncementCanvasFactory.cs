@@ -6,12 +6,12 @@ namespace ETHotfix
     /// Builds the announcement canvas; the extra false argument is passed to the UI creation,
     /// unlike the other factories.
     /// </summary>
-    [UIFactory(CanvasName.AnnouncementCanvas)]
+    [UIFactory(UIType.AnnouncementCanvas)]
     public class AnnouncementCanvasFactory : IUGUIFactory
     {
         public UI Create()
         {
-            UI ui = ObjectFactory.AddComponent<UI, GameObject>(ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension(CanvasName.AnnouncementCanvas), CanvasName.AnnouncementCanvas), false);
+            UI ui = ObjectFactory.Create<UI, GameObject>(ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension(UIType.AnnouncementCanvas), UIType.AnnouncementCanvas), false);
             ui.AddComponent<AnnouncementCanvasComponent>();
             return ui;
         }

@@ -1,4 +1,3 @@
-using eltanex_unit.Framwork;
 using UnityEngine;
 using UnityEngine.UI;
 

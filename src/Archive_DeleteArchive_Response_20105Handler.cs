@@ -1,5 +1,4 @@
 using ETModel;
-using Hotfix;
 
 namespace ETHotfix
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using ETModel;
 using System;
-using Assets.Hotfix.Miracle.Common.ConfigComponent;
 
 namespace ETHotfix
 {

@@ -7,7 +7,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Boss_Notify_New_Opened_Boss_38200Handler : AMHandler<Boss_Notify_New_Opened_Boss_38200>
     {
-        protected override void Run(Session session, Boss_Notify_New_Opened_Boss_38200 message)
+        protected override void Run(ETModel.Session session, Boss_Notify_New_Opened_Boss_38200 message)
         {
             // The whole boss state is replaced by a copy of the message list on every
             // notification.

@@ -11,7 +11,7 @@ namespace ETHotfix
         private const string fangPrefab = "BossSkillTip";
 
 
-        protected override void Run(Session session, Boss_Brocast_Skill_Effect_Area_38201 message)
+        protected override void Run(ETModel.Session session, Boss_Brocast_Skill_Effect_Area_38201 message)
         {
             // Every warning marker is drawn at the local role's height rather than at the height
             // of the ground.

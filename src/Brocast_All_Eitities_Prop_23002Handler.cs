@@ -59,9 +59,9 @@ namespace ETHotfix
         /// <summary>
         /// 克隆属性
         /// </summary>
-        private RepeatedField<ETModel.Struct_Property> ClonePropety(RepeatedField<ETModel.Struct_Property> oObj)
+        private RepeatedField<Struct_Property> ClonePropety(RepeatedField<Struct_Property> oObj)
         {
-            RepeatedField<ETModel.Struct_Property> copyPropertyLst = new RepeatedField<ETModel.Struct_Property>();
+            RepeatedField<Struct_Property> copyPropertyLst = new RepeatedField<Struct_Property>();
             for (int i = 0; i < oObj.Count; i++)
             {
                 Struct_Property property = new Struct_Property();

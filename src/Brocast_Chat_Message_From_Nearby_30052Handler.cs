@@ -9,7 +9,7 @@ namespace ETHotfix
     {
         private BackgroundComponent background;
         private MainChatCommponent mainChat;
-        protected override void Run(Session session, Brocast_Chat_Message_From_Nearby_30052 message)
+        protected override void Run(ETModel.Session session, Brocast_Chat_Message_From_Nearby_30052 message)
         {
             // The main canvas and chat canvas are assumed to exist; the handler throws if either
             // one is missing.

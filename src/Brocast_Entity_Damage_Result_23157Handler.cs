@@ -1,6 +1,5 @@
 using ETModel;
 using UnityEngine;
-using Hotfix;
 namespace ETHotfix
 {
     [MessageHandler]

@@ -1,6 +1,5 @@
 using ETModel;
 using System.Collections.Generic;
-using Hotfix;
 namespace ETHotfix
 {
     [MessageHandler]
@@ -8,11 +7,11 @@ namespace ETHotfix
     {
         protected override void Run(ETModel.Session session, Brocast_Entity_Put_On_Items_23153 message)
         {
-            using (IEnumerator<ETModel.Struct_ItemInSlot_Status> itemStatusEnumerator = message.AllItemStatus.GetEnumerator())
+            using (IEnumerator<Struct_ItemInSlot_Status> itemStatusEnumerator = message.AllItemStatus.GetEnumerator())
             {
                 while (itemStatusEnumerator.MoveNext())
                 {
-                    ETModel.Struct_ItemInSlot_Status itemStatus = itemStatusEnumerator.Current;
+                    Struct_ItemInSlot_Status itemStatus = itemStatusEnumerator.Current;
                     EquipmentPart ePart = (EquipmentPart)(byte)itemStatus.SlotID;
                     if (itemStatus.EntityUUID == GlobalDataManager.LocalRoleUID)
                     {

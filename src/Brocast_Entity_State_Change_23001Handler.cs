@@ -1,6 +1,5 @@
 using ETModel;
 using System.Collections.Generic;
-using Hotfix;
 namespace ETHotfix
 {
     [MessageHandler]
@@ -8,11 +7,11 @@ namespace ETHotfix
     {
         protected override void Run(ETModel.Session session, Brocast_Entity_State_Change_23001 message)
         {
-            using (IEnumerator<ETModel.Struct_Entity_Status> stateEnumerator = message.EntitiesStatus.GetEnumerator())
+            using (IEnumerator<Struct_Entity_Status> stateEnumerator = message.EntitiesStatus.GetEnumerator())
             {
                 while (stateEnumerator.MoveNext())
                 {
-                    ETModel.Struct_Entity_Status state = stateEnumerator.Current;
+                    Struct_Entity_Status state = stateEnumerator.Current;
                     UnitEntity unitEntity = UnitEntityComponent.Instance.Get(state.EntityUUID);
                     if (unitEntity != null)
                     {//这个时候是每个附近的标准人（与其他实体）

@@ -1,6 +1,5 @@
 using ETModel;
 using System.Collections.Generic;
-using Hotfix;
 namespace ETHotfix
 {
     [MessageHandler]
@@ -10,7 +9,7 @@ namespace ETHotfix
         {
             EquipmentPart ePart = (EquipmentPart)(byte)message.SlotID;
             //先找到对应的unit
-            ETModel.UnitEntity unit = ETModel.UnitEntityComponent.Instance.Get(message.EntityUUID);
+            UnitEntity unit = UnitEntityComponent.Instance.Get(message.EntityUUID);
             if (unit == null)
             {
                 return;

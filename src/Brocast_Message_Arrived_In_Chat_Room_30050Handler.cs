@@ -10,7 +10,7 @@ namespace ETHotfix
         private const float WorldChatBubbleMaxDistance = 25f;
         private BackgroundComponent background;
         private MainChatCommponent mainChat;
-        protected override void Run(Session session, Brocast_Message_Arrived_In_Chat_Room_30050 message)
+        protected override void Run(ETModel.Session session, Brocast_Message_Arrived_In_Chat_Room_30050 message)
         {
             // Only the main canvas lookup is null-checked. If it is missing, mainChat stays null
             // and TheChatPanel throws.

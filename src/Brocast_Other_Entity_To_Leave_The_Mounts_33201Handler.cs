@@ -13,7 +13,7 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Brocast_Other_Entity_To_Leave_The_Mounts_33201Handler : AMHandler<Brocast_Other_Entity_To_Leave_The_Mounts_33201>
 	{
-		protected override void Run(Session session, Brocast_Other_Entity_To_Leave_The_Mounts_33201 message)
+		protected override void Run(ETModel.Session session, Brocast_Other_Entity_To_Leave_The_Mounts_33201 message)
 		{
 			if (GlobalDataManager.MountsInfoDict.ContainsKey(message.EntityUUID))
 			{

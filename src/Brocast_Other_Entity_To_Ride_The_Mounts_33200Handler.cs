@@ -13,7 +13,7 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Brocast_Other_Entity_To_Ride_The_Mounts_33200Handler : AMHandler<Brocast_Other_Entity_To_Ride_The_Mounts_33200>
 	{
-		protected override void Run(Session session, Brocast_Other_Entity_To_Ride_The_Mounts_33200 message)
+		protected override void Run(ETModel.Session session, Brocast_Other_Entity_To_Ride_The_Mounts_33200 message)
 		{
 			// 将接受到的坐骑数据更新
 			foreach (Struct_Mounts_Status single in message.MountsState)

@@ -1,6 +1,5 @@
 using ETModel;
 using UnityEngine;
-using Game;
 
 namespace ETHotfix
 {

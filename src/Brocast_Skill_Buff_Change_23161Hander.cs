@@ -11,7 +11,7 @@ namespace ETHotfix
         /// accepted. Indices 50 and 53 end the whole message with return, so any later entries in
         /// it are skipped.
         /// </summary>
-        protected override void Run(Session session, Brocast_Skill_Buff_Change_23161 message)
+        protected override void Run(ETModel.Session session, Brocast_Skill_Buff_Change_23161 message)
         {
             foreach (Struct_Skill_Buff_Status skill_Buff_Status in message.AllChangedBuff)
             {

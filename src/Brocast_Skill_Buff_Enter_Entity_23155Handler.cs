@@ -11,7 +11,7 @@ namespace ETHotfix
         /// Buffs that entered an entity. Effects are tracked per entity and buff index so that the
         /// leave handler can recycle them.
         /// </summary>
-        protected override void Run(Session session, Brocast_Skill_Buff_Enter_Entity_23155 message)
+        protected override void Run(ETModel.Session session, Brocast_Skill_Buff_Enter_Entity_23155 message)
         {
             for (int i = 0; i < message.AllEnteredBuff.count; i++)
             {

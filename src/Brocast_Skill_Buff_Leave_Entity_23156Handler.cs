@@ -9,7 +9,7 @@ namespace ETHotfix
         /// Timer buffs 50 and 53 are reset to zero. Other buffs have their effect objects recycled
         /// and their dictionary entries removed.
         /// </summary>
-        protected override void Run(Session session, Brocast_Skill_Buff_Leave_Entity_23156 message)
+        protected override void Run(ETModel.Session session, Brocast_Skill_Buff_Leave_Entity_23156 message)
         {
             foreach (Struct_Skill_Buff_Status skill_Buff_Status in message.AllLeavedBuff)
             {

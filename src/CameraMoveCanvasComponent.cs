@@ -34,9 +34,9 @@ namespace ETHotfix
 			MonoReference monoReference = g.GetMonoReference();
 			monoReference.GetButton("Save").onClick.AddSingleListener(() => 
 			{
-				UGUIComponent.Instance.InVisibilityUI(CanvasName.CameraMoveCanvas);
+				UGUIComponent.Instance.InVisibilityUI(UIType.CameraMoveCanvas);
 
-				UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Lưu thành công","general");
+				UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Lưu thành công","general");
 			});
 
 			monoReference.GetButton("Reset").onClick.AddSingleListener(() =>
@@ -47,7 +47,7 @@ namespace ETHotfix
 				curren_camare_y = -130;
 				scale = 35;
 
-				UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Restored to default", "general");
+				UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Restored to default", "general");
 			});
 			cameraTransform = CameraComponent.Instance.MainCamera.transform;
 

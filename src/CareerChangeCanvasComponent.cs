@@ -44,7 +44,7 @@ namespace ETHotfix
             itemPanel = monoReference.GetGameObject("itemPanel");
 
             // Redraws only when the changed task is the one shown and the panel is active.
-            Game.EventManager.AddEventHandler<int>(EventIdType.CAREER_TASK_CHANGE, OnTaskStateChange);
+            Game.EventManager.AddEventHandler<int>(EventTypeId.CAREER_TASK_CHANGE, OnTaskStateChange);
         }
 
         private void OnTaskStateChange(int configID)
@@ -71,7 +71,7 @@ namespace ETHotfix
         private void OnCloseBtn()
         {
             ClearView();
-            UGUIComponent.Instance.InVisibilityUI(CanvasName.CareerChangeCanvas);
+            UGUIComponent.Instance.InVisibilityUI(UIType.CareerChangeCanvas);
         }
 
         // Cleanup

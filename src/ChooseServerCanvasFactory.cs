@@ -7,15 +7,15 @@ namespace ETHotfix
     /// Registered under the ChooseServerCanvas key. It attaches ChooseServerCanvasComponent, not
     /// the _New variant.
     /// </summary>
-    [UIFactory(ConstValue.ChooseServerCanvas)]
+    [UIFactory(UIType.ChooseServerCanvas)]
     public class ChooseServerCanvasFactory : IUGUIFactory
     {
         public UI Create()
         {
             // The bundle name is the canvas name plus the ABext() suffix, and the asset inside it
             // has the same name.
-            GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(ConstValue.ChooseServerCanvas.ABext(), ConstValue.ChooseServerCanvas);
-            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject, false);
+            GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(UIType.ChooseServerCanvas.ToABExtension(), UIType.ChooseServerCanvas);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject, false);
             ui.AddComponent<ChooseServerCanvasComponent>();
             return ui;
         }

@@ -178,7 +178,7 @@ namespace ETHotfix
 
         void OnCloseBtn()
         {
-            UGUIComponent.Instance.InVisibilityUI(ConstValue.ChouJiangCanvas);
+            UGUIComponent.Instance.InVisibilityUI(UIType.ChouJiangCanvas);
         }
 
         void OnResultMaskClose()
@@ -215,7 +215,7 @@ namespace ETHotfix
             // further check.
             if (UnitEntityComponent.Instance.LocalRole.Property.ENTITY_PROP_SYCEE < 300L)
             {
-                UGUIComponent.Instance.VisibleUI(ConstValue.HintCanvas, "Insufficient Wcoins");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Insufficient Wcoins");
                 return;
             }
             isTen = true;
@@ -243,7 +243,7 @@ namespace ETHotfix
             }
             else
             {
-                UGUIComponent.Instance.VisibleUI(ConstValue.HintCanvas, "Energy" + GlobalDataManager.currLotteryEnergyValue + "Not enough Energy");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Energy" + GlobalDataManager.currLotteryEnergyValue + "Not enough Energy");
             }
         }
 
@@ -256,7 +256,7 @@ namespace ETHotfix
             }
             else
             {
-                UGUIComponent.Instance.VisibleUI(ConstValue.HintCanvas, "Energy" + GlobalDataManager.currLotteryEnergyValue + "Insufficient Energy");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Energy" + GlobalDataManager.currLotteryEnergyValue + "Insufficient Energy");
             }
         }
 

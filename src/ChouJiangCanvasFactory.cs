@@ -1,5 +1,4 @@
 using ETModel;
-using Assets.Hotfix.Miracle.Common.ConfigComponent;
 using Assets.Hotfix.Miracle.Common.DataComponent;
 using UnityEngine.SceneManagement;
 using DG.Tweening;

@@ -2,9 +2,7 @@ using UnityEngine;
 using ETModel;
 using UnityEngine.UI;
 using System;
-using Assets.Hotfix.Miracle.Common.NetMessageComponent;
 using Assets.Hotfix.Miracle.Common.DataComponent;
-using Assets.Hotfix.Miracle.Common.ConfigComponent;
 using UnityEditor;
 using UnityEngine.EventSystems;
 

@@ -14,7 +14,7 @@ namespace ETHotfix
         public UI Create()
         {
             GameObject cgo = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension("ConfirmCanvas"), "ConfirmCanvas");
-            UI ui = ComponentFactory.Create<UI, GameObject>(cgo, true);
+            UI ui = ObjectFactory.Create<UI, GameObject>(cgo, true);
 
             // Added after the UI wrapper exists, so the component can reach the loaded prefab.
             ui.AddComponent<ConfirmCanvasComponent>();

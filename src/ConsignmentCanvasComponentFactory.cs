@@ -16,7 +16,7 @@ namespace ETHotfix
                 (AssetBundleHelper.ToABExtension(SceneEnum.ConsignmentCanvas.ToString()), SceneEnum.ConsignmentCanvas.ToString());
             // The UI wraps the loaded prefab instance; the component is added after so its Awake
             // can reach the panel's references.
-            UI ConsignmentCanvas = ComponentFactory.Create<UI, GameObject>(prefab);
+            UI ConsignmentCanvas = ObjectFactory.Create<UI, GameObject>(prefab);
 
             ConsignmentCanvas.AddComponent<ConsignmentCanvasComponent>();
 

@@ -14,7 +14,7 @@ namespace ETHotfix
             GameObject prefab = ResourcesComponent.Instance.LoadGameObject
                 (AssetBundleHelper.ToABExtension(SceneEnum.ConversionCodeCanvas.ToString()), SceneEnum.ConversionCodeCanvas.ToString());
             // Created with false as the second argument, unlike the other factories here.
-            UI chooseServerCanvas = ComponentFactory.Create<UI, GameObject>(prefab,false);
+            UI chooseServerCanvas = ObjectFactory.Create<UI, GameObject>(prefab,false);
 
             chooseServerCanvas.AddComponent<ConversionCodeCanvasComponent>();
 

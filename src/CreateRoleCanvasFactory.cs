@@ -10,7 +10,7 @@ namespace ETHotfix
         {
             GameObject gameObj = ResourcesComponent.Instance.LoadGameObject
                      (AssetBundleHelper.ToABExtension(SceneEnum.CreateRoleCanvas.ToString()), SceneEnum.CreateRoleCanvas.ToString());
-            UI ui = ComponentFactory.Create<UI, GameObject>(gameObj);
+            UI ui = ObjectFactory.Create<UI, GameObject>(gameObj);
             // Added before CreateRoleCanvasComponent because its Awake looks this component up.
             ui.AddComponent<RenderTextureComponent>();
             ui.AddComponent<CreateRoleCanvasComponent>();

@@ -10,7 +10,7 @@ namespace ETHotfix
         {
             GameObject prefab = ResourcesComponent.Instance.LoadGameObject
                 (AssetBundleHelper.ToABExtension(SceneEnum.DamageCanvas.ToString()), SceneEnum.DamageCanvas.ToString());
-            UI DamageCanvas = ComponentFactory.Create<UI, GameObject>(prefab);
+            UI DamageCanvas = ObjectFactory.Create<UI, GameObject>(prefab);
 
             DamageCanvas.AddComponent<DamageCanvasComponent>();
 

@@ -6,7 +6,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Dungeon_Broadcast_All_Player_Entrance_Is_Opened_Will_Close_In_Time_39100Handler : AMHandler<Dungeon_Broadcast_All_Player_Entrance_Is_Opened_Will_Close_In_Time_39100>
     {
-        protected override void Run(Session session, Dungeon_Broadcast_All_Player_Entrance_Is_Opened_Will_Close_In_Time_39100 message)
+        protected override void Run(ETModel.Session session, Dungeon_Broadcast_All_Player_Entrance_Is_Opened_Will_Close_In_Time_39100 message)
         {
             // LeftSeconds is split into minutes and seconds, so 125 is shown as 2 minutes 5
             // seconds.

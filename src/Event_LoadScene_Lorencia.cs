@@ -1,6 +1,4 @@
-using Client;
 using ETModel;
-using Game;
 using UnityEngine;
 namespace ETHotfix
 {
@@ -12,9 +10,9 @@ namespace ETHotfix
     {
         public override void Run()
         {
-            UGUIComponent.Instance.VisibleUI(ConstName.DamageCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.HUDCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.MainCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.DamageCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.HUDCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.MainCanvas);
             AudioOptionComponent.Instance.LoadSceneAudioReference("Audio_Lorencia".ToABExtension(), "Audio_Lorencia");
 
             SceneComponent.Instance.CreateSceneLocalRole();

@@ -1,5 +1,3 @@
-using Game;
-using Client;
 using ETModel;
 namespace ETHotfix
 {
@@ -15,9 +13,9 @@ namespace ETHotfix
         /// </summary>
         public override void Run()
         {
-            UGUIComponent.Instance.VisibleUI(ConstName.DamageCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.HUDCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.MainCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.DamageCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.HUDCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.MainCanvas);
             AudioOptionComponent.Instance.LoadSceneAudioReference("Audio_LostTower".ToABExtension()
                 , "Audio_LostTower");
             SceneComponent.Instance.CreateSceneLocalRole();

@@ -1,6 +1,4 @@
-using Client;
 using ETModel;
-using Game;
 
 namespace ETHotfix
 {
@@ -15,9 +13,9 @@ namespace ETHotfix
         /// </summary>
         public override void Run()
         {
-            UGUIComponent.Instance.VisibleUI(ConstName.DamageCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.HUDCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.MainCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.DamageCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.HUDCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.MainCanvas);
 
             SceneComponent.Instance.CreateSceneLocalRole();
         }

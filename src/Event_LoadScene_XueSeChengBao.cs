@@ -1,6 +1,4 @@
 using ETModel;
-using Client;
-using Game;
 
 namespace ETHotfix
 {
@@ -13,9 +11,9 @@ namespace ETHotfix
     {
         public override void Run()
         {
-            UGUIComponent.Instance.VisibleUI(ConstName.DamageCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.HUDCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.MainCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.DamageCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.HUDCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.MainCanvas);
 
             // The far clip plane is set to 250 world units on entering this map.
             CameraComponent.Instance.MainCamera.farClipPlane = 250;

@@ -1,6 +1,5 @@
 using System.Linq;
 using ETModel;
-using JalreDex;
 
 namespace ETHotfix
 {

@@ -1,5 +1,3 @@
-using Client;
-using Game;
 using ETModel;
 namespace ETHotfix
 {
@@ -13,9 +11,9 @@ namespace ETHotfix
         public override void Run()
         {
             SessionComponent.Instance.SendMessage(new Request_Family_List_28401());
-            UGUIComponent.Instance.VisibleUI(ConstName.DamageCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.HUDCanvas);
-            UGUIComponent.Instance.VisibleUI(ConstName.MainCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.DamageCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.HUDCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.MainCanvas);
             SceneComponent.Instance.CreateSceneLocalRole();
             // LocalRole is set by CreateSceneLocalRole above, so this request must stay after it.
             SessionComponent.Instance.SendMessage(new Request_Player_Family_Info_28417()

@@ -12,9 +12,9 @@ namespace ETHotfix
     {
         public UI Create()
         {
-            GameObject bundleGameObject = (GameObject)(GlobalComponent.Instance.Resources.Load(AssetBundleHelper.ToABExtension(UGUIHelper.ConvertToPrefabName(UGUIPrefab.ExchangeCanvas))));
+            GameObject bundleGameObject = (GameObject)(GlobalComponent.Instance.Resources.Load(AssetBundleHelper.ToABExtension(UGUIHelper.ConvertToPrefabName(SceneEnum.ExchangeCanvas))));
             GameObject go = UnityEngine.Object.Instantiate(bundleGameObject);
-            UI ui = ComponentFactory.Create<UI, GameObject>(go);
+            UI ui = ObjectFactory.Create<UI, GameObject>(go);
             ui.AddComponent<ExchangeCanvasComponent>();
             return ui;
         }

@@ -3,7 +3,6 @@ using System;
 using System.Net.Sockets;
 using ETModel;
 using Google.Protobuf.Collections;
-using Google.Protobuf.Reflection;
 namespace ETHotfix
 {
 	#region Dungeon.Notify.EnterDungeon_39107

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ETModel;
-using Assets.Hotfix.Miracle.Common.ConfigComponent;
-using Assets.Hotfix.Miracle.Common.NetMessageComponent;
 using Assets.Hotfix.Miracle.Common.DataComponent;
-using Assets.Hotfix.Miracle.Common.TeamMessageComponent;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using UnityEngine.Events;
@@ -62,13 +59,13 @@ namespace ETHotfix
 
 		public void Awake()
 		{
-			UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetButton("CloseButton").onClick.AddListener(this.CloseButton);
+			ETModel.UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetButton("CloseButton").onClick.AddListener(this.CloseButton);
 
-			applyForBox = UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("ApplyForBox");
-			addForBox = UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("AddForBox");
-			applyingBox = UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("ApplyingBox");
+			applyForBox = ETModel.UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("ApplyForBox");
+			addForBox = ETModel.UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("AddForBox");
+			applyingBox = ETModel.UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("ApplyingBox");
 
-			monoReference = UnityEngineExtend.GetMonoReference(UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("Background"));
+			monoReference = ETModel.UnityEngineExtend.GetMonoReference(ETModel.UnityEngineExtend.GetMonoReference(GetParent<UI>().Panel).GetGameObject("Background"));
 			//绑定好友按钮
 			monoReference.GetToggle("FriendListBtn").onValueChanged.AddListener(this.FriendListBtn);
 			//绑定黑名单按钮 BlackListBtn
@@ -95,20 +92,20 @@ namespace ETHotfix
 			friend.SetActive(false);
 
 			//好友位置
-			applyForContent = UnityEngineExtend.GetMonoReference(applyForBox).GetGameObject("Content");
-			applyFor = UnityEngineExtend.GetMonoReference(applyForBox).GetGameObject("ApplyFor");
+			applyForContent = ETModel.UnityEngineExtend.GetMonoReference(applyForBox).GetGameObject("Content");
+			applyFor = ETModel.UnityEngineExtend.GetMonoReference(applyForBox).GetGameObject("ApplyFor");
 
 			//好友界面中关闭按钮
-			UnityEngineExtend.GetMonoReference(applyForBox).GetButton("CloseButton").onClick.AddListener(this.ApplyForBoxHide);
+			ETModel.UnityEngineExtend.GetMonoReference(applyForBox).GetButton("CloseButton").onClick.AddListener(this.ApplyForBoxHide);
 			//绑定申请添加好友框的Btn
-			UnityEngineExtend.GetMonoReference(addForBox).GetButton("CloseButton").onClick.AddListener(this.AddForBoxHide);
+			ETModel.UnityEngineExtend.GetMonoReference(addForBox).GetButton("CloseButton").onClick.AddListener(this.AddForBoxHide);
 			//绑定添加好友Btn
-			UnityEngineExtend.GetMonoReference(addForBox).GetButton("AddFriendBtn").onClick.AddListener(this.AddFriendBtn);
+			ETModel.UnityEngineExtend.GetMonoReference(addForBox).GetButton("AddFriendBtn").onClick.AddListener(this.AddFriendBtn);
 			
-			headPortrait = UnityEngineExtend.GetMonoReference(addForBox).GetImage("HeadPortrait");
-			addForId = UnityEngineExtend.GetMonoReference(addForBox).GetText("IDText");
+			headPortrait = ETModel.UnityEngineExtend.GetMonoReference(addForBox).GetImage("HeadPortrait");
+			addForId = ETModel.UnityEngineExtend.GetMonoReference(addForBox).GetText("IDText");
 			// The lookup key has a trailing space, so it must match the prefab name exactly.
-			addForNamt = UnityEngineExtend.GetMonoReference(addForBox).GetText("NameText ");
+			addForNamt = ETModel.UnityEngineExtend.GetMonoReference(addForBox).GetText("NameText ");
 		}
 
 
@@ -243,7 +240,7 @@ namespace ETHotfix
 					{
 						// Switching this toggle on runs its listener, which sets SelectFriend to
 						// the first friend.
-						UnityEngineExtend.GetMonoReference(friendContent.transform.GetChild(0)).GetToggle("PitchImage").isOn = true;
+						ETModel.UnityEngineExtend.GetMonoReference(friendContent.transform.GetChild(0)).GetToggle("PitchImage").isOn = true;
 					}
 					else
 					{
@@ -280,7 +277,7 @@ namespace ETHotfix
 		}
 		public void FriendRender(GameObject friend, int idx, Struct_Player_Online_Status status)
 		{
-			MonoReference monoReference = UnityEngineExtend.GetMonoReference(friend);
+			MonoReference monoReference = ETModel.UnityEngineExtend.GetMonoReference(friend);
 			monoReference.GetText("IDText").text = status.Online == 0 ? "Offline" : "Online";
 			monoReference.GetText("NameText").text = status.PlayerName;
 			Config_SceneInfo item = ConfigComponent.Instance.GetItem<Config_SceneInfo>(status.SceneID);
@@ -432,7 +429,7 @@ namespace ETHotfix
 
 		private void ApplyForFriendRender(GameObject friend, int idx, Struct_Player_Online_Status status)
 		{
-			MonoReference monoReference = UnityEngineExtend.GetMonoReference(friend);
+			MonoReference monoReference = ETModel.UnityEngineExtend.GetMonoReference(friend);
 			monoReference.GetText("IDText").text = status.Online == 0 ? "Offline" : "Online";
 			monoReference.GetText("NameText").text = status.PlayerName;
 

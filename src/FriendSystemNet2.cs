@@ -1,13 +1,9 @@
-using BehaviorDesigner.Runtime.Tasks;
 using DG.Tweening;
 using ETModel;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Hotfix.Miracle.TaskSystem.Config;
 using Assets.Hotfix.Miracle.Common;
-using ETHotfix.Seltania.Miracle.Common;
-using UnityEngineExtend = ETHotfix.Seltania.Miracle.Common.UnityEngineExtend;
 using Assets.Hotfix.Miracle.Common.DataComponent;
 
 namespace ETHotfix

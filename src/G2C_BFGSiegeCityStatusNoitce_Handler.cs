@@ -13,7 +13,7 @@ namespace ETHotfix
 		/// "SiegeCityStatusChange", so listeners read the new values; banners are shown only after
 		/// that.
 		/// </summary>
-		protected override void Run(Session session, G2C_BFGSiegeCityStatusNoitce message)
+		protected override void Run(ETModel.Session session, G2C_BFGSiegeCityStatusNoitce message)
 		{
 			GlobalDataManager.SiegeCityStates.statusid = message.StatusId;
 			GlobalDataManager.SiegeCityStates.curid = message.PlayerUuid;

@@ -1,6 +1,5 @@
 using ETModel;
 using LitJson;
-using static ETModel.NoticeTips;
 
 namespace ETHotfix
 {

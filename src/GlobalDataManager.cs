@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Game;
+using static ETHotfix.Game;
 using ETHotfix;
 using Google.Protobuf.Collections;
 using UnityEngine;
-using name.ams.templatePro.world.protocol;
-using RaycastHit = name.ams.templatePro.world.protocol.RaycastHit;
-using name.ams.templatePro.common.protocol;
-using object_name;
 
 namespace ETHotfix
 {

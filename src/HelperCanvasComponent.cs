@@ -2,7 +2,6 @@ using ETModel;
 using LitJson;
 using UnityEngine;
 using UnityEngine.UI;
-using static ETModel.NoticeTips;
 
 using System.Collections.Generic;
 

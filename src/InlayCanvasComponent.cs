@@ -253,7 +253,7 @@ namespace ETHotfix
             }
             // Clears every placed item whenever the DeletedItem event fires, so the slots do not
             // keep showing items that have been deleted.
-            Game.EventManager.AddEventHandler(EventIdType.DeletedItem, DeletedItems);
+            Game.EventManager.AddEventHandler(EventTypeId.DeletedItem, DeletedItems);
         }
 
         #endregion

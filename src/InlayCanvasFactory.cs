@@ -13,7 +13,7 @@ namespace ETHotfix
         public UI Create()
         {
             GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension("InlayCanvas"),"InlayCanvas");
-            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject);
             ui.AddComponent<InlayCanvasComponent>();
             return ui;
         }

@@ -1,5 +1,3 @@
-using AssetBundles;
-using ETHotfix.Seltania.Miracle.Common;
 using ETModel;
 
 namespace ETHotfix

@@ -13,7 +13,7 @@ namespace ETHotfix
 		{
 			// Loads the canvas prefab from its asset bundle; the component added next drives it.
 			var go = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension(UIType.JiaZuNPCCanvas), UIType.JiaZuNPCCanvas);
-			var ui = ComponentFactory.Create<UI, GameObject>(go);
+			var ui = ObjectFactory.Create<UI, GameObject>(go);
 			ui.AddComponent<JiaZuNPCCanvasComponent>();
 			return ui;
 		}

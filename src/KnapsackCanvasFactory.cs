@@ -18,7 +18,7 @@ namespace ETHotfix
             // The location component is added before the UI entity wraps the object, so it is
             // already present when HKnapsackCanvasComponent is added.
             bag.AddComponent<UILocationComponent>();
-            UI ui = ComponentFactory.Create<UI, GameObject>(bag);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bag);
             ui.AddComponent<HKnapsackCanvasComponent>();
             return ui;
         }

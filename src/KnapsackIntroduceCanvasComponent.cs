@@ -497,7 +497,7 @@ namespace ETHotfix
         {
             GameObject bag = ResourcesComponent.Instance.LoadGameObject("knapsackintroducecanvas.unity3d",
                     "KnapsackIntroduceCanvas");
-            UI ui = ComponentFactory.Create<UI, GameObject>(bag);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bag);
             ui.AddComponent<KnapsackIntroduceCanvasComponent>();
             return ui;
         }

@@ -109,7 +109,7 @@ namespace ETHotfix
 
             //-----SDK处理登录请求
 
-            if (Init.instance.e_SDK == E_SDK.UpLown)
+            if (ETModel.Init.instance.e_SDK == E_SDK.UpLown)
             {
                 this.LoginPane.gameObject.SetActive(false);
                 this.RegisterPanel.gameObject.SetActive(false);
@@ -142,7 +142,7 @@ namespace ETHotfix
                  UserCode = str
             });
             Game.Scene.GetComponent<SDKManager>().ToAndroidLog("sdkEnum", E_SDK.UpLown.ToString());
-            Game.Scene.GetComponent<SDKManager>().ToAndroidLog("sdkEnum2",Init.instance.e_SDK.ToString());
+            Game.Scene.GetComponent<SDKManager>().ToAndroidLog("sdkEnum2",ETModel.Init.instance.e_SDK.ToString());
 
         }
 

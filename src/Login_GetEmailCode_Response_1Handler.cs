@@ -1,6 +1,4 @@
 using Assets.Hotfix.Miracle.Common;
-using Assets.Hotfix.Miracle.Common.UI;
-using Assets.Hotfix.Miracle.Common.UI.EffectService;
 using ETModel;
 using Google.Protobuf;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using Game;
+using ETModel;
 
 namespace ETHotfix
 {

@@ -13,7 +13,6 @@ namespace ETHotfix
     /// a shared skill cooldown, and rebuilds the buttons from the saved slot layout whenever skills
     /// or the layout change.
     /// </summary>
-    [ObjectSystem]
     public class MainCanvasAttackBtnComponent : Component, IAwake, IUGUIStatus, IUpdate
     {
         //静态实例化对象

@@ -9,7 +9,6 @@ namespace ETHotfix
     /// <summary>
     /// 这个脚本是处理场景里的 Boss跨服服务器状态 如果是本服状态才邓场
     /// </summary>
-    [ObjectSystem]
     public class MainCanvasBossTipComponent : Component, IAwake, IUpdate
     {
         /// <summary>

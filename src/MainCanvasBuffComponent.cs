@@ -10,7 +10,6 @@ namespace ETHotfix
     /// Shows a buff icon when a buff is created and hides it when the buff ends, reusing one icon
     /// per buff id.
     /// </summary>
-    [ObjectSystem]
     public class MainCanvasBuffComponent : Component, IAwake
     {
         private MonoReference monoReference;

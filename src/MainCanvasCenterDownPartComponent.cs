@@ -127,7 +127,7 @@ namespace ETHotfix
             InitLeftButtons(monoReference.GetGameObject("LeftBtns"));
             InitRightButtons(monoReference);
 
-            Game.EventManager.AddEventHandler(EnumEventType.LOCALROLE_SET_PROPERTY.ToString(), RefreshLocalRoleInfo);
+            Game.EventManager.AddEventHandler(EventTypeId.LOCALROLE_SET_PROPERTY.ToString(), RefreshLocalRoleInfo);
             Game.EventManager.AddEventHandler("PLAYER_HAVE_FRIST_CHANGE", HidFristChangeBtn);
 
             rightRectTransfrom =monoReference.GetGameObject("RightBtns").GetComponent<RectTransform>();
@@ -917,7 +917,7 @@ namespace ETHotfix
             var role = UnitEntityComponent.Instance.LocalRole;
             if (role == null)
             {
-                Game.EventManager.BroadCastEvent<string>(EnumEventType.SHOW_MAINLB_TEXT.ToString(),
+                Game.EventManager.BroadCastEvent<string>(EventTypeId.SHOW_MAINLB_TEXT.ToString(),
                     "<color=" + CommonDateExtend.GetHexText(GlobalDataManager.RedColor) + ">Not yet entered the game</color>");
                 return;
             }
@@ -925,7 +925,7 @@ namespace ETHotfix
             // Throws if the role has no RoleWarAllianceComponent. AllianceId 0 means no alliance.
             if (role.GetComponent<RoleWarAllianceComponent>().Info.AllianceId == 0)
             {
-                Game.EventManager.BroadCastEvent<string>(EnumEventType.SHOW_MAINLB_TEXT.ToString(),
+                Game.EventManager.BroadCastEvent<string>(EventTypeId.SHOW_MAINLB_TEXT.ToString(),
                     "<color=" + CommonDateExtend.GetHexText(GlobalDataManager.RedColor) + ">Bạn chưa tham gia liên minh chiến!</color>");
                 return;
             }
@@ -1046,7 +1046,7 @@ namespace ETHotfix
             base.Dispose();
             // Handlers are removed after base.Dispose; without this the event manager would keep
             // calling into a disposed panel.
-            Game.EventManager.RemoveEventHandler(EnumEventType.LOCALROLE_SET_PROPERTY.ToString(), RefreshLocalRoleInfo);
+            Game.EventManager.RemoveEventHandler(EventTypeId.LOCALROLE_SET_PROPERTY.ToString(), RefreshLocalRoleInfo);
             Game.EventManager.RemoveEventHandler("PLAYER_HAVE_FRIST_CHANGE", HidFristChangeBtn);
         }
     }

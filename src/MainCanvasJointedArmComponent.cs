@@ -50,7 +50,7 @@ namespace ETHotfix
 
             // Only the unit direction is broadcast, so the distance from centre does not change
             // the value sent.
-            ETModel.Game.EventManager.BroadCastEvent<Vector2>(EventIdType.UI_JOYSTICK_VALUE, localPoint.normalized);
+            ETModel.Game.EventManager.BroadCastEvent<Vector2>(ETModel.EventIdType.UI_JOYSTICK_VALUE, localPoint.normalized);
         }
 
         private void PointerUpEvent(BaseEventData data)
@@ -58,11 +58,11 @@ namespace ETHotfix
             imaControl.transform.localPosition = Vector3.zero;
             // Release always recentres the knob and sends the up event, even when isCanUse is
             // false.
-            ETModel.Game.EventManager.BroadcastEvent(EventIdType.UI_JOYSTICK_UP);
+            ETModel.Game.EventManager.BroadcastEvent(ETModel.EventIdType.UI_JOYSTICK_UP);
         }
         private void PointerDownEvent(BaseEventData data)
         {
-            ETModel.Game.EventManager.BroadcastEvent(EventIdType.UI_JOYSTICK_DOWN);
+            ETModel.Game.EventManager.BroadcastEvent(ETModel.EventIdType.UI_JOYSTICK_DOWN);
         }
         public void Rester()
         {

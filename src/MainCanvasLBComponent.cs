@@ -99,8 +99,8 @@ namespace ETHotfix
                 Debug.LogError("[MAIN_LB] bostextItem Text is null — Boss LB channel disabled.");
             }
 
-            Game.EventManager.AddEventHandler<string>(EventIdType.SHOW_MAINCT_TEXT, ShowScollText);
-            Game.EventManager.AddEventHandler<string>(EventIdType.SHOW_MAINLB_TEXT, ShowText);
+            Game.EventManager.AddEventHandler<string>(EventTypeId.SHOW_MAINCT_TEXT, ShowScollText);
+            Game.EventManager.AddEventHandler<string>(EventTypeId.SHOW_MAINLB_TEXT, ShowText);
             Init_HitText();
         }
 
@@ -435,8 +435,8 @@ namespace ETHotfix
             {
                 return;
             }
-            Game.EventManager.RemoveEventHandler<string>(EventIdType.SHOW_MAINCT_TEXT, ShowScollText);
-            Game.EventManager.RemoveEventHandler<string>(EventIdType.SHOW_MAINLB_TEXT, ShowText);
+            Game.EventManager.RemoveEventHandler<string>(EventTypeId.SHOW_MAINCT_TEXT, ShowScollText);
+            Game.EventManager.RemoveEventHandler<string>(EventTypeId.SHOW_MAINLB_TEXT, ShowText);
             // The static reference is cleared only if it still points to this instance, so a newer
             // instance is not dropped.
             if (instance == this)

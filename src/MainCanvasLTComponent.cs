@@ -116,10 +116,10 @@ namespace ETHotfix
 	        monoTeamWindow.gameObject.SetActive(false);
 	        teamLeftItem.gameObject.SetActive(false);
 
-	        Game.EventManager.AddEventHandler<AstarNode>(EventIdName.LOCALROLE_GRIDCHANGE,OnLocalRoleGridChange);
-	        Game.EventManager.AddEventHandler(EventIdName.LOCALROLE_PVPSTATUE,OnPVPStatueChange);
-			Game.EventManager.AddEventHandler(EventIdName.TEAM_MESSAGE_CHANGE, OnTeamMessageChange);
-            ETModel.Game.EventManager.AddEventHandler(EventIdName.UI_JOYSTICK_DOWN, OnJoysticDown);
+	        Game.EventManager.AddEventHandler<AstarNode>(EventTypeId.LOCALROLE_GRIDCHANGE,OnLocalRoleGridChange);
+	        Game.EventManager.AddEventHandler(EventTypeId.LOCALROLE_PVPSTATUE,OnPVPStatueChange);
+			Game.EventManager.AddEventHandler(EventTypeId.TEAM_MESSAGE_CHANGE, OnTeamMessageChange);
+            ETModel.Game.EventManager.AddEventHandler(ETModel.EventIdType.UI_JOYSTICK_DOWN, OnJoysticDown);
 		}
 
 
@@ -646,7 +646,7 @@ namespace ETHotfix
 		/// </summary>
 		public void OnPauseBtn()
 	    {
-		    Game.EventManager.BroadcastEvent(EventIdName.ROLE_ONHOOK_STOP);
+		    Game.EventManager.BroadcastEvent(EventTypeId.ROLE_ONHOOK_STOP);
 		    PauseBtn.gameObject.SetActive(false);
 		    PlayBtn.gameObject.SetActive(true);
 		    if (MainCanvasHuntingLog.Instance != null)
@@ -700,7 +700,7 @@ namespace ETHotfix
 			            JsonMapper.ToJson(info), true);
 	            }
 
-				Game.EventManager.BroadCastEvent(EventIdName.ROLE_ONHOOK_START, info);
+				Game.EventManager.BroadCastEvent(EventTypeId.ROLE_ONHOOK_START, info);
 
 	            Log.DebugBrown("Tap to Auto-play" + info);
 
@@ -722,10 +722,10 @@ namespace ETHotfix
 				return;
 			
 		    base.Dispose();
-	        Game.EventManager.RemoveEventHandler<AstarNode>(EventIdName.LOCALROLE_GRIDCHANGE, OnLocalRoleGridChange);
-	        Game.EventManager.RemoveEventHandler(EventIdName.LOCALROLE_PVPSTATUE, OnPVPStatueChange);
-	        Game.EventManager.RemoveEventHandler(EventIdName.TEAM_MESSAGE_CHANGE, OnTeamMessageChange);
-			ETModel.Game.EventManager.RemoveEventHandler(EventIdName.UI_JOYSTICK_DOWN, OnJoysticDown);
+	        Game.EventManager.RemoveEventHandler<AstarNode>(EventTypeId.LOCALROLE_GRIDCHANGE, OnLocalRoleGridChange);
+	        Game.EventManager.RemoveEventHandler(EventTypeId.LOCALROLE_PVPSTATUE, OnPVPStatueChange);
+	        Game.EventManager.RemoveEventHandler(EventTypeId.TEAM_MESSAGE_CHANGE, OnTeamMessageChange);
+			ETModel.Game.EventManager.RemoveEventHandler(ETModel.EventIdType.UI_JOYSTICK_DOWN, OnJoysticDown);
         }
 
 

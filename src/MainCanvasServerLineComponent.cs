@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.U2D;
 using UnityEngine.UI;
 using ETModel;
-using Model;
 
 namespace ETHotfix
 {

@@ -9,7 +9,7 @@ namespace ETHotfix
 	[MessageHandler]
 	class Mall_Response_Buy_Goods_36001Handler : AMHandler<Mall_Response_Buy_Goods_36001>
 	{
-		protected override void Run(Session session, Mall_Response_Buy_Goods_36001 message)
+		protected override void Run(ETModel.Session session, Mall_Response_Buy_Goods_36001 message)
 		{
             if (message.Error != 0)
             {
@@ -17,7 +17,7 @@ namespace ETHotfix
 			}
             else
             { 
-				Game.EventManager.BroadcastEvent(EventKey.SUCCESSFUL_PURCHASE_GOODS);
+				Game.EventManager.BroadcastEvent(EventTypeId.SUCCESSFUL_PURCHASE_GOODS);
 			}
 		}
 	}

@@ -9,7 +9,7 @@ namespace ETHotfix
 	[MessageHandler]
 	class Mall_Response_Redeem_Integral_36011Handler : AMHandler<Mall_Response_Redeem_Integral_36011>
 	{
-		protected override void Run(Session session, Mall_Response_Redeem_Integral_36011 message)
+		protected override void Run(ETModel.Session session, Mall_Response_Redeem_Integral_36011 message)
 		{
 			if (message.Error != 0)
 			{

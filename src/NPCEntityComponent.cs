@@ -37,53 +37,53 @@ namespace ETHotfix
                     // items stays null when there is no cached stock for this NPC, and null is
                     // passed on to RefreshShopData.
                     GlobalDataManager.ShopKnapsackItems.TryGetValue(entity.Id, out items);
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCShopCanvas);
-                    UGUIComponent.Instance.GetUI(UGUIEnum.NPCShopCanvas).GetComponent<NPCShopCanvasComponent>().RefreshShopData(items,entity);
+                    UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCShopCanvas);
+                    UGUIComponent.Instance.GetUI(UIType.NPCShopCanvas).GetComponent<NPCShopCanvasComponent>().RefreshShopData(items,entity);
                 }
                 else if (configNpc.TypeId == 4)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGemMergeChoseCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCGemMergeChoseCanvas);
                 }
                 else if (configNpc.Id == 10048)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCReductionCanvas);
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCReductionCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
                 }
                 else if (configNpc.TypeId == 2)
                 {
-                    UI wareHouseUI = UGUIComponent.Instance.GetUI(UGUIEnum.WareHouseCanvas);
+                    UI wareHouseUI = UGUIComponent.Instance.GetUI(UIType.WareHouseCanvas);
                     // Opens only when the warehouse is not already showing, so a click while it is
                     // open does nothing.
                     if (wareHouseUI == null || !wareHouseUI.Panel.activeSelf)
                     {
-                        UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                        UGUIComponent.Instance.VisibleUI(UGUIEnum.WareHouseCanvas);
+                        UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                        UGUIComponent.Instance.VisibleUI(UIType.WareHouseCanvas);
                         // On first open the UI did not exist before VisibleUI, so it is fetched
                         // again.
-                        if (wareHouseUI == null) wareHouseUI = UGUIComponent.Instance.GetUI(UGUIEnum.WareHouseCanvas);
+                        if (wareHouseUI == null) wareHouseUI = UGUIComponent.Instance.GetUI(UIType.WareHouseCanvas);
                         wareHouseUI.GetComponent<WareHouseCanvasComponent>().RefreshHouseData(GlobalDataManager.WareHouseItems,entity);
                     }
                 }
                 else if (configNpc.TypeId == 0&& configNpc.Id == 10025)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGetBuff);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCGetBuff);
                 }
                 else if (configNpc.Id == 10014)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGemCombinCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCGemCombinCanvas);
                 }
                 else if (configNpc.Id == 10006)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCXunShouShiCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCXunShouShiCanvas);
                 }
                 else if (configNpc.Id == 10040) //装备炼化
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGemMergeCanvas);
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCGemMergeCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
                     // Methods are cleared before one is added, so each opening registers exactly
                     // one exchange method.
-                    var component = UGUIComponent.Instance.GetUI(UGUIEnum.NPCGemMergeCanvas).GetComponent<NPCGemMergeCanvasComponent>();
+                    var component = UGUIComponent.Instance.GetUI(UIType.NPCGemMergeCanvas).GetComponent<NPCGemMergeCanvasComponent>();
                     component.SetTitle("Equipment recycling");
                     component.ShowDuihuan(true);
                     component.RefreshNPCMergeData();
@@ -92,16 +92,16 @@ namespace ETHotfix
                 }
                 else if (configNpc.Id == 10042)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.TopUpGiftPackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.TopUpGiftPackCanvas);
                 }
                 else if (configNpc.Id == 10024)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCSellMedicineCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.NPCSellMedicineCanvas);
                 }
                 else if (configNpc.Id == 10026)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.InlayCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.InlayCanvas);
                 }
                 else if (configNpc.Id == 10020)
                 {
@@ -113,7 +113,7 @@ namespace ETHotfix
                     }
                     else
                     {
-                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCFuBenCanvas, "enter");
+                        UGUIComponent.Instance.VisibleUI(UIType.NPCFuBenCanvas, "enter");
                     }
                 }
                 else if (configNpc.Id == 10045 || configNpc.Id == 10046 || configNpc.Id == 10047)
@@ -121,16 +121,16 @@ namespace ETHotfix
                     //打开对话专用ui
                     MainCanvasCenterDownPartComponent.instance.FinishTreasure_MapTimer();
                     // The treasure-map timer is finished before the dialogue opens.
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.DialogueCanvas, configNpc.Id, entity.Id);
+                    UGUIComponent.Instance.VisibleUI(UIType.DialogueCanvas, configNpc.Id, entity.Id);
                 }
                 else if (configNpc.Id == 10051)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.PetXuFeiCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.PetXuFeiCanvas);
                 }
                 else if (configNpc.Id == 10052)
                 {
-                    UGUIComponent.Instance.VisibleUI(UGUIEnum.TopUpGiftPackCanvas);
+                    UGUIComponent.Instance.VisibleUI(UIType.TopUpGiftPackCanvas);
                 }
                 else if (configNpc.Id == 10028)
                 {
@@ -165,11 +165,11 @@ namespace ETHotfix
                         // A level equal to RequireMinLevel is enough.
                         if (configNextCareerTask.RequireMinLevel <= role.Property.ENTITY_PROP_LEVEL)
                         {
-                            UGUIComponent.Instance.VisibleUI(UGUIEnum.CareerChangeCanvas, nextTaskId);
+                            UGUIComponent.Instance.VisibleUI(UIType.CareerChangeCanvas, nextTaskId);
                         }
                         else
                         {
-                            UGUIComponent.Instance.VisibleUI(UGUIEnum.HintCanvas,
+                            UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,
                                 "Level too low (" + configNextCareerTask.RequireMinLevel + ") — cannot accept the quest");
                         }
                     }
@@ -211,59 +211,59 @@ namespace ETHotfix
                                     if (configNpc.TypeId == 1 || configNpc.TypeId == 3)
                                     {
                                         GlobalDataManager.ShopKnapsackItems.TryGetValue(entity.Id, out List<KnapsackDataItem> items);
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCShopCanvas);
-                                        UGUIComponent.Instance.GetUI(UGUIEnum.NPCShopCanvas).GetComponent<NPCShopCanvasComponent>().RefreshShopData(items,entity);
+                                        UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCShopCanvas);
+                                        UGUIComponent.Instance.GetUI(UIType.NPCShopCanvas).GetComponent<NPCShopCanvasComponent>().RefreshShopData(items,entity);
                                     }
                                     else if (configNpc.TypeId == 4)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGemMergeChoseCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCGemMergeChoseCanvas);
                                     }
                                     else if (configNpc.Id == 10048)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCReductionCanvas);
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCReductionCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
                                     }
                                     else if (configNpc.TypeId == 2)
                                     {
-                                        UI wareHouseUI = UGUIComponent.Instance.GetUI(UGUIEnum.WareHouseCanvas);
+                                        UI wareHouseUI = UGUIComponent.Instance.GetUI(UIType.WareHouseCanvas);
                                         if (wareHouseUI == null || !wareHouseUI.Panel.activeSelf)
                                         {
-                                            UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                                            UGUIComponent.Instance.VisibleUI(UGUIEnum.WareHouseCanvas);
-                                            if (wareHouseUI == null) wareHouseUI = UGUIComponent.Instance.GetUI(UGUIEnum.WareHouseCanvas);
+                                            UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                                            UGUIComponent.Instance.VisibleUI(UIType.WareHouseCanvas);
+                                            if (wareHouseUI == null) wareHouseUI = UGUIComponent.Instance.GetUI(UIType.WareHouseCanvas);
                                             wareHouseUI.GetComponent<WareHouseCanvasComponent>().RefreshHouseData(GlobalDataManager.WareHouseItems,entity);
                                         }
                                     }
                                     else if (configNpc.TypeId == 0 && configNpc.Id == 10025)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGetBuff);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCGetBuff);
                                     }
                                     else if (configNpc.Id == 10014)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCGemCombinCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCGemCombinCanvas);
                                     }
                                     else if (configNpc.Id == 10006)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCXunShouShiCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCXunShouShiCanvas);
                                     }
                                     else if (configNpc.Id == 10040) //装备炼化
                                     {
                                         // This branch differs from the one in Open.
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.JiaZuNPCCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.JiaZuNPCCanvas);
                                     }
                                     else if (configNpc.Id == 10042)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.TopUpGiftPackCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.TopUpGiftPackCanvas);
                                     }
                                     else if (configNpc.Id == 10024)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCSellMedicineCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.NPCSellMedicineCanvas);
                                     }
                                     else if (configNpc.Id == 10026)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.InlayCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.InlayCanvas);
                                     }
                                     else if (configNpc.Id == 10020)
                                     {
@@ -273,23 +273,23 @@ namespace ETHotfix
                                         }
                                         else
                                         {
-                                            UGUIComponent.Instance.VisibleUI(UGUIEnum.NPCFuBenCanvas, "enter");
+                                            UGUIComponent.Instance.VisibleUI(UIType.NPCFuBenCanvas, "enter");
                                         }
                                     }
                                     else if (configNpc.Id == 10045 || configNpc.Id == 10046 || configNpc.Id == 10047)
                                     {
                                         //打开对话专用ui
                                         MainCanvasCenterDownPartComponent.instance.FinishTreasure_MapTimer();
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.DialogueCanvas, configNpc.Id, entity.Id);
+                                        UGUIComponent.Instance.VisibleUI(UIType.DialogueCanvas, configNpc.Id, entity.Id);
                                     }
                                     else if (configNpc.Id == 10051)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.KnapsackCanvas);
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.PetXuFeiCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.PetXuFeiCanvas);
                                     }
                                     else if (configNpc.Id == 10052)
                                     {
-                                        UGUIComponent.Instance.VisibleUI(UGUIEnum.TopUpGiftPackCanvas);
+                                        UGUIComponent.Instance.VisibleUI(UIType.TopUpGiftPackCanvas);
                                     }
                                     else if (configNpc.Id == 10028)
                                     {
@@ -324,12 +324,12 @@ namespace ETHotfix
                                             if (configNextCareerTask.RequireMinLevel <=
                                                 role.Property.ENTITY_PROP_LEVEL)
                                             {
-                                                UGUIComponent.Instance.VisibleUI(UGUIEnum.CareerChangeCanvas,
+                                                UGUIComponent.Instance.VisibleUI(UIType.CareerChangeCanvas,
                                                     nextTaskId);
                                             }
                                             else
                                             {
-                                                UGUIComponent.Instance.VisibleUI(UGUIEnum.HintCanvas,
+                                                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,
                                                     $"Level is below {configNextCareerTask.RequireMinLevel}, unable to accept the quest");
                                             }
                                         }

@@ -1,3 +1,4 @@
+using ETModel;
 using UnityEngine;
 
 namespace ETHotfix
@@ -15,7 +16,7 @@ namespace ETHotfix
 		public UI Create()
 		{
             GameObject gameObject = ETModel.ResourcesComponent.Instance.LoadGameObject(UIType.NPCGemCombinCanvas.ToABExtension(), UIType.NPCGemCombinCanvas);
-            UI ui = ComponentFactory.Create<UI, GameObject>(gameObject);
+            UI ui = ObjectFactory.Create<UI, GameObject>(gameObject);
             ui.AddComponent<NPCGemCombinCanvasComponent>();
             return ui;
 		}

@@ -16,7 +16,7 @@ namespace ETHotfix
 			GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(UIType.NPCGemMergeCanvas.ToABExtension(), UIType.NPCGemMergeCanvas);
 			// The merge component is added right after creation so that GetComponent on this UI
 			// never returns null.
-			UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject, false);
+			UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject, false);
 			ui.AddComponent<NPCGemMergeCanvasComponent>();
 			return ui;
 		}

@@ -14,7 +14,7 @@ namespace ETHotfix
 		public UI Create()
 		{
 			GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(UIType.NPCGemMergeChoseCanvas.ToABExtension(), UIType.NPCGemMergeChoseCanvas);
-			UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject, false);
+			UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject, false);
 			ui.AddComponent<NPCGemMergeChoseCanvasComponent>();
 			return ui;
 		}

@@ -14,7 +14,7 @@ namespace ETHotfix
         public UI Create()
         {
             GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(UIType.NPCGetBuff.ToABExtension(), UIType.NPCGetBuff);
-            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject, false);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject, false);
             // The component is added after the UI is created, because its Awake reads the parent
             // UI's Panel.
             ui.AddComponent<NPCGetBuffComponent>();

@@ -1,4 +1,3 @@
-using ETHotfix.LearnTool;
 using System;
 using System.Collections.Generic;
 using ETModel;

@@ -15,7 +15,7 @@ namespace ETHotfix
         public UI Create()
         {
             GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension("NPCReductionCanvas"), "NPCReductionCanvas");
-            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject);
             ui.AddComponent<NPCReductionCanvasComponent>();
             return ui;
         }

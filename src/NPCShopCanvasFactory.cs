@@ -14,7 +14,7 @@ namespace ETHotfix
         public UI Create()
         {
             GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject("NPCShopCanvas".ToABExtension(), UIType.NPCShopCanvas);
-            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject,true);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject,true);
             ui.AddComponent<NPCShopCanvasComponent>();
             return ui;
         }

@@ -4,7 +4,6 @@ using sg = global::System.Collections.Generic;
 using stt = global::System.Text;
 using pbc = global::Google.Protobuf.Collections;
 using pb = global::Google.Protobuf;
-using pbr = global::Google.Protobuf.Reflection;
 using sd = global::System.Diagnostics;
 
 namespace ETHotfix {

@@ -12,7 +12,7 @@ namespace ETHotfix
 		/// Replaces the current class-change task, then broadcasts its Index so listeners can look
 		/// up that task's config.
 		/// </summary>
-		protected override void Run(Session session, Notify_Career_Changing_Task_Enter_25300 message)
+		protected override void Run(ETModel.Session session, Notify_Career_Changing_Task_Enter_25300 message)
 		{
 			GlobalDataManager.currCareerTask = message.EnteredTask;
 			Game.EventManager.BroadCastEvent("CAREER_TASK_CHANGE", message.EnteredTask.Index);

@@ -10,7 +10,7 @@ namespace ETHotfix
 		/// Stores only the progress value. Nothing is broadcast, so views pick it up on their next
 		/// read.
 		/// </summary>
-		protected override void Run(Session session, Notify_Career_Changing_Task_Progress_Change_25303 message)
+		protected override void Run(ETModel.Session session, Notify_Career_Changing_Task_Progress_Change_25303 message)
 		{
 			GlobalDataManager.currCompleteCareerChangeID = message.TaskProgress;
 		}

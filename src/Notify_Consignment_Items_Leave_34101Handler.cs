@@ -1,5 +1,6 @@
+using ETModel;
 using ETHotfix.ConsignmentMsg;
-using Game;
+using static ETHotfix.Game;
 using UnityEngine;
 
 namespace ETHotfix

@@ -1,4 +1,4 @@
-using Game;
+using ETModel;
 using System;
 using UnityEngine;
 

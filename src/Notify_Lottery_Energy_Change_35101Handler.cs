@@ -1,6 +1,5 @@
 using ETModel;
 using UnityEngine;
-using Game;
 namespace ETHotfix
 {
     [MessageHandlerAttribute]
@@ -13,7 +12,7 @@ namespace ETHotfix
             // The float cast stops integer division from giving 0, but a max of 0 would give
             // infinity or NaN.
             float percent = (float)message.EnergyValue / GlobalDataManager.MaxLotteryEnergyValue;
-            global::Game.EventManager.BroadCastEvent<float>("LOTTERY_ENERGY_VALUE_CHANGE", percent);
+            Game.EventManager.BroadCastEvent<float>("LOTTERY_ENERGY_VALUE_CHANGE", percent);
         }
     }
 }

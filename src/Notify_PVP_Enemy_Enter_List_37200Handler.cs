@@ -1,5 +1,4 @@
 using ETModel;
-using Assets.Hotfix.GUIExtend;
 using Assets.Hotfix.Miracle.Common.DataComponent;
 
 namespace ETHotfix
@@ -11,7 +10,7 @@ namespace ETHotfix
 		/// Adds or replaces the enemy in the ChouRen list by UUID, so the list never gets a
 		/// duplicate from this message.
 		/// </summary>
-		protected override void Run(Session session, Notify_PVP_Enemy_Enter_List_37200 message)
+		protected override void Run(ETModel.Session session, Notify_PVP_Enemy_Enter_List_37200 message)
 		{
             //生成敌人
             foreach (var item in message.AllEnteredEnemy)

@@ -9,7 +9,7 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Notify_Player_Has_Received_The_Recharge_Reward_36301Handler : AMHandler<Notify_Player_Has_Received_The_Recharge_Reward_36301>
 	{
-		protected override void Run(Session session, Notify_Player_Has_Received_The_Recharge_Reward_36301 message)
+		protected override void Run(ETModel.Session session, Notify_Player_Has_Received_The_Recharge_Reward_36301 message)
 		{
 			//己领取奖励展示
 			// 1 领取 2 已领取

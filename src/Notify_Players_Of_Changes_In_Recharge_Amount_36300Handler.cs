@@ -9,10 +9,10 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Notify_Players_Of_Changes_In_Recharge_Amount_36300Handler : AMHandler<Notify_Players_Of_Changes_In_Recharge_Amount_36300>
 	{
-		protected override void Run(Session session, Notify_Players_Of_Changes_In_Recharge_Amount_36300 message)
+		protected override void Run(ETModel.Session session, Notify_Players_Of_Changes_In_Recharge_Amount_36300 message)
 		{
 			NewYearGiftBagCanvasComponent.temprechargeAmount = message.RechargeAmount;
-			Game.EventManager.BroadCastEvent(EventKey.RechargeAmountChange.ToString(), message.RechargeAmount);
+			Game.EventManager.BroadCastEvent(EventTypeId.RechargeAmountChange.ToString(), message.RechargeAmount);
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace ETHotfix
         /// Only the local role's own position change is handled. The check reads LocalRole.Id
         /// directly, so a null local role would throw.
         /// </summary>
-        protected override void Run(Session session, Notify_Self_Entity_Position_Change_22030 message)
+        protected override void Run(ETModel.Session session, Notify_Self_Entity_Position_Change_22030 message)
         {
             RoleEntity localRole = UnitEntityComponent.Instance.LocalRole;
 

@@ -9,7 +9,7 @@ namespace ETHotfix
         /// The current grid cell of the local role is reported before the scene reload for
         /// resurrection.
         /// </summary>
-        protected override void Run(Session session, Notify_Self_Entity_Resurrection_22033 message)
+        protected override void Run(ETModel.Session session, Notify_Self_Entity_Resurrection_22033 message)
         {
             RoleEntity localRole = UnitEntityComponent.Instance.LocalRole;
             Debug_Receive_Msg_Entity_Resurrection_22037 data = new Debug_Receive_Msg_Entity_Resurrection_22037();

@@ -1,6 +1,5 @@
 using ETModel;
-using Hotfix;
-using Game;
+using static ETHotfix.Game;
 namespace ETHotfix
 {
     [MessageHandler]

@@ -15,7 +15,7 @@ namespace ETHotfix
         /// PetsDic is cleared and rebuilt from this message, but PetInfos is only added to. Sending
         /// the same pet again adds a second entry to the list.
         /// </summary>
-        protected override void Run(Session session, Notify_Self_Pet_Into_The_Backpack_26100 message)
+        protected override void Run(ETModel.Session session, Notify_Self_Pet_Into_The_Backpack_26100 message)
         {
             GlobalDataManager.PetsDic.Clear();
             // Each pet is added to its owner's list, and a new list is created for an unseen

@@ -10,7 +10,7 @@ namespace ETHotfix
         /// Removes the first pet in the owner's list with the matching UUID. The refresh event
         /// fires when the owner is known, even if no pet matched.
         /// </summary>
-        protected override void Run(Session session, Notify_Self_Pet_Leave_The_Backpack_26101 message)
+        protected override void Run(ETModel.Session session, Notify_Self_Pet_Leave_The_Backpack_26101 message)
         {
             //从保存的宠物UUID集合中获取移除的宠物UUID 并将该宠物移除集合
 
@@ -31,7 +31,7 @@ namespace ETHotfix
                 //移除该宠物
                 if (index != -1) list.RemoveAt(index);
 
-                Game.EventManager.BroadcastEvent(EventKey.PET_DATA_REFRESH);
+                Game.EventManager.BroadcastEvent(EventTypeId.PET_DATA_REFRESH);
             }
         }
     }

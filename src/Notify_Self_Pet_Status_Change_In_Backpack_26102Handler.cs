@@ -10,7 +10,7 @@ namespace ETHotfix
         /// Replaces each matching pet with the new status. The UI is updated only when the battle
         /// flag changes.
         /// </summary>
-        protected override void Run(Session session, Notify_Self_Pet_Status_Change_In_Backpack_26102 message)
+        protected override void Run(ETModel.Session session, Notify_Self_Pet_Status_Change_In_Backpack_26102 message)
         {
             foreach (var single in message.ChangedPetStatus)
             {

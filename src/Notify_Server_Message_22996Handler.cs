@@ -1,4 +1,5 @@
-using Game;
+using ETModel;
+using static ETHotfix.Game;
 using UnityEngine;
 
 namespace ETHotfix

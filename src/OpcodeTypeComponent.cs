@@ -31,8 +31,9 @@ namespace ETHotfix
 			MessageBindingManager.BindingMessageResponse();
 		}
 
-		public void BindMessageRequest<T>(ushort opcode) where T:IMessage
+		public void BindMessageRequest<T>(uint code) where T:IMessage
 		{
+			ushort opcode = (ushort)code;
 			Type type = typeof (T);
 
 			// A duplicate opcode is logged and skipped, so the first type bound to it wins.
@@ -48,8 +49,9 @@ namespace ETHotfix
 			// opcode.
 			this.typeMessagesRequest.Add(opcode, Activator.CreateInstance(type));
 		}
-		public void BindMessageResponse<T>(ushort opcode) where T:IMessage
+		public void BindMessageResponse<T>(uint code) where T:IMessage
 		{
+			ushort opcode = (ushort)code;
 			Type type = typeof (T);
 
 			if (this.opcodeTypesResponse.ContainsKey(opcode))

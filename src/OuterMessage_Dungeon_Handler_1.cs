@@ -1,5 +1,3 @@
-using Seltania.Miracle.Common;
-using ETHotfix.Seltania.Miracle.Common;
 using ETModel;
 using System;
 using System.Collections.Generic;
@@ -20,7 +18,7 @@ namespace ETHotfix
 
             if (message.Error == 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, "Dungeon created successfully");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Dungeon created successfully");
             }
             else
             {
@@ -98,12 +96,12 @@ namespace ETHotfix
             // progress branch instead.
             if (message.KilledNumber == message.MaxNumber)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, $"Hoàn thành nhiệm vụ giai đoạn");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, $"Hoàn thành nhiệm vụ giai đoạn");
                 Game.EventManager.BroadCastEvent<string>("SHOW_MAINLB_TEXT", $"Hoàn thành nhiệm vụ giai đoạn");
             }
             else
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, $"Giai đoạn hiện tại: đã diệt {message.KilledNumber}/{message.MaxNumber} quái");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, $"Giai đoạn hiện tại: đã diệt {message.KilledNumber}/{message.MaxNumber} quái");
                 MainCanvasLBComponent.instance.ShowBossText($"Mục tiêu giai đoạn: {message.KilledNumber}/{message.MaxNumber} quái");
             }
         }
@@ -233,7 +231,7 @@ namespace ETHotfix
                     MainCanvasCenterDownPartComponent.instance.StartTimer(timeSpan, $"<color=#8A86F6>[Quảng Trường Quỷ] Đóng sau {{0:ss}}</color>");
                     // For dungeon 2 the cached room status on the NPC dungeon panel is also
                     // cleared when its room is about to close.
-                    UI nPCFuBenCanvas = UGUIComponent.Instance.GetUI(Miracle.NPCFuBenCanvas);
+                    UI nPCFuBenCanvas = UGUIComponent.Instance.GetUI(UIType.NPCFuBenCanvas);
                     if(nPCFuBenCanvas != null)
                     {
                         NPCFuBenCanvasComponent nPCFuBenCanvasComponent = nPCFuBenCanvas.GetComponent<NPCFuBenCanvasComponent>();
@@ -256,7 +254,7 @@ namespace ETHotfix
         {
             Log.Debug($"1111");
             Log.DebugBrown($"Dungeon_Broadcast_Subscribe_Player_Demon_Room_Status_39009{JsonHelper.ToJson(message)}");
-            UI nPCFuBenCanvas = UGUIComponent.Instance.GetUI(Miracle.NPCFuBenCanvas);
+            UI nPCFuBenCanvas = UGUIComponent.Instance.GetUI(UIType.NPCFuBenCanvas);
             if (nPCFuBenCanvas !=null)
             {
                 NPCFuBenCanvasComponent nPCFuBenCanvasComponent = nPCFuBenCanvas.GetComponent<NPCFuBenCanvasComponent>();

@@ -11,7 +11,7 @@ namespace ETHotfix
             // Failed redemptions show nothing here; only success gives a hint.
             if (message.Error == 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, "Redemption successful");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Redemption successful");
             }
         }
     }
@@ -23,7 +23,7 @@ namespace ETHotfix
         {
             if (message.Error == 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, "Redeemed successfully");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Redeemed successfully");
             }
         }
     }

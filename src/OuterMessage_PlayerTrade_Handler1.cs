@@ -13,7 +13,7 @@ namespace ETHotfix
             {
                 // Stops here on error, so Reply is never read for a failed request; a null message
                 // is shown as an empty hint.
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message == null ? "" : message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message == null ? "" : message.Message);
                 return;
             }
 
@@ -25,7 +25,7 @@ namespace ETHotfix
                 RoleEntity role = UnitEntityComponent.Instance.Get(message.PlayerUuid) as RoleEntity; 
                 if (role != null)
                 {
-                    UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, role.RoleName + " Declined to trade with you");
+                    UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, role.RoleName + " Declined to trade with you");
                 }
             }
             else if (message.Reply == 0)
@@ -33,7 +33,7 @@ namespace ETHotfix
                 RoleEntity role = UnitEntityComponent.Instance.Get(message.PlayerUuid) as RoleEntity;
                 if (role != null)
                 {
-                    UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, role.RoleName + " Accepted to trade with you");
+                    UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, role.RoleName + " Accepted to trade with you");
                 }
             }
         }
@@ -46,7 +46,7 @@ namespace ETHotfix
         {
             if (message.Error != 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
             }
         }
     }
@@ -58,11 +58,11 @@ namespace ETHotfix
         {
             if (message.Error != 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
             }
             else
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, "Price change successful!");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Price change successful!");
             }
         }
     }
@@ -74,7 +74,7 @@ namespace ETHotfix
         {
             if (message.Error == 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
             }
         }
     }
@@ -87,14 +87,14 @@ namespace ETHotfix
             
             if (message.Error != 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
                 return;
             }
             else
             {
                 // The removed item leaves the local player's own grid; the canvas must exist, as
                 // GetUI is used without a null check.
-                UGUIComponent.Instance.GetUI(Miracle.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>().RemoveItemByUID(message.RemovedItemUuid, GridType.MyExchange);
+                UGUIComponent.Instance.GetUI(UIType.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>().RemoveItemByUID(message.RemovedItemUuid, GridType.MyExchange);
             }
         }
     }
@@ -107,10 +107,10 @@ namespace ETHotfix
             
             if (message.Error != 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
                 // A failed confirm resets the exchange panel's change state so the player can
                 // confirm again.
-                UGUIComponent.Instance.GetUI(Miracle.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>().RestChange();
+                UGUIComponent.Instance.GetUI(UIType.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>().RestChange();
             }
             
         }
@@ -131,7 +131,7 @@ namespace ETHotfix
         {
             if (message.Error != 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, message.Message);
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
             }
         }
     }
@@ -154,7 +154,7 @@ namespace ETHotfix
             }
 
             // The prompt gets the requester's name and uuid so the answer can name that player.
-            UGUIComponent.Instance.VisibleUI(Seltania.Miracle.Common.Miracle.TipChangeCanvas, message.PlayerName, message.PlayerUuid);
+            UGUIComponent.Instance.VisibleUI(UIType.TipChangeCanvas, message.PlayerName, message.PlayerUuid);
         }
     }
 
@@ -185,24 +185,24 @@ namespace ETHotfix
         {
             // Fetched before checking Reason and not null-checked, so the exchange canvas must
             // already exist.
-            ExchangeCanvasComponent exchangeCanvasComponent = UGUIComponent.Instance.GetUI(Miracle.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>();
+            ExchangeCanvasComponent exchangeCanvasComponent = UGUIComponent.Instance.GetUI(UIType.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>();
             // Reasons 0 (completed) and 1 (ended) differ only in the hint; both clear both grids
             // and close the exchange and backpack panels, and any other reason leaves the UI open.
             if (message.Reason == 0)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, "Trade completed");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Trade completed");
                 exchangeCanvasComponent.ClearItem(GridType.OtherExchang);
                 exchangeCanvasComponent.ClearItem(GridType.MyExchange);
-                UGUIComponent.Instance.InVisibilityUI(Miracle.ExchangeCanvas);
-                UGUIComponent.Instance.InVisibilityUI(Miracle.KnapsackCanvas);
+                UGUIComponent.Instance.InVisibilityUI(UIType.ExchangeCanvas);
+                UGUIComponent.Instance.InVisibilityUI(UIType.KnapsackCanvas);
             }
             else if(message.Reason == 1)
             {
-                UGUIComponent.Instance.VisibleUI(Miracle.HintCanvas, "Trade ended");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Trade ended");
                 exchangeCanvasComponent.ClearItem(GridType.OtherExchang);
                 exchangeCanvasComponent.ClearItem(GridType.MyExchange);
-                UGUIComponent.Instance.InVisibilityUI(Miracle.ExchangeCanvas);
-                UGUIComponent.Instance.InVisibilityUI(Miracle.KnapsackCanvas);
+                UGUIComponent.Instance.InVisibilityUI(UIType.ExchangeCanvas);
+                UGUIComponent.Instance.InVisibilityUI(UIType.KnapsackCanvas);
             }
         }
     }
@@ -216,7 +216,7 @@ namespace ETHotfix
         {
             Struct_ItemInBackpack_Status addItem = message.AddedItem;
 
-            var exchangeCanvasComponent = UGUIComponent.Instance.GetUI(Miracle.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>();
+            var exchangeCanvasComponent = UGUIComponent.Instance.GetUI(UIType.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>();
             var configEquipment = ConfigComponent.Instance.GetItem<Config_Equipment>(addItem.Index);
             // Items with no equipment config entry are skipped without notice, so the other
             // player's grid will not show them.
@@ -255,7 +255,7 @@ namespace ETHotfix
     {
         protected override void Run(ETModel.Session session, Notify_Other_Player_Remove_Trade_Item_24213 message)
         {
-            ExchangeCanvasComponent exchangeCanvasComponent = UGUIComponent.Instance.GetUI(Miracle.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>();
+            ExchangeCanvasComponent exchangeCanvasComponent = UGUIComponent.Instance.GetUI(UIType.ExchangeCanvas).GetComponent<ExchangeCanvasComponent>();
             exchangeCanvasComponent.RemoveItemByUID(message.RemovedItemUuid, GridType.OtherExchang);
         }
     }
@@ -277,8 +277,8 @@ namespace ETHotfix
         {
             // The backpack is opened before the exchange canvas, so both are shown when the trade
             // starts.
-            UGUIComponent.Instance.VisibleUI(Miracle.KnapsackCanvas);
-            UGUIComponent.Instance.VisibleUI(Miracle.ExchangeCanvas, message.PlayerUuid, message.PlayerName);
+            UGUIComponent.Instance.VisibleUI(UIType.KnapsackCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.ExchangeCanvas, message.PlayerUuid, message.PlayerName);
         }
     }
 }

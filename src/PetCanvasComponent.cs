@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataStruct;
 using ETModel;
 using UnityEngine;
 using UnityEngine.UI;

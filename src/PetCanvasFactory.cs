@@ -16,7 +16,7 @@ namespace ETHotfix
 		public UI Create()
 		{
 			GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension(UIType.PetCanvas), UIType.PetCanvas);
-			UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject);
+			UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject);
 			ui.AddComponent<PetCanvasModelComponent>();
 			ui.AddComponent<PetCanvasComponent>();
 			return ui;

@@ -1,5 +1,4 @@
 using Google.Protobuf.Collections;
-using Spine.Unity;
 using System;
 using System.Collections.Generic;
 using ETModel;

@@ -1,7 +1,6 @@
 using ETModel;
 using UnityEngine.UI;
 using UnityEngine;
-using Spine.Unity;
 
 namespace ETHotfix
 {

@@ -9,10 +9,10 @@ namespace ETHotfix
 	[MessageHandler]
 	class Mall_Notify_Self_Receive_The_First_Recharge_Package_36220Handler : AMHandler<Mall_Notify_Self_Receive_The_First_Recharge_Package_36220>
 	{
-		protected override void Run(Session session, Mall_Notify_Self_Receive_The_First_Recharge_Package_36220 message)
+		protected override void Run(ETModel.Session session, Mall_Notify_Self_Receive_The_First_Recharge_Package_36220 message)
 		{
 			GlobalDataManager.HasFirstCharge = true;
-			Game.EventManager.BroadcastEvent(EventKey.PLAYER_HAVE_FRIST_CHANGE);
+			Game.EventManager.BroadcastEvent(EventTypeId.PLAYER_HAVE_FRIST_CHANGE);
 		}
 	}
 
@@ -23,12 +23,12 @@ namespace ETHotfix
 	[MessageHandler]
 	class Mall_Response_Buy_First_Charge_Package_36201Handler : AMHandler<Mall_Response_Buy_First_Charge_Package_36201>
 	{
-		protected override void Run(Session session, Mall_Response_Buy_First_Charge_Package_36201 message)
+		protected override void Run(ETModel.Session session, Mall_Response_Buy_First_Charge_Package_36201 message)
 		{
 			if (message.Error == 0)
 			{
 				UGUIComponent.Instance.InVisibilityUI(UIType.FristChargeCanvas.ToString());
-				Game.EventManager.BroadcastEvent(EventKey.PLAYER_HAVE_FRIST_CHANGE);
+				Game.EventManager.BroadcastEvent(EventTypeId.PLAYER_HAVE_FRIST_CHANGE);
 				UGUIComponent.Instance.VisibleUI(UIType.HintCanvas.ToString(), "Gift pack purchased successfully");
 
 			}

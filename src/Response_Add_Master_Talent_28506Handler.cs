@@ -5,7 +5,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Response_Add_Master_Talent_28506Handler : AMHandler<Response_Add_Master_Talent_28506>
     {
-        protected override void Run(Session session, Response_Add_Master_Talent_28506 message)
+        protected override void Run(ETModel.Session session, Response_Add_Master_Talent_28506 message)
         {
             // Replies for entities that are not role entities are ignored.
             if (UnitEntityComponent.Instance.Get(message.RoleUuid) is RoleEntity == false)

@@ -8,7 +8,7 @@ namespace ETHotfix
         /// <summary>
         /// The full talent status reply is received but needs no action here.
         /// </summary>
-        protected override void Run(Session session, Response_All_Master_Talent_Status_28502 message)
+        protected override void Run(ETModel.Session session, Response_All_Master_Talent_Status_28502 message)
         {
         }
     }

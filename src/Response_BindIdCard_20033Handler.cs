@@ -11,7 +11,7 @@ namespace ETHotfix
 		/// On error the server's message is shown in the confirm canvas. On success, confirming
 		/// closes the real-name view on the login canvas.
 		/// </summary>
-		protected override void Run(Session session, Response_BindIdCard_20033 message)
+		protected override void Run(ETModel.Session session, Response_BindIdCard_20033 message)
 		{
             Log.DebugBrown("Real-name authentication response Response_BindIdCard_20033==》" + message.ToJson());
             if (message.Error != 0)

@@ -7,7 +7,7 @@ namespace ETHotfix
         /// <summary>
         /// The bind reply needs no action on the client.
         /// </summary>
-        protected override void Run(Session session, Response_Bind_Entity_30001 message)
+        protected override void Run(ETModel.Session session, Response_Bind_Entity_30001 message)
         {
         }
     }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ETModel;
-using cc;
 
 namespace ETHotfix
 {

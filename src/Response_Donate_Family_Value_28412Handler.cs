@@ -1,5 +1,4 @@
 using ETModel;
-using Game;
 
 namespace ETHotfix
 {

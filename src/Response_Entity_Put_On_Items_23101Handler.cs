@@ -9,7 +9,7 @@ namespace ETHotfix
         /// Only a failed equip needs handling here. The hint is shown first, so the message still
         /// appears when the knapsack window is closed or has no component.
         /// </summary>
-        protected override void Run(Session session, Response_Entity_Put_On_Items_23101 message)
+        protected override void Run(ETModel.Session session, Response_Entity_Put_On_Items_23101 message)
         {
             if (message.Error != (int)ErrorCode.ERR_Success)
             {

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using ETModel;
-using cc.cache;
-using ET;
-using cc;
 using UnityEngine;
 
 namespace ETHotfix
@@ -90,7 +87,7 @@ namespace ETHotfix
                                     knapsackDataItem.ITEM_VALUE_QUANTITY = item.Quantity;
                                     knapsackDataItem.ITEM_VALUE_LEVEL = item.ItemLevel;
                                     
-                                    GameObject go = cc.ResComponentHelper.LoadMyEquipObject(equipConfig, knapsackDataItem.ITEM_VALUE_LEVEL);
+                                    GameObject go = ResComponentHelper.LoadMyEquipObject(equipConfig, knapsackDataItem.ITEM_VALUE_LEVEL);
                                     go.SubUI();
                                     
                                     GlobalDataManager.NPCMergeItems.Add(knapsackDataItem);

@@ -1,7 +1,6 @@
 using ETModel;
 using System.Collections.Generic;
 using UnityEngine;
-using Game;
 namespace ETHotfix
 {
     //请求账号下所有角色的信息的响应

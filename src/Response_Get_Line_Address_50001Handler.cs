@@ -1,6 +1,5 @@
 using ETModel;
 using UnityEngine;
-using Game;
 namespace ETHotfix
 {
     //查看服务器列表的响应

@@ -6,7 +6,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Response_Grand_Master_Equip_23165Handler : AMHandler<Response_Grand_Master_Equip_23165>
     {
-        protected override void Run(Session session, Response_Grand_Master_Equip_23165 message)
+        protected override void Run(ETModel.Session session, Response_Grand_Master_Equip_23165 message)
         {
             // The master canvas is assumed to be loaded, since its component is used without a
             // null check.

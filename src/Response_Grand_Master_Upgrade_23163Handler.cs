@@ -5,7 +5,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Response_Grand_Master_Upgrade_23163Handler : AMHandler<Response_Grand_Master_Upgrade_23163>
     {
-        protected override void Run(Session session, Response_Grand_Master_Upgrade_23163 message)
+        protected override void Run(ETModel.Session session, Response_Grand_Master_Upgrade_23163 message)
         {
             if (message.Error != ErrorCode.ERR_Success)
             {

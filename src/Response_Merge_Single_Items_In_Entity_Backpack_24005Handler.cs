@@ -1,6 +1,4 @@
 using ETModel;
-using ET;
-using cc.cache;
 
 namespace ETHotfix
 {

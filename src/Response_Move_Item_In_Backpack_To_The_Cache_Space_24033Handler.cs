@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using cc;
-using cc.cache;
 using ETModel;
 
 namespace ETHotfix

@@ -1,4 +1,3 @@
-using cc.cache;
 using ETModel;
 
 namespace ETHotfix

@@ -1,5 +1,4 @@
 using ETModel;
-using ET;
 using Debug = UnityEngine.Debug;
 
 namespace ETHotfix

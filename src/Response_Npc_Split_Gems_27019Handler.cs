@@ -1,5 +1,4 @@
 using ETModel;
-using ET;
 
 namespace ETHotfix
 {

@@ -1,5 +1,4 @@
 using ETModel;
-using cc.cache;
 
 namespace ETHotfix
 {

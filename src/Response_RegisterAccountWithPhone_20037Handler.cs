@@ -1,6 +1,5 @@
 using ETModel;
 using UnityEngine.Events;
-using Hotfix;
 namespace ETHotfix
 {
     [MessageHandler]

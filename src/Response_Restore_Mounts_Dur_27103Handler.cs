@@ -8,7 +8,7 @@ namespace ETHotfix {
 	[MessageHandler]
 	public class Response_Restore_Mounts_Dur_27103Handler : AMHandler<Response_Restore_Mounts_Dur_27103>
 	{
-		protected override void Run(Session session,Response_Restore_Mounts_Dur_27103 message)
+		protected override void Run(ETModel.Session session,Response_Restore_Mounts_Dur_27103 message)
 		{
 			// Shows a fixed message on success, or the error's text on failure.
 			if (message.Error == 0)

@@ -8,7 +8,7 @@ namespace ETHotfix
         /// <summary>
         /// Sets the pet alive in every owner's list with a matching UUID, then shows a hint.
         /// </summary>
-        protected override void Run(Session session, Response_Resurrect_Pet_27101 message)
+        protected override void Run(ETModel.Session session, Response_Resurrect_Pet_27101 message)
         {
             if (message.Error == 0)
             {

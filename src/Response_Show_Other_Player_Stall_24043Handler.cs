@@ -9,7 +9,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Response_Show_Other_Player_Stall_24043Handler : AMHandler<Response_Show_Other_Player_Stall_24043>
     {
-        protected override void Run(Session session, Response_Show_Other_Player_Stall_24043 message)
+        protected override void Run(ETModel.Session session, Response_Show_Other_Player_Stall_24043 message)
         {
             // Only a zero error code is handled; on any other code the handler returns silently
             // and OpenOtherStallTime is left as it was.

@@ -1,5 +1,5 @@
 using ETModel;
-using Game;
+using static ETHotfix.Game;
 namespace ETHotfix
 {
     [MessageHandlerAttribute]

@@ -1,5 +1,4 @@
 using ETModel;
-using Game;
 using UnityEngine;
 
 namespace ETHotfix

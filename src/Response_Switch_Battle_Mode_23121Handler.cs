@@ -12,7 +12,7 @@ namespace ETHotfix
         /// On success the global battle mode is updated before the broadcast, so listeners read the
         /// new value. On failure the mode is left unchanged.
         /// </summary>
-        protected override void Run(Session session, Response_Switch_Battle_Mode_23121 message)
+        protected override void Run(ETModel.Session session, Response_Switch_Battle_Mode_23121 message)
         {
             if (message.Error == (int)ErrorCode.ERR_Success)
             {

@@ -7,7 +7,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Response_Third_Wing_Synthesis_27013_Handler : AMHandler<Response_Third_Wing_Synthesis_27013>
     {
-        protected override void Run(Session session, Response_Third_Wing_Synthesis_27013 message)
+        protected override void Run(ETModel.Session session, Response_Third_Wing_Synthesis_27013 message)
         {
             if (message.Error == 0)
             {

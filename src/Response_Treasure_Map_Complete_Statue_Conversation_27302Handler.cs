@@ -1,6 +1,4 @@
-using DG.Tweening.Plugins.Core.PathCore;
 using ETModel;
-using PathologicalGames;
 using UnityEngine;
 
 namespace ETHotfix

@@ -1,6 +1,5 @@
 using ETModel;
 using UnityEngine;
-using Game;
 
 namespace ETHotfix
 {
@@ -29,7 +28,7 @@ namespace ETHotfix
                     LocalDataComponent.Instance.WriteBinaryDataString("LotteryEnergy", "0", true);
 
                     // Listeners get 0f directly, the same event that normal energy changes use.
-                    global::Game.EventManager.BroadCastEvent<float>("LOTTERY_ENERGY_VALUE_CHANGE", 0f);
+                    Game.EventManager.BroadCastEvent<float>("LOTTERY_ENERGY_VALUE_CHANGE", 0f);
                 }
                 // Buttons come back on for every error, including 159.
                 UI ui = UGUIComponent.Instance.GetUI("ChouJiangCanvas");

@@ -1,3 +1,4 @@
+using ETModel;
 using UnityEngine;
 
 namespace ETHotfix {
@@ -27,7 +28,7 @@ namespace ETHotfix {
 			        GlobalDataManager.currLotteryEnergyValue = 0;
 
 			        LocalDataComponent.Instance.WriteBinaryDataString("LotteryEnergy", "0");
-                    Game.EventManager.BroadCastEvent(LocalDataKeyType.LOTTERY_ENERGY_VALUE_CHANGE.ToString(), 0f);
+                    Game.EventManager.BroadCastEvent(EventTypeId.LOTTERY_ENERGY_VALUE_CHANGE.ToString(), 0f);
                 }
                 UGUIComponent.Instance.GetUI("ChouJiangCanvas")?.GetComponent<ChouJiangCanvasComponent>()?.EnableLotteryButtons(true);
 			}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using name.ams.templatePro.world.protocol;
 
 namespace ETHotfix
 {

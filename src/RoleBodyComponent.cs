@@ -7,7 +7,6 @@ using UnityEngine.UI;
 namespace ETHotfix
 {
     //身体部位类型
-    [ObjectSystem]
     public class RoleBodyComponent : Component, IAwake, IUpdate
     {
         private RoleEntity unitEntity;

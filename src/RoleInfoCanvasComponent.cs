@@ -357,7 +357,7 @@ namespace ETHotfix
         /// </summary>
         void OnClickBtn()
         {
-            UGUIComponent.Instance.DestroyUI(UI_NAME.RoleInfoCanvas);
+            UGUIComponent.Instance.DestroyUI(UIType.RoleInfoCanvas);
             GlobalDataManager.RoleCanMove = true;
             GameObject.Destroy(localRole);
         }
@@ -487,7 +487,7 @@ namespace ETHotfix
                         attrname = attrname.Replace('：', ' ');
                         transform.GetChild(i).GetComponent<Button>().onClick.AddSingleListener(() =>
                         {
-                            UGUIComponent.Instance.VisibleUI(UI_NAME.AddRoleAttributeCanvas, true, attrEnum, attrname);
+                            UGUIComponent.Instance.VisibleUI(UIType.AddRoleAttributeCanvas, true, attrEnum, attrname);
                         });
                         break;
                 }

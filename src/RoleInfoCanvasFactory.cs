@@ -1,3 +1,4 @@
+using ETModel;
 using UnityEngine;
 
 namespace ETHotfix
@@ -5,12 +6,12 @@ namespace ETHotfix
     /// <summary>
     /// Loads the panel prefab from its bundle and attaches the character panel logic.
     /// </summary>
-    [UIFactoryAttribute(UI_NAME.RoleInfoCanvas)]
+    [UIFactoryAttribute(UIType.RoleInfoCanvas)]
     public class RoleInfoCanvasFactory : IUGUIFactory
     {
         public UI Create()
         {
-            UI ui = ObjectFactory.Create<UI, GameObject>(ETModel.ResourcesComponent.Instance.LoadGameObject(UI_NAME.RoleInfoCanvas.ToABExtension(), UI_NAME.RoleInfoCanvas), true);
+            UI ui = ObjectFactory.Create<UI, GameObject>(ETModel.ResourcesComponent.Instance.LoadGameObject(UIType.RoleInfoCanvas.ToABExtension(), UIType.RoleInfoCanvas), true);
             var RoleInfoCanvasComponent = ui.AddComponent<RoleInfoCanvasComponent>();
             return ui;
         }

@@ -5,8 +5,7 @@ using ETModel;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using static ETModel.UnitType;
-using Utility;
+using static ETHotfix.Utility;
 using Input = UnityEngine.Input;
 
 #endregion

@@ -7,7 +7,7 @@ namespace ETHotfix
     [MessageHandler]
     public class S2C_CDKeyReceive_27471_Handler : AMHandler<S2C_CDKeyReceive_27471>
     {
-        protected override void Run(Session session, S2C_CDKeyReceive_27471 message)
+        protected override void Run(ETModel.Session session, S2C_CDKeyReceive_27471 message)
         {
             Log.DebugBrown("Redeem Code Response"+JsonHelper.ToJson(message));
             if (message.Error != ErrorCode.ERR_Success)

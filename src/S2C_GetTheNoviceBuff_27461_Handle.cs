@@ -8,7 +8,7 @@ namespace ETHotfix
 		/// <summary>
 		/// Shows a fixed hint for success or for failure. The error code itself is not shown.
 		/// </summary>
-		protected override void Run(Session session, S2C_GetTheNoviceBuff_27461 message)
+		protected override void Run(ETModel.Session session, S2C_GetTheNoviceBuff_27461 message)
 		{
 			if (message.Error == 0)
 			{

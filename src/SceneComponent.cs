@@ -1,9 +1,8 @@
 using ETModel;
-using Client;
-using Game;
+using static ETHotfix.Game;
 using UnityEngine.SceneManagement;
 using System;
-using Utility;
+using static ETHotfix.Utility;
 namespace ETHotfix
 {
     /// <summary>

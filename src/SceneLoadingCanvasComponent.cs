@@ -18,7 +18,7 @@ namespace ETHotfix
             slider = mono.GetGameObject("Slider").gameObject.GetComponent<Slider>();
             text_progress = mono.GetText("Handle");
 
-            Game.EventManager.AddEventHandler<float>(EventIdType.LOAD_SCENE_PROGRESS, LoadSceneProgress);
+            Game.EventManager.AddEventHandler<float>(EventTypeId.LOAD_SCENE_PROGRESS, LoadSceneProgress);
         }
 
         public void Start()
@@ -48,7 +48,7 @@ namespace ETHotfix
             }
 
             base.Dispose();
-            Game.EventManager.RemoveEventHandler<float>(EventIdType.LOAD_SCENE_PROGRESS, LoadSceneProgress);
+            Game.EventManager.RemoveEventHandler<float>(EventTypeId.LOAD_SCENE_PROGRESS, LoadSceneProgress);
         }
 
         public void OnVisible()

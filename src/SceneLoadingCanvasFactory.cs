@@ -1,3 +1,4 @@
+using ETModel;
 using UnityEngine;
 
 namespace ETHotfix
@@ -5,12 +6,12 @@ namespace ETHotfix
     /// <summary>
     /// Loads the loading-screen prefab from its bundle and attaches its component.
     /// </summary>
-    [UIFactoryAttribute(UI_NAME.SceneLoadingCanvas)]
+    [UIFactoryAttribute(UIType.SceneLoadingCanvas)]
     public class SceneLoadingCanvasFactory : IUGUIFactory
     {
         public UI Create()
         {
-            UI ui = ObjectFactory.Create<UI, GameObject>(ETModel.ResourcesComponent.Instance.LoadGameObject(UI_NAME.SceneLoadingCanvas.ToABExtension(), UI_NAME.SceneLoadingCanvas), true);
+            UI ui = ObjectFactory.Create<UI, GameObject>(ETModel.ResourcesComponent.Instance.LoadGameObject(UIType.SceneLoadingCanvas.ToABExtension(), UIType.SceneLoadingCanvas), true);
             var SceneLoadingCanvasComponent = ui.AddComponent<SceneLoadingCanvasComponent>();
             return ui;
         }

@@ -63,7 +63,7 @@ namespace ETHotfix
 
         void OnCloseBtn()
         {
-            UGUIComponent.Instance.InVisibilityUI(UI_NAME.SceneTranslateCanvas);
+            UGUIComponent.Instance.InVisibilityUI(UIType.SceneTranslateCanvas);
         }
 
         void OnLoadSceneBtn(Config_SceneTranslate config)
@@ -77,27 +77,27 @@ namespace ETHotfix
 
             if (config.SceneName == "Valley of Loren")
             {
-                UGUIComponent.Instance.VisibleUI(UI_NAME.HintCanvas, "This map cannot be teleported to at the moment");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "This map cannot be teleported to at the moment");
                 return;
             }
             // The checks run on the client; the server response can still refuse the move and its
             // message is shown.
             if (UnitEntityComponent.Instance.LocalRole.Property.ENTITY_PROP_LEVEL < config.MinLevel)
             {
-                UGUIComponent.Instance.VisibleUI(UI_NAME.HintCanvas, "Insufficient Level");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Insufficient Level");
                 return;
             }
 
             if (GlobalDataManager.KnapsackCoin < config.RequireMoney)
             {
-                UGUIComponent.Instance.VisibleUI(UI_NAME.HintCanvas, "Insufficient Zen");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Insufficient Zen");
                 return;
             }
 
             // 关闭暂停按钮
             MainCanvasLTComponent.instance.OnPauseBtn();
             // 显示场景加载过渡画面
-            UGUIComponent.Instance.VisibleUI(UI_NAME.SceneLoadingCanvas);
+            UGUIComponent.Instance.VisibleUI(UIType.SceneLoadingCanvas);
 
             try
             {
@@ -110,9 +110,9 @@ namespace ETHotfix
                     UnityEngine.Debug.Log("C2G_MovePlayerToTargetAreaRequest==>" + res.Error);
                     if (res.Error != ErrorCode.ERR_Success)
                     {
-                        UGUIComponent.Instance.VisibleUI(UI_NAME.HintCanvas, res.Message);
+                        UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, res.Message);
                         GlobalDataManager.RoleCanMove = true;
-                        UGUIComponent.Instance.DestroyUI(UI_NAME.SceneLoadingCanvas);
+                        UGUIComponent.Instance.DestroyUI(UIType.SceneLoadingCanvas);
                     }
                 });
             }
@@ -123,7 +123,7 @@ namespace ETHotfix
             finally
             {
                 GlobalDataManager.RoleCanMove = true;
-                UGUIComponent.Instance.DestroyUI(UI_NAME.SceneLoadingCanvas);
+                UGUIComponent.Instance.DestroyUI(UIType.SceneLoadingCanvas);
             }
         }
     }

@@ -1,3 +1,4 @@
+using ETModel;
 using UnityEngine;
 
 namespace ETHotfix
@@ -5,12 +6,12 @@ namespace ETHotfix
     /// <summary>
     /// Loads the teleport menu prefab from its bundle and attaches its component.
     /// </summary>
-    [UIFactoryAttribute(UI_NAME.SceneTranslateCanvas)]
+    [UIFactoryAttribute(UIType.SceneTranslateCanvas)]
     public class SceneTranslateCanvasFactory : IUGUIFactory
     {
         public UI Create()
         {
-            UI ui = ObjectFactory.Create<UI, GameObject>(ETModel.ResourcesComponent.Instance.LoadGameObject(UI_NAME.SceneTranslateCanvas.ToABExtension(), UI_NAME.SceneTranslateCanvas), true);
+            UI ui = ObjectFactory.Create<UI, GameObject>(ETModel.ResourcesComponent.Instance.LoadGameObject(UIType.SceneTranslateCanvas.ToABExtension(), UIType.SceneTranslateCanvas), true);
             var SceneTranslateCanvasComponent = ui.AddComponent<SceneTranslateCanvasComponent>();
             return ui;
         }

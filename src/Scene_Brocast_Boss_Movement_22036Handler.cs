@@ -5,7 +5,7 @@ namespace ETHotfix
     [MessageHandler]
     public class Scene_Brocast_Boss_Movement_22036Handler : AMHandler<Scene_Brocast_Boss_Movement_22036>
     {
-        protected override void Run(Session session, Scene_Brocast_Boss_Movement_22036 message)
+        protected override void Run(ETModel.Session session, Scene_Brocast_Boss_Movement_22036 message)
         {
             // Movement for a boss that is not spawned on this client is dropped.
             BossEntity monsterEntity = UnitEntityComponent.Instance.Get<BossEntity>(message.BossNewStatus.EntityUUID);

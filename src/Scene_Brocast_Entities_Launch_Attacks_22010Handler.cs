@@ -9,7 +9,7 @@ namespace ETHotfix
         /// <summary>
         /// The message is dropped if either the attacker or the target is unknown on this client.
         /// </summary>
-        protected override void Run(Session session, Scene_Brocast_Entities_Launch_Attacks_22010 message)
+        protected override void Run(ETModel.Session session, Scene_Brocast_Entities_Launch_Attacks_22010 message)
         {
             UnitEntity attackerEntity = UnitEntityComponent.Instance.Get(message.AttackerUUID); //攻击者
             if (attackerEntity == null)

@@ -14,7 +14,7 @@ namespace ETHotfix
         /// The kill count rises only for monsters killed by the local role. The null-conditional on
         /// LocalRole avoids a throw before the role exists.
         /// </summary>
-        protected override void Run(Session session, Scene_Brocast_Entity_Death_22012 message)
+        protected override void Run(ETModel.Session session, Scene_Brocast_Entity_Death_22012 message)
         {
             UnitEntity dieEntity = UnitEntityComponent.Instance.Get(message.DeadEntityUUID);
             UnitEntity killerEntity = UnitEntityComponent.Instance.Get(message.LastAttackEntityUUID);

@@ -8,7 +8,7 @@ namespace ETHotfix
         /// Known entities update their gear at once. Unknown uuids are cached so the state can be
         /// applied when they spawn.
         /// </summary>
-        protected override void Run(Session session, Scene_Brocast_Entity_Enter_Safe_Area_22025 message)
+        protected override void Run(ETModel.Session session, Scene_Brocast_Entity_Enter_Safe_Area_22025 message)
         {
             foreach (long uuid in message.EnteredEntityUUID)
             {

@@ -9,7 +9,7 @@ namespace ETHotfix
         /// Mirror of the enter handler. The local role redraws its gear and sets the safe flag to
         /// false.
         /// </summary>
-        protected override void Run(Session session, Scene_Brocast_Entity_Leave_Safe_Area_22026 message)
+        protected override void Run(ETModel.Session session, Scene_Brocast_Entity_Leave_Safe_Area_22026 message)
         {
             foreach (long uuid in message.LeavedEntityUUID)
             {

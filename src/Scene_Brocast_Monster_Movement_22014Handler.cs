@@ -8,7 +8,7 @@ namespace ETHotfix
         /// <summary>
         /// entity is a field, so the last looked-up unit stays on the handler between messages.
         /// </summary>
-        protected override void Run(Session session, Scene_Brocast_Monster_Movement_22014 message)
+        protected override void Run(ETModel.Session session, Scene_Brocast_Monster_Movement_22014 message)
         {
             entity = UnitEntityComponent.Instance.Get(message.MonsterNewStatus.EntityUUID);
             if (entity == null)

@@ -10,7 +10,7 @@ namespace ETHotfix
         /// Success needs no action. On a rejected move the local role is stopped and snapped to the
         /// server's position.
         /// </summary>
-        protected override void Run(Session session, Scene_Player_Movement_Response_22003 message)
+        protected override void Run(ETModel.Session session, Scene_Player_Movement_Response_22003 message)
         {
             int errorCode = message.Error;
             if (errorCode != (int)ErrorCode.ERR_Success)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
-using DG.Tweening.PlugIns.Options;
 using ETModel;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using ETModel;
-using JalreDex;
 using Google.Protobuf;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using ETModel;
-using UnityEngine.Profiling;
 
 
 namespace ETHotfix

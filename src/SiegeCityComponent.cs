@@ -39,7 +39,7 @@ namespace ETHotfix
             if (warAllianceComponent.Info.AllianceId == 0 ||
                 warAllianceComponent.Info.OwnJob != RoleWarAllianceComponent.Job.Leader)
             {
-                UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, "Only alliance leader can sit on the throne");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "Only alliance leader can sit on the throne");
                 return;
             }
         
@@ -53,7 +53,7 @@ namespace ETHotfix
                 // hint.
                 if (roleEntity != null)
                 {
-                    UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas, $"Throne is already occupied by <<{roleEntity.RoleName}>>");
+                    UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, $"Throne is already occupied by <<{roleEntity.RoleName}>>");
                 }
                 return;
             }
@@ -61,20 +61,20 @@ namespace ETHotfix
             // Siege war has not yet started
             if (GlobalDataManager.SiegeCityStates.statusid == 0)
             {
-                UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas,"Siege war has not started yet");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,"Siege war has not started yet");
                 return;
             }
             
             // war has ended
             if (GlobalDataManager.SiegeCityStates.statusid == 5)
             {
-                UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas,"Siege war has already ended");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,"Siege war has already ended");
                 return;
             }
             // battle is about to start
             if (GlobalDataManager.SiegeCityStates.statusid == 1)
             {
-                UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas,"Siege war is about to start");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,"Siege war is about to start");
                 return;
             }
         
@@ -85,7 +85,7 @@ namespace ETHotfix
             {
                 if (res.Error != 0)
                 {
-                    UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas,res.Message);
+                    UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,res.Message);
                     return;
                 }
                 // The sit pose is applied only after the server accepts, so a refused request
@@ -109,7 +109,7 @@ namespace ETHotfix
             {
                 if (res.Error != 0)
                 {
-                    UGUIComponent.Instance.VisibleUI(CanvasName.HintCanvas,res.Message);
+                    UGUIComponent.Instance.VisibleUI(UIType.HintCanvas,res.Message);
                     return;
                 }
                 SetRoleLeaveState();

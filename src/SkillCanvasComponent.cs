@@ -50,7 +50,7 @@ namespace ETHotfix
             LoadAllSkills();
             LoadSkillSort();
             LoadSkills();
-            Game.EventManager.AddEventHandler(PlayerDataNotifyKeys.LOCALROLE_SET_PROPERTY, OnProPertyChange);
+            Game.EventManager.AddEventHandler(EventTypeId.LOCALROLE_SET_PROPERTY, OnProPertyChange);
         }
 
         private void OnProPertyChange()
@@ -60,7 +60,7 @@ namespace ETHotfix
         private void OnCloseBtn()
         {
             SaveSortSkillData();
-            Game.EventManager.BroadcastEvent(HotfixEventKey.UPDATELOCALROLE_SKILL);
+            Game.EventManager.BroadcastEvent(EventTypeId.UPDATELOCALROLE_SKILL);
             UGUIComponent.Instance.DestroyUI(UIType.SkillCanvas);
         }
 

@@ -898,7 +898,7 @@ namespace ETHotfix
         /// </summary>
         public UI Create()
         {
-            UI ui = ComponentFactory.Create<UI, GameObject>(ResourcesComponent.Instance.LoadGameObject(UIType.StallUpOtherPlayerCanvas.ToABExtension(), UIType.StallUpOtherPlayerCanvas), true);
+            UI ui = ObjectFactory.Create<UI, GameObject>(ResourcesComponent.Instance.LoadGameObject(UIType.StallUpOtherPlayerCanvas.ToABExtension(), UIType.StallUpOtherPlayerCanvas), true);
 
             ui.AddComponent<StallUpOtherPlayerCanvasComponent>();
             return ui;

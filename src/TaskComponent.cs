@@ -43,7 +43,7 @@ namespace ETHotfix
             {
                 task.KillMonsterCount = data.Count;
                 task.IsComplete = data.IsComplete;
-                UGUIComponent.Instance.VisibleUI(CanvasCategory.HintCanvas, "<color=white>" + taskConfig.TaskName + "  Kill" + taskConfig.MonsterName + " " + data.Count + "/" + taskConfig.Quantity + (data.IsComplete ? "\n tasks completed" : string.Empty) + "</color>");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "<color=white>" + taskConfig.TaskName + "  Kill" + taskConfig.MonsterName + " " + data.Count + "/" + taskConfig.Quantity + (data.IsComplete ? "\n tasks completed" : string.Empty) + "</color>");
                 // The flag is cleared only on a progress update, not when a quest is first added.
                 GlobalDataManager.IsTask = false;
             }
@@ -80,7 +80,7 @@ namespace ETHotfix
             // A SceneType of 0, or X and Y both 0, marks a quest without a usable destination.
             if (taskConfig.SceneType == 0 || taskConfig.X == 0 && taskConfig.Y == 0)
             {
-                UGUIComponent.Instance.VisibleUI(CanvasCategory.HintCanvas, "This map does not support teleportation");
+                UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, "This map does not support teleportation");
                 return false;
             }
             MapNames mapNames = (MapNames)taskConfig.TypeId;
@@ -101,7 +101,7 @@ namespace ETHotfix
                 {
                     if (res.Error != (int)ErrorCode.ERROR_OK)
                     {
-                        UGUIComponent.Instance.VisibleUI(CanvasCategory.HintCanvas, res.Message);
+                        UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, res.Message);
                     }
                 });
                 return true;

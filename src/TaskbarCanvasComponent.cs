@@ -81,7 +81,7 @@ namespace ETHotfix
 
 		private void OnCloseButton()
 		{
-			UGUIComponent.Instance.InVisibilityUI(ContainerNames.TaskbarCanvas);
+			UGUIComponent.Instance.InVisibilityUI(UIType.TaskbarCanvas);
 		}
 
 		#region 按钮点击事件
@@ -104,10 +104,10 @@ namespace ETHotfix
 					GlobalDataManager.IsTask = true;
 					break;
 				case LEVEL_TOO_MIN:
-					UGUIComponent.Instance.VisibleUI(ContainerNames.HintCanvas, new object[]{"Insufficient level，failed to accept task"});
+					UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, new object[]{"Insufficient level，failed to accept task"});
 					break;
 				case LEVEL_TOO_MAX:
-					UGUIComponent.Instance.VisibleUI(ContainerNames.HintCanvas, new object[] { "Level exceeds limit，failed to accept task" });
+					UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, new object[] { "Level exceeds limit，failed to accept task" });
 					break;
 			}
 		}
@@ -194,7 +194,7 @@ namespace ETHotfix
 			GetTaskBtn.gameObject.SetActive(false);
 			GiveUpBtn.gameObject.SetActive(true);
 			MoveBtn.gameObject.SetActive(true);
-			UGUIComponent.Instance.VisibleUI(ContainerNames.HintCanvas, new object[]{"Task accepted successfully"});
+			UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, new object[]{"Task accepted successfully"});
 		}
 
 		//放弃任务成功

@@ -30,13 +30,13 @@ namespace ETHotfix
 			// Reply 0 accepts the trade and 1 declines it; the request sends no id, only the reply
 			// code.
 			SessionComponent.Instance.SendMessage(new Request_Reply_To_Trade_Request_24203() {Reply = 0});
-			UGUIComponent.Instance.InVisibilityUI(ContainerNames.TipChangeCanvas);
+			UGUIComponent.Instance.InVisibilityUI(UIType.TipChangeCanvas);
 		}
 
 		private void OnclickNpBtn()
 		{
 			SessionComponent.Instance.SendMessage(new Request_Reply_To_Trade_Request_24203() {Reply = 1});
-			UGUIComponent.Instance.InVisibilityUI(ContainerNames.TipChangeCanvas);
+			UGUIComponent.Instance.InVisibilityUI(UIType.TipChangeCanvas);
 		}
 		
 		public void OnVisible()

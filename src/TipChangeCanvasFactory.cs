@@ -6,17 +6,17 @@ namespace ETHotfix
 	/// <summary>
 	/// Registered under TipChangeCanvas so the UI system can build this prompt by name.
 	/// </summary>
-	[UIFactory(ContainerNames.TipChangeCanvas)]
+	[UIFactory(UIType.TipChangeCanvas)]
 	public class TipChangeCanvasFactory:IUGUIFactory
 	{
 		public UI Create()
 		{
 			GameObject go = ResourcesComponent.Instance.LoadGameObject(
-				AssetBundleHelper.ToABExtension(ContainerNames.TipChangeCanvas), ContainerNames.TipChangeCanvas);
+				AssetBundleHelper.ToABExtension(UIType.TipChangeCanvas), UIType.TipChangeCanvas);
 			
 			// Same pattern as the other factories: load the bundle prefab, then attach the
 			// controller.
-			UI ui = ComponentFactory.Create<UI, GameObject>(go,false);
+			UI ui = ObjectFactory.Create<UI, GameObject>(go,false);
 			ui.AddComponent<TipChangeCanvasComponent>();
 			return ui;
 		}

@@ -61,8 +61,8 @@ namespace ETHotfix
             text.gameObject.SetActive(false);
             sldHeamlStand.gameObject.SetActive(false);
             //受到血量改变的事件监听
-            Game.EventManager.AddEventHandler(Constant.EventHandlers.LOCALMONSTER_SET_PROPERTY, OnPropertyChange);
-            Game.EventManager.AddEventHandler(Constant.EventHandlers.OTHERROLE_SET_PROPERTY, RoleOnPropertyChange);
+            Game.EventManager.AddEventHandler(EventTypeId.LOCALMONSTER_SET_PROPERTY, OnPropertyChange);
+            Game.EventManager.AddEventHandler(EventTypeId.OTHERROLE_SET_PROPERTY, RoleOnPropertyChange);
             if (point != null)
             {
                 transform.SetParent(point);
@@ -408,8 +408,8 @@ namespace ETHotfix
                 if (IsDisposed)
                     return;
                 base.Dispose();
-                Game.EventManager.RemoveEventHandler(Constant.EventHandlers.LOCALMONSTER_SET_PROPERTY, OnPropertyChange);
-                Game.EventManager.RemoveEventHandler(Constant.EventHandlers.OTHERROLE_SET_PROPERTY, RoleOnPropertyChange);
+                Game.EventManager.RemoveEventHandler(EventTypeId.LOCALMONSTER_SET_PROPERTY, OnPropertyChange);
+                Game.EventManager.RemoveEventHandler(EventTypeId.OTHERROLE_SET_PROPERTY, RoleOnPropertyChange);
                 // Handlers are removed before recycling so a later broadcast cannot reach a label
                 // whose fields have been nulled.
                 ResourcesComponent.Instance.RecycleGameObject(transform.gameObject);

@@ -72,19 +72,19 @@ namespace ETHotfix
             // included, so OTHERROLE_SET_PROPERTY subscribers see monster changes too.
             if (this == UnitEntityComponent.Instance.LocalRole)
             {
-                Game.EventManager.BroadcastEvent(Constant.EventHandlers.LOCALROLE_SET_PROPERTY);
+                Game.EventManager.BroadcastEvent(EventTypeId.LOCALROLE_SET_PROPERTY);
             }
             else
             {
-                Game.EventManager.BroadcastEvent(Constant.EventHandlers.OTHERROLE_SET_PROPERTY);
+                Game.EventManager.BroadcastEvent(EventTypeId.OTHERROLE_SET_PROPERTY);
             }
             if (UnitEntityComponent.Instance.LocalPetInfo != null && this == UnitEntityComponent.Instance.Get(UnitEntityComponent.Instance.LocalPetInfo.UUID))
             {
-                Game.EventManager.BroadcastEvent(Constant.EventHandlers.LOCALPET_SET_PROPERTY);
+                Game.EventManager.BroadcastEvent(EventTypeId.LOCALPET_SET_PROPERTY);
             }
             if (GlobalDataManager.MySummon != null && this.Id == GlobalDataManager.MySummon.EntityUUID)
             {
-                Game.EventManager.BroadcastEvent(Constant.EventHandlers.SUMMON_DATA_REFRESH);
+                Game.EventManager.BroadcastEvent(EventTypeId.SUMMON_DATA_REFRESH);
             }
             if (this is MonsterEntity)
             {

@@ -75,7 +75,7 @@ public class UnitEntityFactory
         #region 上传角色信息
         // Runs only under this SDK build; the role archive used here is read by LocalRoleUID
         // rather than by the uid argument.
-        if (Init.instance.e_SDK == E_SDK.Sdk_Dalm)
+        if (ETModel.Init.instance.e_SDK == E_SDK.Sdk_Dalm)
         {
             Log.Info("-------------------------------UploadRoleInfo ");
 

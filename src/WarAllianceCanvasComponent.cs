@@ -7,7 +7,6 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    [ObjectSystem]
     public class WarAllianceCanvasComponentAwakeSystem : AwakeSystem<WarAllianceCanvasComponent>
     {
         public override void Awake(WarAllianceCanvasComponent self)
@@ -16,7 +15,6 @@ namespace ETHotfix
         }
     }
 
-    [ObjectSystem]
     public class WarAllianceCanvasComponentUpdateSystem : UpdateSystem<WarAllianceCanvasComponent>
     {
         public override void Update(WarAllianceCanvasComponent self)

@@ -70,7 +70,7 @@ namespace ETHotfix
             monoReference.GetButton("CloseBtn").onClick.AddSingleListener(OnCloseBtn);
             monoReference.GetButton("CloseMask").onClick.AddSingleListener(OnCloseBtn);
             // Requires MainCanvas to be created already, or GetUI has nothing to return here.
-            MainZuoqiBtn = UnityEngineExtend.GetMonoReference(UGUIComponent.Instance.GetUI("MainCanvas").Panel).GetButton("ZuoQiBtn");
+            MainZuoqiBtn = ETModel.UnityEngineExtend.GetMonoReference(UGUIComponent.Instance.GetUI("MainCanvas").Panel).GetButton("ZuoQiBtn");
             // The Use and Recycle buttons are bound to the Temp handlers, which only swap button
             // visibility and the main-canvas shortcut without sending any request.
             monoReference.GetButton("UseBtn").onClick.AddSingleListener(OnUseBtnTemp);

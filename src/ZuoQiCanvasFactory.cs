@@ -15,7 +15,7 @@ namespace ETHotfix
             GameObject bundleGameObject = ResourcesComponent.Instance.LoadGameObject(AssetBundleHelper.ToABExtension(UIType.ZuoQiCanvas), UIType.ZuoQiCanvas);
             // The loaded prefab becomes the UI's panel; the component is added afterwards so its
             // Awake can reach that panel.
-            UI ui = ComponentFactory.Create<UI, GameObject>(bundleGameObject, false);
+            UI ui = ObjectFactory.Create<UI, GameObject>(bundleGameObject, false);
             ui.AddComponent<ZuoQiCanvasComponent>();
             return ui;
         }

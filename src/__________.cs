@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using ETModel;
-using Assets.Hotfix.GUIExtend;
 using Assets.Hotfix.Miracle.Common.DataComponent;
 using Assets.Hotfix.Miracle.Common;
 using UnityEngine.SceneManagement;
@@ -15,7 +14,7 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Notify_Banned_22998Handler : AMHandler<Notify_Banned_22998>
 	{
-		protected override void Run(Session session, Notify_Banned_22998 message)
+		protected override void Run(ETModel.Session session, Notify_Banned_22998 message)
 		{
 			//通知封号
 			//弹出提示框黑名单并禁止登录
@@ -28,7 +27,7 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Notify_Offline_22997Handler : AMHandler<Notify_Offline_22997>
 	{
-		protected override void Run(Session session, Notify_Offline_22997 message)
+		protected override void Run(ETModel.Session session, Notify_Offline_22997 message)
 		{
 			//通知被提下线
 			UGUIComponent.Instance.VisibleUI(UIType.BanCanvas.ToString(), BanCanvasType.offline.ToString(), "");
@@ -42,7 +41,7 @@ namespace ETHotfix
 	[MessageHandler]
 	public class Notify_Request_Error_22999Handler : AMHandler<Notify_Request_Error_22999>
 	{
-		protected override void Run(Session session, Notify_Request_Error_22999 message)
+		protected override void Run(ETModel.Session session, Notify_Request_Error_22999 message)
 		{
 			if (message.Error == 176)
 			{

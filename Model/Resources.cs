@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.U2D;
+using UnityEngine.UI;
+
+namespace ETModel
+{
+    public static class AssetBundleHelper
+    {
+        /// <summary>The bundle file name of an asset: lower case, with the bundle extension.</summary>
+        public static string ToABExtension(this string name) => (name + ".unity3d").ToLower();
+    }
+
+    /// <summary>Loads bundles by name and keeps each until it is unloaded as often as it was loaded.</summary>
+    public class AssetBundleComponent : ETModel.Component
+    {
+        public static AssetBundleComponent Instance { get; private set; }
+
+        private readonly Dictionary<string, (AssetBundle bundle, int refs)> bundles = new Dictionary<string, (AssetBundle, int)>();
+
+        public override void Awake()
+        {
+            Instance = this;
+        }
+
+        public AssetBundle LoadBundle(string bundleName)
+        {
+            if (!this.bundles.TryGetValue(bundleName, out (AssetBundle bundle, int refs) entry))
+            {
+                entry.bundle = AssetBundle.LoadFromFile(Path.Combine(Application.streamingAssetsPath, bundleName));
+            }
+            this.bundles[bundleName] = (entry.bundle, entry.refs + 1);
+            return entry.bundle;
+        }
+
+        public void UnloadBundle(string bundleName, bool unload)
+        {
+            if (!this.bundles.TryGetValue(bundleName, out (AssetBundle bundle, int refs) entry))
+            {
+                return;
+            }
+            if (entry.refs > 1)
+            {
+                this.bundles[bundleName] = (entry.bundle, entry.refs - 1);
+                return;
+            }
+            this.bundles.Remove(bundleName);
+            entry.bundle.Unload(unload);
+        }
+    }
+
+    /// <summary>Instantiates prefabs from their bundles and keeps recycled instances for reuse.</summary>
+    public class ResourcesComponent : ETModel.Component
+    {
+        public static ResourcesComponent Instance { get; private set; }
+
+        private readonly Dictionary<string, Stack<GameObject>> pool = new Dictionary<string, Stack<GameObject>>();
+
+        public override void Awake()
+        {
+            Instance = this;
+        }
+
+        /// <summary>The prefab asset of a bundle that holds one prefab of the bundle's name.</summary>
+        public UnityEngine.Object Load(string bundleName)
+        {
+            return AssetBundleComponent.Instance.LoadBundle(bundleName).LoadAsset<GameObject>(Path.GetFileNameWithoutExtension(bundleName));
+        }
+
+        /// <summary>An instance of the prefab, named as the prefab and kept across scene loads.</summary>
+        public GameObject LoadGameObject(string bundleName, string prefabName)
+        {
+            if (this.pool.TryGetValue(prefabName, out Stack<GameObject> stack) && stack.Count > 0)
+            {
+                GameObject pooled = stack.Pop();
+                pooled.SetActive(true);
+                return pooled;
+            }
+            GameObject prefab = AssetBundleComponent.Instance.LoadBundle(bundleName).LoadAsset<GameObject>(prefabName);
+            GameObject go = UnityEngine.Object.Instantiate(prefab);
+            go.name = prefabName;
+            UnityEngine.Object.DontDestroyOnLoad(go);
+            return go;
+        }
+
+        public Task<GameObject> LoadGameObjectAsync(string bundleName, string prefabName)
+        {
+            return Task.FromResult(this.LoadGameObject(bundleName, prefabName));
+        }
+
+        public void RecycleGameObject(GameObject go)
+        {
+            if (go == null)
+            {
+                return;
+            }
+            go.SetActive(false);
+            if (!this.pool.TryGetValue(go.name, out Stack<GameObject> stack))
+            {
+                this.pool.Add(go.name, stack = new Stack<GameObject>());
+            }
+            if (!stack.Contains(go))
+            {
+                stack.Push(go);
+            }
+        }
+
+        public void DestoryGameObjectImmediate(GameObject go, string bundleName)
+        {
+            UnityEngine.Object.DestroyImmediate(go);
+            AssetBundleComponent.Instance.UnloadBundle(bundleName, true);
+        }
+    }
+
+    public enum MonoReferenceType
+    {
+        GameObject,
+    }
+
+    /// <summary>
+    /// The named references of a prefab. A key is the name of a GameObject below this one; a key that the
+    /// prefab doesn't hold gives a blank child of that name with the component asked for, made once.
+    /// </summary>
+    public class MonoReference : MonoBehaviour
+    {
+        private readonly Dictionary<string, UnityEngine.Object> assets = new Dictionary<string, UnityEngine.Object>();
+
+        public GameObject GetGameObject(string key)
+        {
+            Transform found = this.transform.GetComponentsInChildren<Transform>(true).Skip(1).FirstOrDefault(t => t.name == key);
+            return (found ?? this.transform.AddBlankChild(key)).gameObject;
+        }
+
+        private T Get<T>(string key) where T : UnityEngine.Component => this.GetGameObject(key).GetComponent<T>();
+
+        public Button GetButton(string key) => this.Get<Button>(key);
+        public Text GetText(string key) => this.Get<Text>(key);
+        public Image GetImage(string key) => this.Get<Image>(key);
+        public Toggle GetToggle(string key) => this.Get<Toggle>(key);
+        public InputField GetInputField(string key) => this.Get<InputField>(key);
+        public Sprite GetSprite(string key) => this.GetAsset<Sprite>(key);
+        public SpriteAtlas GetSpriteAtlas(string key) => this.GetAsset<SpriteAtlas>(key);
+        public TextAsset GetTextAsset(string key) => this.GetAsset<TextAsset>(key);
+        public RenderTexture GetRenderTexture(string key) => this.GetAsset<RenderTexture>(key);
+
+        /// <summary>A GameObject or component below this one, or else a blank asset of that name.</summary>
+        public T GetAsset<T>(string key) where T : UnityEngine.Object
+        {
+            if (typeof(T) == typeof(GameObject))
+            {
+                return (T)(UnityEngine.Object)this.GetGameObject(key);
+            }
+            if (typeof(UnityEngine.Component).IsAssignableFrom(typeof(T)))
+            {
+                return (T)(UnityEngine.Object)this.GetGameObject(key).GetComponent(typeof(T));
+            }
+            if (!this.assets.TryGetValue(key, out UnityEngine.Object asset))
+            {
+                asset = (UnityEngine.Object)Activator.CreateInstance(typeof(T), true);
+                asset.name = key;
+                this.assets.Add(key, asset);
+            }
+            return (T)asset;
+        }
+
+        public UnityEngine.Object[] GetAssets(MonoReferenceType type)
+        {
+            return this.transform.GetComponentsInChildren<Transform>(true).Skip(1).Select(t => (UnityEngine.Object)t.gameObject).ToArray();
+        }
+    }
+
+    public static class UnityEngineExtend
+    {
+        public static MonoReference GetMonoReference(this GameObject go) => go.GetComponent<MonoReference>() ?? go.AddComponent<MonoReference>();
+
+        public static MonoReference GetMonoReference(this Transform transform) => transform.gameObject.GetMonoReference();
+
+        public static GameObject GetGameObject(this GameObject go, string key) => go.GetMonoReference().GetGameObject(key);
+
+        public static T GetAsset<T>(this GameObject go, string key) where T : UnityEngine.Object => go.GetMonoReference().GetAsset<T>(key);
+    }
+
+    /// <summary>The config tables that ship with the Model, one JSON object a line.</summary>
+    public static class ConfigHelper
+    {
+        public static string GetText(string key)
+        {
+            using (Stream stream = typeof(ConfigHelper).Assembly.GetManifestResourceStream("Config." + key))
+            {
+                return stream == null ? "" : new StreamReader(stream).ReadToEnd();
+            }
+        }
+    }
+
+    public static class LayerNames
+    {
+        public const string UI = "UI";
+
+        public static int GetLayerInt(string name) => LayerMask.NameToLayer(name);
+    }
+
+    /// <summary>The Init object, where the scene's shared references (the cameras) hang.</summary>
+    public class GlobalComponent : ETModel.Component
+    {
+        public static GlobalComponent Instance { get; private set; }
+
+        public override void Awake()
+        {
+            Instance = this;
+        }
+
+        public MonoBehaviour MonoBehaviour => Init.instance;
+
+        public ResourcesComponent Resources => ResourcesComponent.Instance;
+    }
+}
