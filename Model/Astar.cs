@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace ETModel
 {
-    /// <summary>One cell of the path-finding grid: cell (x, z) is centred on world point (x, 0, z).</summary>
+    /// <summary>One cell of the path-finding grid: cell (x, z) is 2 world units wide, centred on world point (2x + 1, 0, 2z + 1).</summary>
     public class AstarNode
     {
         public AstarNode(int x, int z)
@@ -20,13 +20,14 @@ namespace ETModel
 
         public bool Compare(AstarNode other) => other != null && other.x == this.x && other.z == this.z;
 
-        public Vector3 ToVector3() => new Vector3(this.x, 0, this.z);
+        public Vector3 ToVector3() => AstarComponent.Instance.GetVectory3(this.x, this.z);
     }
 
     /// <summary>The path-finding grid of the current scene and an A* search over it, 8 neighbours to a cell.</summary>
     public class AstarComponent : Component
     {
-        public const int Size = 256;
+        public const int Size = 512;
+        public const int CellSize = 2;
 
         /// <summary>The eight steps to a neighbour, in turning order.</summary>
         private static readonly (int x, int z)[] steps = { (1, 0), (1, 1), (0, 1), (-1, 1), (-1, 0), (-1, -1), (0, -1), (1, -1) };
@@ -56,11 +57,11 @@ namespace ETModel
 
         public AstarNode GetNode(int x, int z) => x >= 0 && z >= 0 && x < Size && z < Size ? this.nodes[x, z] : null;
 
-        public AstarNode GetNodeVector(float x, float z) => this.GetNode(Mathf.RoundToInt(x), Mathf.RoundToInt(z));
+        public AstarNode GetNodeVector(float x, float z) => this.GetNode((int)Math.Floor(x / CellSize), (int)Math.Floor(z / CellSize));
 
-        public Vector3 GetVectory3(int x, int z) => new Vector3(x, 0, z);
+        public Vector3 GetVectory3(int x, int z) => new Vector3(x * CellSize + 1, 0, z * CellSize + 1);
 
-        public Vector2 GetVectory2(int x, int z) => new Vector2(x, z);
+        public Vector2 GetVectory2(int x, int z) => new Vector2(x * CellSize + 1, z * CellSize + 1);
 
         public bool IsWalkable(float x, float z) => this.GetNodeVector(x, z)?.isWalkable ?? false;
 

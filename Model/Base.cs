@@ -109,7 +109,7 @@ namespace ETModel
 
     public static class JsonHelper
     {
-        public static string ToJson(object obj) => LitJson.JsonMapper.ToJson(obj);
+        public static string ToJson(this object obj) => LitJson.JsonMapper.ToJson(obj);
 
         public static T FromJson<T>(string str) => LitJson.JsonMapper.ToObject<T>(str);
 
@@ -294,6 +294,8 @@ namespace ETModel
         public int Count => this.dictionary.Count;
 
         public SortedDictionary<K, List<V>> GetDictionary() => this.dictionary;
+
+        public List<V> this[K key] => this.dictionary.TryGetValue(key, out List<V> list) ? list : new List<V>();
 
         public void Add(K key, V value)
         {

@@ -15,8 +15,11 @@ namespace ETModel
     {
         public static Init instance;
 
-        /// <summary>Which phone SDK the build signs in through; BF signs in with account and password.</summary>
-        public E_SDK e_SDK;
+        /// <summary>
+        /// The phone SDK this build is made for, as the start scene sets it. With Sdk_Dalm the player signs in
+        /// with account and password; with UpLown through the SDK's sign-in.
+        /// </summary>
+        public E_SDK e_SDK = E_SDK.Sdk_Dalm;
 
         private void Awake()
         {
@@ -297,6 +300,20 @@ namespace ETModel
         public Shadow GlobalShadow { get; } = new Shadow();
 
         private void Awake() => Instance = this;
+    }
+
+    /// <summary>Who enters and leaves a trigger area (the siege throne); the area's trigger calls Enter and Leave.</summary>
+    public class TriggerEvent
+    {
+        private Action<Transform> enterActions;
+        private Action<Transform> leaveActions;
+
+        public void AddEnteraction(Action<Transform> action) => this.enterActions += action;
+        public void AddLeaveaction(Action<Transform> action) => this.leaveActions += action;
+        public void RenoveEnteraction(Action<Transform> action) => this.enterActions -= action;
+
+        public void Enter(Transform who) => this.enterActions?.Invoke(who);
+        public void Leave(Transform who) => this.leaveActions?.Invoke(who);
     }
 
     public static class GameUtility

@@ -236,3 +236,16 @@ namespace ETModel
     {
     }
 }
+
+namespace ETModel
+{
+    /// <summary>The error numbers the server answers with (the numbers of the hotfix's ErrorCode where both name one).</summary>
+    public static class ErrorCode
+    {
+        public const int ERR_Success = 0;
+        public const int ERR_AccountBanUser = 13;
+        public const int ERR_TimeLe = 15;
+        public const int ERR_RealNameAuth = 25;
+        public const int ERR_ItemAmountLack = 143;
+    }
+}

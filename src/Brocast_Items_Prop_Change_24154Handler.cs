@@ -1,5 +1,4 @@
 using ETModel;
-using static ETHotfix.Game;
 using System.Collections.Generic;
 
 namespace ETHotfix
@@ -85,7 +84,7 @@ namespace ETHotfix
                     // per changed item.
                     if (ischangeEquipment)
                     {
-                        EventManager.BroadcastEvent("KNAPSACK_EQUIPMENT_PROP_CHANGE");
+                        Game.EventManager.BroadcastEvent("KNAPSACK_EQUIPMENT_PROP_CHANGE");
                     }
                     //摊位、商店
                     for (int i = 0; i < GlobalDataManager.StallKnapsackItemsList.Count; i++)

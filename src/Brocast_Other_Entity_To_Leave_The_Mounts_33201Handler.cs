@@ -87,7 +87,7 @@ namespace ETHotfix
 
 				// 置换Animator
 				RoleAnimatorComponent playerAnimator = roleEntity.GetComponent<RoleAnimatorComponent>();
-				playerAnimator.SetSubAnimator(horseObj.GetComponentInChildren<Animator>());
+				playerAnimator.SetSubAnimator(horseObj.GetComponentInChildren<Animator>(), false);
 				playerAnimator.HaveZuoQi(false);
 				playerAnimator.UpdateRoleIndex();
 

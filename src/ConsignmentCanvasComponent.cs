@@ -115,10 +115,10 @@ namespace ETHotfix
             PutTipPanelmonoRefernce.GetButton("Btn_Y").onClick.AddSingleListener(OnPutItem);
             LoadGrids();
             RegisterConsignItemEvent(monoReference.GetImage("Scroll").gameObject);
-            Game.EventManager.AddEventHandler<Struct_Item_Status>("Consignment_Items_Enter", CreatItem);
+            Game.EventManager.AddEventHandler<ConsignmentMsg.Struct_Item_Status>("Consignment_Items_Enter", CreatItem);
             Game.EventManager.AddEventHandler<long>("Consignment_Items_Leave", RemoveConsigItem);
-            Game.EventManager.AddEventHandler<Pair<Struct_Item_Status, int>>("Filter_The_Types_Of_Items_On_Consignment", RefreshItem);
-            Game.EventManager.AddEventHandler<Pair<Struct_Item_Status, int>>("RefreshConsignment", RefreshItem);
+            Game.EventManager.AddEventHandler<Pair<ConsignmentMsg.Struct_Item_Status, int>>("Filter_The_Types_Of_Items_On_Consignment", RefreshItem);
+            Game.EventManager.AddEventHandler<Pair<ConsignmentMsg.Struct_Item_Status, int>>("RefreshConsignment", RefreshItem);
             Game.EventManager.AddEventHandler<long>("HAVE_TO_BUY",ShowIsBuy);
             var trigger = Dropdown_Equips.GetComponent<UGUITriggerProxy>();
             // Clicking the equipment dropdown re-requests the last equipment type chosen, at the
@@ -357,11 +357,11 @@ namespace ETHotfix
         /// Called once per item in a reply. data.value is the total page count; each reply
         /// overwrites allPage and the label.
         /// </summary>
-        private void RefreshItem(Pair<Struct_Item_Status, int> data)
+        private void RefreshItem(Pair<ConsignmentMsg.Struct_Item_Status, int> data)
         {
             allPage = data.value;
             Page.text = (currentPage+1).ToString() + "/" + data.value.ToString();
-            Struct_Item_Status value;
+            ConsignmentMsg.Struct_Item_Status value;
             // A row is built only for items already present in GlobalDataManager.BuyItems.
             if (GlobalDataManager.BuyItems.TryGetValue(data.key.ItemUUID, out value)) {
                 CreatBuyItem(data.key);
@@ -401,11 +401,11 @@ namespace ETHotfix
         /// </summary>
         /// <param name="item"></param>
         /// 
-        private void CreatBuyItem(Struct_Item_Status item) {
+        private void CreatBuyItem(ConsignmentMsg.Struct_Item_Status item) {
             long itemConfigId = item.ItemIndex;
             int price = item.Price;
             long itemuuid = item.ItemUUID;
-            Struct_Item_Status curItemStatus = item;
+            ConsignmentMsg.Struct_Item_Status curItemStatus = item;
             //创建游戏物体
             Transform objTrans = GameObject.Instantiate(Item, Content_Equip.transform, false).transform;
             objTrans.name = item.ItemUUID.ToString();
@@ -430,7 +430,7 @@ namespace ETHotfix
             RegisterItemEvent(objTrans.gameObject, curItemStatus);
             objTrans.gameObject.SetActive(true);
         }
-        private void RegesterIntroducedEvent(GameObject item, Struct_Item_Status itemStatus)
+        private void RegesterIntroducedEvent(GameObject item, ConsignmentMsg.Struct_Item_Status itemStatus)
         {
             var trigger = item.GetComponent<UGUITriggerProxy>();
             trigger.OnPointerClickEvent += () => {
@@ -464,7 +464,7 @@ namespace ETHotfix
             request_Filter_The_Types_Of_Items_On_Consignment_34000.SortMethod = sortMethod;
             SessionComponent.Instance.SendMessage(request_Filter_The_Types_Of_Items_On_Consignment_34000);
         }
-        private void RegisterItemEvent(GameObject item,Struct_Item_Status itemStatus)
+        private void RegisterItemEvent(GameObject item,ConsignmentMsg.Struct_Item_Status itemStatus)
         {
             var trigger = item.GetComponent<UGUITriggerProxy>();
             trigger.OnPointerEnterEvent += () => { item.GetComponent<Image>().sprite=xuanzhong; };
@@ -476,7 +476,7 @@ namespace ETHotfix
         /// Confirmation panel for buying. AddSingleListener is used so that earlier items' buy
         /// callbacks do not stack on the shared buttons.
         /// </summary>
-        private void OnPointerClick(GameObject item, Struct_Item_Status itemStatus)
+        private void OnPointerClick(GameObject item, ConsignmentMsg.Struct_Item_Status itemStatus)
         {
             // 商品价格
             int price = itemStatus.Price;
@@ -542,12 +542,12 @@ namespace ETHotfix
         /// Builds one row for the player's own listing and records it by UUID so RemoveConsigItem
         /// can find it.
         /// </summary>
-        public void CreatItem(Struct_Item_Status item)
+        public void CreatItem(ConsignmentMsg.Struct_Item_Status item)
         {
             long itemConfigId = item.ItemIndex;
             int price = item.Price;
             long itemUUID = item.ItemUUID;
-            Struct_Item_Status curItemStatus = item;
+            ConsignmentMsg.Struct_Item_Status curItemStatus = item;
             //创建游戏物体
             Transform objTrans = GameObject.Instantiate(Consign_Item, Content_ConsignEquip.transform, false).transform;            
             objTrans.transform.localScale = Consign_Item.transform.localScale;
@@ -575,7 +575,7 @@ namespace ETHotfix
            
             RegisterConsigItemEvent(objTrans.gameObject,curItemStatus);
         }
-        private void RegisterConsigItemEvent(GameObject item, Struct_Item_Status itemStatus)
+        private void RegisterConsigItemEvent(GameObject item, ConsignmentMsg.Struct_Item_Status itemStatus)
         {
             var trigger = item.GetComponent<UGUITriggerProxy>();
             trigger.OnPointerEnterEvent += () => { item.GetComponent<Image>().sprite = xuanzhong; };
@@ -864,10 +864,10 @@ namespace ETHotfix
         /// </summary>
         public override void Dispose()
         {
-            Game.EventManager.RemoveEventHandler<Struct_Item_Status>("Consignment_Items_Enter", CreatItem);
+            Game.EventManager.RemoveEventHandler<ConsignmentMsg.Struct_Item_Status>("Consignment_Items_Enter", CreatItem);
             Game.EventManager.RemoveEventHandler<long>("Consignment_Items_Leave", RemoveConsigItem);
-            Game.EventManager.RemoveEventHandler<Pair<Struct_Item_Status, int>>("Filter_The_Types_Of_Items_On_Consignment", RefreshItem);
-            Game.EventManager.RemoveEventHandler<Pair<Struct_Item_Status, int>>("RefreshConsignment", RefreshItem);
+            Game.EventManager.RemoveEventHandler<Pair<ConsignmentMsg.Struct_Item_Status, int>>("Filter_The_Types_Of_Items_On_Consignment", RefreshItem);
+            Game.EventManager.RemoveEventHandler<Pair<ConsignmentMsg.Struct_Item_Status, int>>("RefreshConsignment", RefreshItem);
             Game.EventManager.RemoveEventHandler<long>("HAVE_TO_BUY", ShowIsBuy);
         }
     }

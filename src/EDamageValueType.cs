@@ -6,7 +6,7 @@ namespace ETHotfix
     /// Bit flags that may combine; values start at 0x1000 and leave some bits unused.
     /// </summary>
     [Flags]
-    public enum EDamageValueType
+    public enum EDamageAddType
     {
         NormalDamAdd = 0x1000,
         ExcDamAdd = 0x2000,

@@ -21,6 +21,12 @@ namespace ETHotfix
         RightRing = 11,
         Flag = 12,
         Pet = 13,
+        Fashion = 14,
+        FashionWeapon = 15,
+        LeftRing2 = 16,
+        RightRing2 = 17,
+        ZEN = 18,
+        shoe = Boots,
         BackWeapon = 100,
         BackShield = 101,
         /// <summary>

@@ -14,7 +14,7 @@ namespace ETHotfix
         {
             Game.Scene.GetComponent<SDKManager>().ToAndroidLog("Received SDK payment callback", JsonHelper.ToJson(message));
             Log.DebugBrown("Purchase response" + JsonHelper.ToJson(message));
-            if (message.Error != ErrorCode.ERR_Success)
+            if (message.Error != ETModel.ErrorCode.ERR_Success)
             {
                 Log.DebugBrown("Error");
                 return;

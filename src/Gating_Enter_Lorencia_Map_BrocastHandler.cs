@@ -285,7 +285,7 @@ namespace ETHotfix
             }
             foreach (var item in message.ItemsStatus)
             {
-                var itemEntity = UnitEntityFactory.CreateKnapsackItem(item.ItemUID, item.Index, item.PosInScene, item.PosInScene.Direction, item);
+                UnitEntityFactory.CreateKnapsackItem(item.ItemUID, item.Index, item.PosInScene, item.PosInScene.Direction, item);
 
                 //处理播放音效
                UnitEntity DiscardedEntity = UnitEntityComponent.Instance.Get(item.DiscardedEntityUUID);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using static ETHotfix.Game;
 using ETHotfix;
 using Google.Protobuf.Collections;
 using UnityEngine;
@@ -41,7 +40,8 @@ namespace ETHotfix
         /// <summary>
 
         /// 登录连接地址
-        public const string LoginConnetIP = "203.0.113.93:10025";
+        // The setting LOGIN_ADDRESS ("host:port"), read at start; by default the address the login has always used.
+        public static readonly string LoginConnetIP = System.Environment.GetEnvironmentVariable("LOGIN_ADDRESS") ?? "203.0.113.1:10025";
         public const string BaseApiUrl = "http://203.0.113.93.215/";
         /// <summary>
         /// 最大角色存档数量
@@ -749,7 +749,7 @@ namespace ETHotfix
             set
             {
                 knapsackCoin = value;
-                EventManager.BroadCastEvent("KNAPSACK_COIN_CHANGE", knapsackCoin);
+                Game.EventManager.BroadCastEvent("KNAPSACK_COIN_CHANGE", knapsackCoin);
             }
         }
 
@@ -757,7 +757,7 @@ namespace ETHotfix
         {
             get { return warehouseCoin; }
             set { warehouseCoin = value;
-                EventManager.BroadCastEvent("WAREHOUSE_COIN_CHANGE", warehouseCoin);
+                Game.EventManager.BroadCastEvent("WAREHOUSE_COIN_CHANGE", warehouseCoin);
             }
         }
         private static long knapsackCoin = 0;

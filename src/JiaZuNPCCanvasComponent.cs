@@ -502,7 +502,7 @@ namespace ETHotfix
             });
             responseTask.Then((res) =>
             {
-                if (res.Error != ErrorCode.ERR_Success)
+                if (res.Error != ETModel.ErrorCode.ERR_Success)
                     UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, res.Message);
             });
             UGUIComponent.Instance.InVisibilityUI(UIType.JiaZuNPCCanvas);

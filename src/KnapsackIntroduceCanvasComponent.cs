@@ -183,7 +183,7 @@ namespace ETHotfix
                     // sell money.
                     if (kanpasckItem.ITEM_VALUE_GENTYPE == 2)
                     {
-                        System.Collections.Generic.List<Config_MallSellPrice> item = ConfigComponent.Instance.GetAll<Config_MallSellPrice>();
+                        System.Collections.Generic.List<Config_MallSellPrice> item = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Config_MallSellPrice>(ConfigComponent.Instance.GetAll<Config_MallSellPrice>()));
                         foreach (var item2 in item)
                         {
                             if (item2.ItemId == kanpasckItem.ConfigId)

@@ -9,6 +9,8 @@ namespace ETHotfix
         /// 默认
         /// </summary>
         KS_Null = 0,
+        None = KS_Null,
+        Closed = KS_Null,
         /// <summary>
         /// 宝石合成
         /// </summary>

@@ -103,7 +103,7 @@ namespace ETHotfix
             PanelMgr(LoginPaneType.Login);
             InitAccount_PassWord();
 
-            SessionComponent.Instance.ConnectSession("203.0.113.1:10025",SessionType.Game);
+            SessionComponent.Instance.ConnectSession(GlobalDataManager.LoginConnetIP,SessionType.Game);
 
 
 
@@ -314,7 +314,7 @@ namespace ETHotfix
 
             if (SessionComponent.Instance.Session_Game == null)
             {
-                SessionComponent.Instance.ConnectSession("203.0.113.1:10025", SessionType.Game);
+                SessionComponent.Instance.ConnectSession(GlobalDataManager.LoginConnetIP, SessionType.Game);
             }
 
 
@@ -524,7 +524,7 @@ namespace ETHotfix
             }
             if (SessionComponent.Instance.Session_Game == null)
             {
-                SessionComponent.Instance.ConnectSession("203.0.113.1:10025", SessionType.Game);
+                SessionComponent.Instance.ConnectSession(GlobalDataManager.LoginConnetIP, SessionType.Game);
             }
             SessionComponent.Instance.SendMessage(new Request_ResetAccountPasswdWithPhone_20038()
             {

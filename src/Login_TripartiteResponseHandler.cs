@@ -14,7 +14,7 @@ namespace ETHotfix
             // The waiting overlay is removed first so that it closes on failure too.
             UGUIComponent.Instance.DestroyUI("MessageRequestingCanvas");
             Log.DebugBrown("Login response" + message.Error);
-            if (message.Error != ErrorCode.ERR_Success)
+            if (message.Error != ETModel.ErrorCode.ERR_Success)
             {
                 Log.DebugBrown("Error");
                 UGUIComponent.Instance.VisibleUI("HintCanvas", "Login failed");

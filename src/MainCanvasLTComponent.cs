@@ -172,7 +172,7 @@ namespace ETHotfix
 			            {
 							// New rows are cloned from the hidden template only when the pooled
 							// rows run out; existing rows are reused, not destroyed.
-							currItem = Object.Instantiate(teamLeftItem);   
+							currItem = UnityEngine.Object.Instantiate(teamLeftItem);   
 							currItem.transform.SetParent(LeftPanel, false);
 				            currItem.transform.localScale = teamLeftItem.transform.localScale;
 
@@ -359,7 +359,7 @@ namespace ETHotfix
 		    }
 		    else
 		    {
-			    currGo = Object.Instantiate(teamPanelItem);
+			    currGo = UnityEngine.Object.Instantiate(teamPanelItem);
 			    currGo.transform.SetParent(teamPanelContent.transform, false);
 		    }
 

@@ -695,7 +695,7 @@ namespace ETHotfix
                 // later use.
                 SessionComponentHelper.Call<WarAllianceMsg.G2C_GetWarAllianceAvatar>(SessionComponent.Instance, new WarAllianceMsg.C2G_GetWarAllianceAvatar() { AllianceId = aId }, 10000L).Then(res =>
                 {
-                    if (res.Error != (int)ErrorCode.ERR_Success)
+                    if (res.Error != (int)ETModel.ErrorCode.ERR_Success)
                     {
                         return;
                     }

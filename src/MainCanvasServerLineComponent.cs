@@ -182,7 +182,7 @@ namespace ETHotfix
         {
             // Any state other than NORMAL blocks switching; the hint text treats it as Red Name
             // status.
-            if (UnitEntityComponent.Instance.LocalRole.updateState != UnitEntityStateUpdateEnum.NORMAL)
+            if (UnitEntityComponent.Instance.LocalRole.updateState != RoleEntity.NameState.White)
             {
                 UGUIComponent.Instance.VisibleUI("HintCanvas", "Cannot switch channels while in Red Name status");
                 return;

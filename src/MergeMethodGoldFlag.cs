@@ -1,3 +1,4 @@
+using ETModel;
 namespace ETHotfix
 {
     // 金色古祭战旗

@@ -1,17 +1,5 @@
 namespace ETHotfix
 {
-    /// <summary>
-    /// Rpc连接错误类
-    /// </summary>
-    public enum RpcError
-    {
-        /// <summary>
-        /// The name is spelled as it stands and callers refer to it by that spelling.
-        /// </summary>
-        Succcess = 0,
-        Timeout = 1,
-    }
-
     public struct MemberData
     {
         public string Name;

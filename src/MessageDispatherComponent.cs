@@ -32,7 +32,7 @@ namespace ETHotfix
 			ETModel.MessageDispatherComponent messageDispatherComponent = ETModel.Game.Scene.GetComponent<ETModel.MessageDispatherComponent>();
 			ETModel.OpcodeTypeComponent opcodeTypeComponent = ETModel.Game.Scene.GetComponent<ETModel.OpcodeTypeComponent>();
 
-            Type[] types = Game.System.GetTypes();
+            List<Type> types = Game.System.GetTypes();
 			foreach (Type type in types)
 			{
 				object[] attrs = type.GetCustomAttributes(typeof(ETModel.MessageHandlerAttribute), false);

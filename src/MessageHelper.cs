@@ -11,7 +11,7 @@ namespace ETHotfix
         /// Copies a message by serializing it with the network packer and reading it back into a
         /// fresh instance, so the copy shares no references with the source.
         /// </summary>
-        public static T DeepClone<T>(T message) where T:new()
+        public static T DeepClone<T>(this T message) where T:new()
         {
             T clone = Activator.CreateInstance<T>();
             using (MemoryStream memoryStream = new MemoryStream())

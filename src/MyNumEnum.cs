@@ -26,6 +26,7 @@ namespace ETHotfix
         /// 别人的摊位
         /// </summary>
         OtherExchang,
+        Null,
     }
 
     public enum TypeInlay
@@ -50,7 +51,13 @@ namespace ETHotfix
         BuyPrice = 1,
         SellPrice,
         BuyIntegral, //元宝
-        SellIntegral
+        SellIntegral,
+        ShowPriceNone = None,
+        Buy = BuyPrice,
+        Sold = SellPrice,
+        Knapsack,
+        PlayerShop,
+        Stallup,
     }
 
     enum ItemGenType

@@ -1,3 +1,4 @@
+using ETModel;
 using System.Collections.Generic;
 using UnityEngine;
 using Button = UnityEngine.UI.Button;

@@ -610,10 +610,10 @@ namespace ETHotfix
                     // Plain items take their price and name from the mall sell table. Anything
                     // else, or an item missing from that table, falls back to the equipment config
                     // and the item's own sell value.
-                    if ((ITEM_VALUE_GENTYPE)knapsackDataItem.ITEM_VALUE_GENTYPE == ITEM_VALUE_GENTYPE.ITEM)
+                    if ((ItemGenType)knapsackDataItem.ITEM_VALUE_GENTYPE == ItemGenType.Mall)
                     {
                         var mallSellPrices = ConfigComponent.Instance.GetAll<Config_MallSellPrice>();
-                        foreach (var item in mallSellPrices)
+                        foreach (Config_MallSellPrice item in mallSellPrices)
                         {
                             if (item.ItemId == knapsackDataItem.ConfigId)
                             {

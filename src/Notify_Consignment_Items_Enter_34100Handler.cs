@@ -1,6 +1,5 @@
 using ETModel;
 using ETHotfix.ConsignmentMsg;
-using static ETHotfix.Game;
 using UnityEngine;
 
 namespace ETHotfix
@@ -27,7 +26,7 @@ namespace ETHotfix
                 GlobalDataManager.ConsigItems.Add(item.ItemUUID, item);
                 // One event is raised per item, carrying the server record rather than the local
                 // data item.
-                EventManager.BroadCastEvent("Consignment_Items_Enter", item);
+                Game.EventManager.BroadCastEvent("Consignment_Items_Enter", item);
             }
         }
     }

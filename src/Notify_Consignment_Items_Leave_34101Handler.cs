@@ -1,6 +1,5 @@
 using ETModel;
 using ETHotfix.ConsignmentMsg;
-using static ETHotfix.Game;
 using UnityEngine;
 
 namespace ETHotfix
@@ -16,7 +15,7 @@ namespace ETHotfix
         /// </summary>
         protected override void Run(ETModel.Session session, Notify_Consignment_Items_Leave_34101 message)
         { 
-            EventManager.BroadCastEvent("Consignment_Items_Leave", message.LeavedItemUUID);
+            Game.EventManager.BroadCastEvent("Consignment_Items_Leave", message.LeavedItemUUID);
         }
     }
 }

@@ -1,5 +1,4 @@
 using ETModel;
-using static ETHotfix.Game;
 namespace ETHotfix
 {
     [MessageHandler]
@@ -9,15 +8,15 @@ namespace ETHotfix
         {
             if (message.TargetEntityUUID == UnitEntityComponent.Instance.LocalRole.Id)
             {
-                EventManager.BroadcastEvent("LOCALROLE_EXP_CHANGE");
+                Game.EventManager.BroadcastEvent("LOCALROLE_EXP_CHANGE");
                 if( message.Experience > 0 )
                 {
                     MainCanvasHuntingLog.Instance?.ChangeGetExp(message.Experience);
-                    EventManager.BroadCastEvent("SHOW_MAINLB_TEXT", string.Format("You obtained {0} EXP", message.Experience));
+                    Game.EventManager.BroadCastEvent("SHOW_MAINLB_TEXT", string.Format("You obtained {0} EXP", message.Experience));
                 }
                 else
                 {
-                   EventManager.BroadCastEvent("SHOW_MAINLB_TEXT", "You have reached the maximum level!");
+                   Game.EventManager.BroadCastEvent("SHOW_MAINLB_TEXT", "You have reached the maximum level!");
                 }
             }
         }

@@ -1,5 +1,4 @@
 using ETModel;
-using static ETHotfix.Game;
 
 namespace ETHotfix
 {
@@ -49,7 +48,7 @@ namespace ETHotfix
 
                         LocalDataComponent.Instance.WriteBinaryDataObject(LocalBinaryDataKeys.SkillSort, skillSortInfo, LitJson.JsonMapper.ToJson(skillSortInfo));
                     }
-                    EventManager.BroadcastEvent("LOCAL_ROLE_SKILL_CHANGE");
+                    Game.EventManager.BroadcastEvent("LOCAL_ROLE_SKILL_CHANGE");
                 }
             }
         }

@@ -1,5 +1,4 @@
 using ETModel;
-using static ETHotfix.Game;
 using UnityEngine;
 
 namespace ETHotfix
@@ -14,11 +13,11 @@ namespace ETHotfix
         {
             if (message.MsgType == 0)
             { 
-                EventManager.BroadCastEvent<string>("SHOW_MAINLB_TEXT", message.Content);
+                Game.EventManager.BroadCastEvent<string>("SHOW_MAINLB_TEXT", message.Content);
             }
             else if (message.MsgType == 1)
             { 
-                EventManager.BroadCastEvent<string>("SHOW_MAINCT_TEXT", message.Content);
+                Game.EventManager.BroadCastEvent<string>("SHOW_MAINCT_TEXT", message.Content);
             }
             else
             {

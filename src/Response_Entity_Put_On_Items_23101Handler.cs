@@ -11,7 +11,7 @@ namespace ETHotfix
         /// </summary>
         protected override void Run(ETModel.Session session, Response_Entity_Put_On_Items_23101 message)
         {
-            if (message.Error != (int)ErrorCode.ERR_Success)
+            if (message.Error != (int)ETModel.ErrorCode.ERR_Success)
             {
                 UGUIComponent.Instance.VisibleUI("HintCanvas", ErrorCodeString.GetString((ErrorCode)message.Error));
                 UI ui = UGUIComponent.Instance.GetUI("KnapsackCanvas");

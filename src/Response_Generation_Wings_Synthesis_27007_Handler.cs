@@ -102,7 +102,7 @@ namespace ETHotfix
                                     // CreateGridData.
                                     gridData.EquipmentPart = (EquipmentPart)(byte)equipConfig.Slot;
                                     gridData.itemData = knapsackDataItem;
-                                    c.AddKnapsackItem(gridData, go);
+                                    c.AddKnapsackItem(gridData, go, false);
                                 }
                             }
 

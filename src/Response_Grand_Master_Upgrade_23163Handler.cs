@@ -7,7 +7,7 @@ namespace ETHotfix
     {
         protected override void Run(ETModel.Session session, Response_Grand_Master_Upgrade_23163 message)
         {
-            if (message.Error != ErrorCode.ERR_Success)
+            if (message.Error != ETModel.ErrorCode.ERR_Success)
             {
                 UGUIComponent.Instance.VisibleUI("HintCanvas", "Failed to add attribute points");
                 return;

@@ -1,5 +1,4 @@
 using ETModel;
-using static ETHotfix.Game;
 namespace ETHotfix
 {
     [MessageHandlerAttribute]
@@ -17,7 +16,7 @@ namespace ETHotfix
             if (message.OperationState == 0)
             {
                 UGUIComponent.Instance.VisibleUI("HintCanvas", "Successfully extracted seed");
-                EventManager.BroadcastEvent("DeletedItem");
+                Game.EventManager.BroadcastEvent("DeletedItem");
             }
         }
     }

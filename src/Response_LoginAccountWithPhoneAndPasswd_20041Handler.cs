@@ -10,23 +10,23 @@ namespace ETHotfix
             UGUIComponent.Instance.DestroyUI(UIType.MessageRequestingCanvas);
             Log.DebugBrown("This is the login success callback" + message.Error);
 
-            if (message.Error != (int)ErrorCode.ERR_Success)
+            if (message.Error != (int)ETModel.ErrorCode.ERR_Success)
             {
                 UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
-                if (message.Error == (int)ErrorCode.ERR_RealNameAuth)
+                if (message.Error == (int)ETModel.ErrorCode.ERR_RealNameAuth)
                 {
                     GlobalDataManager.AccountId = message.AccountId;
                     UGUIComponent.Instance.GetUI(UIType.LoginCanvas).GetComponent<LoginCanvasComponent>().PanelMgr(LoginPaneType.RealName);
                 }
-                else if (message.Error == (int)ErrorCode.ERR_AccountBanUser)
+                else if (message.Error == (int)ETModel.ErrorCode.ERR_AccountBanUser)
                 {
                     UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas, "login", message.BanContent, message.BanToTime);
                 }
-                else if(message.Error == (int)ErrorCode.ERR_ItemAmountLack)
+                else if(message.Error == (int)ETModel.ErrorCode.ERR_ItemAmountLack)
                 {
                     UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, ErrorCodeString.GetString((ErrorCode)message.Error));
                 }
-                else if (message.Error == (int)ErrorCode.ERR_TimeLe)
+                else if (message.Error == (int)ETModel.ErrorCode.ERR_TimeLe)
                 {
                     UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, ErrorCodeString.GetString((ErrorCode)message.Error));
                 }

@@ -86,7 +86,7 @@ namespace ETHotfix
                                     gridData.UID = knapsackDataItem.UUID;
                                     gridData.EquipmentPart = (EquipmentPart)(byte)equipConfig.Slot;
                                     gridData.itemData = knapsackDataItem;
-                                    c.AddKnapsackItem(gridData, go);
+                                    c.AddKnapsackItem(gridData, go, false);
                                 }
                             }
 

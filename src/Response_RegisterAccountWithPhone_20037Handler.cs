@@ -7,7 +7,7 @@ namespace ETHotfix
     {
         protected override void Run(ETModel.Session session, Response_RegisterAccountWithPhone_20037 message)
         {
-            if (message.Error != (int)ErrorCode.ERR_Success)
+            if (message.Error != (int)ETModel.ErrorCode.ERR_Success)
             {
                 UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
                 UGUIComponent.Instance.GetUI(UIType.ConfirmCanvas).GetComponent<ConfirmCanvasComponent>().SetTipText(message.Message);

@@ -14,7 +14,7 @@ namespace ETHotfix
         /// </summary>
         protected override void Run(ETModel.Session session, Response_Switch_Battle_Mode_23121 message)
         {
-            if (message.Error == (int)ErrorCode.ERR_Success)
+            if (message.Error == (int)ETModel.ErrorCode.ERR_Success)
             {
                 GlobalDataManager.BattleModel = message.NowBattleMode;
                 //事件通知

@@ -513,7 +513,7 @@ namespace ETHotfix
                 return;
             }
 
-            if ((SlotType)equipConfig.Slot != SlotType.Weapon)
+            if ((EquipmentPart)equipConfig.Slot != EquipmentPart.Weapon)
             {
                 return;
             }
@@ -605,7 +605,7 @@ namespace ETHotfix
                 Log.Error(string.Format("Weapon configuration does not exist:{0}", weaponIndex));
                 return;
             }
-            if ((SlotType)equipConfig.Slot != SlotType.Weapon)
+            if ((EquipmentPart)equipConfig.Slot != EquipmentPart.Weapon)
             {
                 Log.Error(string.Format("Can only equip weapons partId:{0}", equipConfig.Slot));
                 return;
@@ -682,7 +682,7 @@ namespace ETHotfix
             {
                 return;
             }
-            if ((SlotType)equipConfig.Slot != SlotType.Sheild && (SlotType)equipConfig.Slot != SlotType.Weapon)
+            if ((EquipmentPart)equipConfig.Slot != EquipmentPart.Shield && (EquipmentPart)equipConfig.Slot != EquipmentPart.Weapon)
             {
                 Log.Error(string.Format("Can only equip shields partId:{0}", equipConfig.Slot));
                 return;
@@ -755,7 +755,7 @@ namespace ETHotfix
                 Log.Error(string.Format("Weapon configuration does not exist:{0}", weaponIndex));
                 return;
             }
-            if ((SlotType)equipConfig.Slot != SlotType.Sheild && (SlotType)equipConfig.Slot != SlotType.Weapon)
+            if ((EquipmentPart)equipConfig.Slot != EquipmentPart.Shield && (EquipmentPart)equipConfig.Slot != EquipmentPart.Weapon)
             {
                 Log.Error(string.Format("Can only equip shields. partId:{0}", equipConfig.Slot));
                 return;
@@ -822,7 +822,7 @@ namespace ETHotfix
             {
                 return;
             }
-            if ((SlotType)equipConfig.Slot != SlotType.Flag)
+            if ((EquipmentPart)equipConfig.Slot != EquipmentPart.Flag)
             {
                 Log.Error(string.Format("Can only equip banners partID{0}", equipConfig.Slot));
                 return;
@@ -885,7 +885,7 @@ namespace ETHotfix
                 Log.Error(string.Format("Wing configuration does not exist.:{0}", wingIndex));
                 return;
             }
-            if ((SlotType)equipConfig.Slot != SlotType.Wing)
+            if ((EquipmentPart)equipConfig.Slot != EquipmentPart.Wing)
             {
                 return;
             }

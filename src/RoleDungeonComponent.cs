@@ -138,14 +138,14 @@ namespace ETHotfix
                 if (AlreadySubmitItem)
                 {
                     UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
-                    ConfirmCanvasComponent.Instance.SetTipText("Cảm ơn ngươi đã giúp ta lấy lại vũ khí. Nơi đây rất nguy hiểm, hãy rời Huyết Lâu mau!", operationDesc:" ");
+                    ConfirmCanvasComponent.Instance.SetTipText("Cảm ơn ngươi đã giúp ta lấy lại vũ khí. Nơi đây rất nguy hiểm, hãy rời Huyết Lâu mau!", title:" ");
                 }
                 else
                 {
                     if (HaveTaskItem())
                     {
                         UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
-                        ConfirmCanvasComponent.Instance.SetTipText("Dũng sĩ! Ngươi đã trao cho ta sức mạnh mới để tiếp tục chống lại bộ tộc quỷ. Để tỏ lòng biết ơn, ta sẽ chia sẻ kinh nghiệm chiến đấu với ngươi!", operationDesc:" ");
+                        ConfirmCanvasComponent.Instance.SetTipText("Dũng sĩ! Ngươi đã trao cho ta sức mạnh mới để tiếp tục chống lại bộ tộc quỷ. Để tỏ lòng biết ơn, ta sẽ chia sẻ kinh nghiệm chiến đấu với ngươi!", title:" ");
                         // The submit request is sent only when the player confirms the dialog, not
                         // when it opens.
                         ConfirmCanvasComponent.Instance.AddActionEvent(() =>
@@ -156,7 +156,7 @@ namespace ETHotfix
                     else
                     {
                         UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
-                        ConfirmCanvasComponent.Instance.SetTipText("Dũng sĩ! Hãy giúp ta lấy lại vũ khí.", operationDesc:" ");    
+                        ConfirmCanvasComponent.Instance.SetTipText("Dũng sĩ! Hãy giúp ta lấy lại vũ khí.", title:" ");    
                     }
                 }   
             }
@@ -190,14 +190,14 @@ namespace ETHotfix
                 tipString += string.Format("<color={0}>EXP thưởng: {1}</color>\n", COLOR_TaskResultExp.GetHexText(), myResult.ExpAddition);
                 tipString += string.Format("<color={0}>Vàng thưởng: {1}</color>\n", COLOR_TaskResultGold.GetHexText(), myResult.GoldAddition);
                 UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
-                ConfirmCanvasComponent.Instance.SetTipText(tipString, operationDesc: " ");
+                ConfirmCanvasComponent.Instance.SetTipText(tipString, title: " ");
             }
             else if (myResult.TaskStatus == 1)
             {
                 UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
                 string tipString = "<color=" + COLOR_TaskResultTop.GetHexText() + ">Unfortunately, the Blood Castle mission\nhas failed.</color>\n";
                 tipString += string.Format("<color={0}>Reward EXP: {1}</color>\n", COLOR_TaskResultExp.GetHexText(), myResult.ExpAddition);
-                ConfirmCanvasComponent.Instance.SetTipText(tipString, operationDesc: " ");
+                ConfirmCanvasComponent.Instance.SetTipText(tipString, title: " ");
             }           
         }
         
@@ -229,14 +229,14 @@ namespace ETHotfix
                 tipString += string.Format("<color={0}>EXP thưởng: {1}</color>\n", COLOR_TaskResultExp.GetHexText(), myResult.ExpAddition);
                 tipString += string.Format("<color={0}>Vàng thưởng: {1}</color>\n", COLOR_TaskResultGold.GetHexText(), myResult.GoldAddition);
                 UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
-                ConfirmCanvasComponent.Instance.SetTipText(tipString, operationDesc: " ");
+                ConfirmCanvasComponent.Instance.SetTipText(tipString, title: " ");
             }
             else if (myResult.TaskStatus == 1)
             {
                 UGUIComponent.Instance.VisibleUI(UIType.ConfirmCanvas);
                 string tipString = "<color=" + COLOR_TaskResultTop.GetHexText() + ">Rất tiếc, nhiệm vụ Quảng Trường Quỷ\nđã thất bại.</color>\n";
                 tipString += string.Format("<color={0}>EXP thưởng: {1}</color>\n", COLOR_TaskResultExp.GetHexText(), myResult.ExpAddition);
-                ConfirmCanvasComponent.Instance.SetTipText(tipString, operationDesc: " ");
+                ConfirmCanvasComponent.Instance.SetTipText(tipString, title: " ");
             }           
         }
         

@@ -277,7 +277,7 @@ namespace ETHotfix
             {
                 // 拾取前先检查背包是否有足够空位。
                 int gridNeed = loot.Config.GridX - 1;
-                int? freeCell = KnapsackTools.GetKnapsackItemUnoccupied(
+                Vector2Int? freeCell = KnapsackTools.GetKnapsackItemUnoccupied(
                     KnapsackTools.CreateGridData(0, 0, gridNeed, loot.Config.GridY - 1, EquipmentPart.None));
                 if (freeCell == null)
                 {

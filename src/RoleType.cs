@@ -12,6 +12,7 @@ namespace ETHotfix
         /// 法师
         /// </summary>
         CLASS_WIZARD = 0,
+        CLASS_DW = CLASS_WIZARD,
 
         /// <summary>
         /// 骑士

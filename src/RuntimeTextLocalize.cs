@@ -475,7 +475,7 @@ namespace ETHotfix
         }
 
         /// <summary>带 try/catch 的入口，异常时返回原文。</summary>
-        public static string LocalizeServerTextSafe(string s)
+        public static string LocalizeServerTextSafe(this string s)
         {
             if (s == null)
             {

@@ -10,7 +10,7 @@ namespace ETHotfix
         protected override void Run(ETModel.Session session, S2C_CDKeyReceive_27471 message)
         {
             Log.DebugBrown("Redeem Code Response"+JsonHelper.ToJson(message));
-            if (message.Error != ErrorCode.ERR_Success)
+            if (message.Error != ETModel.ErrorCode.ERR_Success)
             {
                 UGUIComponent.Instance.VisibleUI("HintCanvas", message.Message);
                 return;

@@ -1,5 +1,4 @@
 using ETModel;
-using static ETHotfix.Game;
 using UnityEngine.SceneManagement;
 using System;
 using static ETHotfix.Utility;
@@ -114,7 +113,7 @@ namespace ETHotfix
                 {
                     await TimerComponent.Instance.WaitAsync(100);
                     if (asyncOperation == null) break;
-                    EventManager.BroadCastEvent("LOAD_SCENE_PROGRESS", asyncOperation.progress);
+                    Game.EventManager.BroadCastEvent("LOAD_SCENE_PROGRESS", asyncOperation.progress);
                     if (asyncOperation.isDone)
                     {
 						// SceneLoadCompleted fires once, either here on isDone or in the catch

@@ -108,7 +108,7 @@ namespace ETHotfix
                 task.Then((G2C_MovePlayerToTargetAreaResponse res) =>
                 {
                     UnityEngine.Debug.Log("C2G_MovePlayerToTargetAreaRequest==>" + res.Error);
-                    if (res.Error != ErrorCode.ERR_Success)
+                    if (res.Error != ETModel.ErrorCode.ERR_Success)
                     {
                         UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, res.Message);
                         GlobalDataManager.RoleCanMove = true;

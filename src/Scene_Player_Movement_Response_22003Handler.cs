@@ -13,7 +13,7 @@ namespace ETHotfix
         protected override void Run(ETModel.Session session, Scene_Player_Movement_Response_22003 message)
         {
             int errorCode = message.Error;
-            if (errorCode != (int)ErrorCode.ERR_Success)
+            if (errorCode != (int)ETModel.ErrorCode.ERR_Success)
             {
                 RoleEntity localRole = UnitEntityComponent.Instance.LocalRole;
                 if (localRole != null)

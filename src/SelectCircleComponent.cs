@@ -58,7 +58,7 @@ namespace ETHotfix
                     {
                         // NPC dialogs are not opened while the knapsack is in any state other than
                         // close.
-                        if (GlobalDataManager.knapsackState != GlobalDataManager.KnapsackState.close)
+                        if (GlobalDataManager.knapsackState != KnapsackState.Closed)
                         {
                             return;
                         }
@@ -117,7 +117,7 @@ namespace ETHotfix
                         }
                         else
                         {
-                            if (GlobalDataManager.knapsackState != GlobalDataManager.KnapsackState.close)
+                            if (GlobalDataManager.knapsackState != KnapsackState.Closed)
                             {
                                 return;
                             }

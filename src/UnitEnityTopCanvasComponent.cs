@@ -135,22 +135,22 @@ namespace ETHotfix
             Name.text = "";
             switch (post_index)
             {
-                case (int)FamilyJob.Guild_Master:
+                case (int)FamilyTitle.BANG_ZHU:
                     title.text ="Guild Master";
                     break;
-                case (int)FamilyJob.Elder:
+                case (int)FamilyTitle.ZHANG_LAO:
                     title.text = "Elder";
                     break;
-                case (int)FamilyJob.Protector:
+                case (int)FamilyTitle.HU_FA:
                     title.text = "Protector";
                     break;
-                case (int)FamilyJob.Hall_Leader:
+                case (int)FamilyTitle.TANG_ZHU:
                     title.text = "Hall Leader";
                     break;
-                case (int)FamilyJob.Incense_Master:
+                case (int)FamilyTitle.XIANG_ZHU:
                     title.text = "Incense Master";
                     break;
-                case (int)FamilyJob.Soldier:
+                case (int)FamilyTitle.XIAO_BING:
                     title.text = "Soldier";
                     break;
                 default:
@@ -345,7 +345,7 @@ namespace ETHotfix
             try
             {
                 // In WarPeace mode the health bar is never updated or shown.
-                if (GlobalDataManager.BattleModel != BattleModel.WarPeace)
+                if (GlobalDataManager.BattleModel != BattleMode.PEACE)
                 {
                     if (GlobalDataManager.currSelectEntity != null && GlobalDataManager.currSelectEntity.Id == entity.Id && entity is RoleEntity && entity.Id != UnitEntityComponent.Instance.LocalRole.Id)
                     {

@@ -222,11 +222,11 @@ namespace ETHotfix
 							continue;
 						}
 						//和平模式/家族都跳过
-						if (GlobalDataManager.BattleModel == BattleModelEnum.Peace)           //和平模式
+						if (GlobalDataManager.BattleModel == BattleMode.PEACE)           //和平模式
 						{
 							continue;
 						}
-						else if (GlobalDataManager.BattleModel == BattleModelEnum.Clan)       //家族
+						else if (GlobalDataManager.BattleModel == BattleMode.SOCIETY)       //家族
 						{
 							//队伍成员或同盟跳过
 							if (GlobalDataManager.otherStatusInTeam.ContainsKey(entity.Id))
@@ -361,11 +361,11 @@ namespace ETHotfix
 							continue;
 						}
 						//和平模式/家族都跳过
-						if (GlobalDataManager.BattleModel == BattleModelEnum.Peace)           //和平模式
+						if (GlobalDataManager.BattleModel == BattleMode.PEACE)           //和平模式
 						{
 							continue;
 						}
-						else if (GlobalDataManager.BattleModel == BattleModelEnum.Clan)       //家族
+						else if (GlobalDataManager.BattleModel == BattleMode.SOCIETY)       //家族
 						{
 							//队伍成员或同盟跳过
 							if (GlobalDataManager.otherStatusInTeam.ContainsKey(entity.Id))

@@ -7,22 +7,6 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    public class WarAllianceCanvasComponentAwakeSystem : AwakeSystem<WarAllianceCanvasComponent>
-    {
-        public override void Awake(WarAllianceCanvasComponent self)
-        {
-            self.Awake();
-        }
-    }
-
-    public class WarAllianceCanvasComponentUpdateSystem : UpdateSystem<WarAllianceCanvasComponent>
-    {
-        public override void Update(WarAllianceCanvasComponent self)
-        {
-            self.Update();
-        }
-    }
-
     /// <summary>
     /// Watches a ScrollRect and fires BottomDragAction once each time the content crosses from "not
     /// past the bottom" to "past the bottom". It is polled from the owning component's Update; it
@@ -258,10 +242,10 @@ namespace ETHotfix
                 // Disabled while the request is in flight so repeated clicks cannot send duplicate
                 // move requests.
                 EnterMap.interactable = false;
-                var rpcTask = SessionComponent.Instance.Call(new C2G_MovePlayerToTargetAreaRequest() { TargetIndex = 100 });
+                var rpcTask = SessionComponent.Instance.Call<G2C_MovePlayerToTargetAreaResponse>(new C2G_MovePlayerToTargetAreaRequest() { TargetIndex = 100 });
                 rpcTask.Then((r) =>
                 {
-                    if (r.Error != ErrorCode.ERR_Success)
+                    if (r.Error != ETModel.ErrorCode.ERR_Success)
                     {
                         UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, r.Message);
                     }
@@ -512,14 +496,14 @@ namespace ETHotfix
                 // Disabled until the request finishes so one click sends at most one create
                 // request.
                 startCreateNextBtn.GetComponent<Button>().interactable = false;
-                var rpcTask = SessionComponent.Instance.Call(new ETHotfix.WarAllianceMsg.C2G_CreateWarAlliance()
+                var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_CreateWarAlliance>(new ETHotfix.WarAllianceMsg.C2G_CreateWarAlliance()
                 {
                     Name = CurrStatus.WarAllianceName,
                     Avatar = new ByteString(CurrStatus.Avatar.ToBytes())
                 });
                 rpcTask.Then((r) =>
                 {
-                    if (r.Error != ErrorCode.ERR_Success)
+                    if (r.Error != ETModel.ErrorCode.ERR_Success)
                     {
                         ShowErrorPopWin("Alliance", r.Message);
                     }
@@ -761,9 +745,9 @@ namespace ETHotfix
                             retWin.ConfirmBtn.onClick.AddSingleListener(() =>
                             {
                                 retWin.ConfirmBtn.interactable = false;
-                                SessionComponent.Instance.Call(new ETHotfix.WarAllianceMsg.C2G_DisbandWarAlliance()).Then((r) =>
+                                SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_DisbandWarAlliance>(new ETHotfix.WarAllianceMsg.C2G_DisbandWarAlliance()).Then((r) =>
                                 {
-                                    if (r.Error != ErrorCode.ERR_Success)
+                                    if (r.Error != ETModel.ErrorCode.ERR_Success)
                                     {
                                         ShowErrorPopWin("Failed to disband the Guild", r.Message);
                                     }
@@ -794,7 +778,7 @@ namespace ETHotfix
                                     // component p.err is checked the same way after any RPC, so a
                                     // failed transport gets its own message, separate from any
                                     // server error shown in Then.
-                                    if (p.err != ErrorCode.ERR_Success)
+                                    if (p.err != ETModel.ErrorCode.ERR_Success)
                                     {
                                         ShowErrorPopWin("Disband Guild", $"Server Request Error!err={(int)p.err}");
                                     }
@@ -815,7 +799,7 @@ namespace ETHotfix
                         ResetNoticeWin retWin = ShowResetNoticePopWin();
                         retWin.ConfirmBtn.onClick.AddSingleListener(() => {
                             retWin.ConfirmBtn.interactable = false;
-                            var rpcTask = SessionComponent.Instance.Call(
+                            var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_ResetWarAllianceNotice>(
                                 new ETHotfix.WarAllianceMsg.C2G_ResetWarAllianceNotice() {
                                     AllianceId = allianceId,
                                     Notice = retWin.inputField.text,
@@ -823,7 +807,7 @@ namespace ETHotfix
 
                             rpcTask.Then((r) =>
                             {
-                                if (r.Error != ErrorCode.ERR_Success)
+                                if (r.Error != ETModel.ErrorCode.ERR_Success)
                                 {
                                     ShowErrorPopWin("Guild", r.Message);
                                 }
@@ -844,7 +828,7 @@ namespace ETHotfix
                                 }
                             }).Finally((p) =>
                             {
-                                if (p.err != ErrorCode.ERR_Success)
+                                if (p.err != ETModel.ErrorCode.ERR_Success)
                                 {
                                     ShowErrorPopWin("Guild", $"Server request error!err={(int)p.err}");
                                 }
@@ -867,9 +851,9 @@ namespace ETHotfix
                         retWin.ConfirmBtn.onClick.AddSingleListener(() =>
                         {
                             retWin.ConfirmBtn.interactable = false;
-                            SessionComponent.Instance.Call(new ETHotfix.WarAllianceMsg.C2G_QuitWarAlliance()).Then((r) =>
+                            SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_QuitWarAlliance>(new ETHotfix.WarAllianceMsg.C2G_QuitWarAlliance()).Then((r) =>
                             {
-                                if (r.Error != ErrorCode.ERR_Success)
+                                if (r.Error != ETModel.ErrorCode.ERR_Success)
                                 {
                                     ShowErrorPopWin("Failed to leave the Guild", r.Message);
                                 }
@@ -892,7 +876,7 @@ namespace ETHotfix
                                 }
                             }).Finally((p) =>
                             {
-                                if (p.err != ErrorCode.ERR_Success)
+                                if (p.err != ETModel.ErrorCode.ERR_Success)
                                 {
                                     ShowErrorPopWin("Leave Guild", $"Server request error!err={(int)p.err}");
                                 }
@@ -918,7 +902,7 @@ namespace ETHotfix
                 firstJointBtn.GetComponent<Button>().onClick.AddSingleListener(() =>
                 {
                     firstJointBtn.GetComponent<Button>().interactable = false;
-                    var rpcTask = SessionComponent.Instance.Call(
+                    var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_ApplyToJoinWarAlliance>(
                         new ETHotfix.WarAllianceMsg.C2G_ApplyToJoinWarAlliance()
                         {
                             AllianceId = CurrStatus.AllianceId,
@@ -926,7 +910,7 @@ namespace ETHotfix
                     );
                     rpcTask.Then((r) =>
                     {
-                        if (r.Error != ErrorCode.ERR_Success)
+                        if (r.Error != ETModel.ErrorCode.ERR_Success)
                         {
                             ShowErrorPopWin("Failed to join the Guild", r.Message);
                         }
@@ -936,7 +920,7 @@ namespace ETHotfix
                         }
                     }).Finally((p) =>
                     {
-                        if (p.err != ErrorCode.ERR_Success)
+                        if (p.err != ETModel.ErrorCode.ERR_Success)
                         {
                             ShowErrorPopWin("Join Guild", $"Server request error!err={(int)p.err}");
                         }
@@ -992,7 +976,7 @@ namespace ETHotfix
                 appointBtn.gameObject.SetActive(false);
             }
 
-            var rpcTask = SessionComponent.Instance.Call(new ETHotfix.WarAllianceMsg.C2G_GetWarAllianceMember()
+            var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_GetWarAllianceMember>(new ETHotfix.WarAllianceMsg.C2G_GetWarAllianceMember()
             {
                 AllianceId = CurrStatus.AllianceId,
                 StartPos = 0,
@@ -1002,7 +986,7 @@ namespace ETHotfix
                 // The old rows are cleared even when the reply is an error, so a failed reload
                 // leaves an empty list instead of stale rows.
                 TeamList_Clear();
-                if (res.Error != ErrorCode.ERR_Success)
+                if (res.Error != ETModel.ErrorCode.ERR_Success)
                 {
                     Log.Warning($"{res.Error}:{res.Message}");
                 }
@@ -1035,7 +1019,7 @@ namespace ETHotfix
 
             rpcTask.Finally((p) =>
             {
-                if (p.err != ErrorCode.ERR_Success)
+                if (p.err != ETModel.ErrorCode.ERR_Success)
                 {
                     // 超时失败
                     Log.Warning($"p.err = {p.err}");
@@ -1069,9 +1053,9 @@ namespace ETHotfix
                     MemberCount = 10,
                 };
 
-            var rpcTask = SessionComponent.Instance.Call(request).Then((res) =>
+            var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_GetWarAllianceMember>(request).Then((res) =>
             {
-                if (res.Error != ErrorCode.ERR_Success)
+                if (res.Error != ETModel.ErrorCode.ERR_Success)
                 {
                     return;
                 }
@@ -1277,7 +1261,7 @@ namespace ETHotfix
                     popWin.ConfirmBtn.onClick.AddSingleListener(() =>
                     {
                         confirmBtn.interactable = false;
-                        var rpcTask = SessionComponent.Instance.Call(
+                        var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_AppointedPositions>(
                             new ETHotfix.WarAllianceMsg.C2G_AppointedPositions()
                             {
                                 TargetPlayerUuid = playerUuid,
@@ -1286,7 +1270,7 @@ namespace ETHotfix
 
                         rpcTask.Then((r) =>
                         {
-                            if (r.Error != ErrorCode.ERR_Success)
+                            if (r.Error != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", r.Message);
                             }
@@ -1310,7 +1294,7 @@ namespace ETHotfix
                             }
                         }).Finally((p) =>
                         {
-                            if (p.err != ErrorCode.ERR_Success)
+                            if (p.err != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", "Message reply timed out!");
                             }
@@ -1331,7 +1315,7 @@ namespace ETHotfix
                     popWin.ConfirmBtn.onClick.AddSingleListener(() =>
                     {
                         popWin.ConfirmBtn.interactable = false;
-                        var rpcTask = SessionComponent.Instance.Call(
+                        var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_AppointedPositions>(
                             new ETHotfix.WarAllianceMsg.C2G_AppointedPositions()
                             {
                                 TargetPlayerUuid = playerUuid,
@@ -1340,7 +1324,7 @@ namespace ETHotfix
 
                         rpcTask.Then((r) =>
                         {
-                            if (r.Error != ErrorCode.ERR_Success)
+                            if (r.Error != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", r.Message);
                             }
@@ -1351,7 +1335,7 @@ namespace ETHotfix
                             }
                         }).Finally((p) =>
                         {
-                            if (p.err != ErrorCode.ERR_Success)
+                            if (p.err != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", "Message reply timed out!");
                             }
@@ -1366,14 +1350,14 @@ namespace ETHotfix
                     retWin.ConfirmBtn.onClick.AddSingleListener(() =>
                     {
                         retWin.ConfirmBtn.interactable = false;
-                        var rpcTask = SessionComponent.Instance.Call(
+                        var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_KickThePlayerOutOfTheWarAlliance>(
                             new ETHotfix.WarAllianceMsg.C2G_KickThePlayerOutOfTheWarAlliance
                             {
                                 TargetPlayerUuid = playerUuid
                             });
                         rpcTask.Then((r) =>
                         {
-                            if (r.Error != ErrorCode.ERR_Success)
+                            if (r.Error != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", r.Message);
                             }
@@ -1397,7 +1381,7 @@ namespace ETHotfix
                             }
                         }).Finally((p) =>
                         {
-                            if (p.err != ErrorCode.ERR_Success)
+                            if (p.err != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", "Message reply timed out!");
                             }
@@ -1423,7 +1407,7 @@ namespace ETHotfix
             joinApplicationStatus.ListContent = root.Find("JoinAppList/Viewport/Content");
             joinApplicationStatus.ListContentItem = joinApplicationStatus.ListContent.GetChild(0);
 
-            var task = SessionComponent.Instance.Call(
+            var task = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_GetJoinWarAllianceApplicationInfo>(
                 new ETHotfix.WarAllianceMsg.C2G_GetJoinWarAllianceApplicationInfo());
 
             task.Then((res) =>
@@ -1431,7 +1415,7 @@ namespace ETHotfix
                 // The list is cleared before the error check, so a failed reload shows an empty
                 // list.
                 JoinAppList_Clear();
-                if (res.Error != ErrorCode.ERR_Success)
+                if (res.Error != ETModel.ErrorCode.ERR_Success)
                 {
                     Log.Warning($"{res.Error}:{res.Message}");
                 }
@@ -1446,7 +1430,7 @@ namespace ETHotfix
 
             task.Finally((p) =>
             {
-                if (p.err != ErrorCode.ERR_Success)
+                if (p.err != ETModel.ErrorCode.ERR_Success)
                 {
                     // 超时失败
                     Log.Warning($"p.err = {p.err}");
@@ -1564,7 +1548,7 @@ namespace ETHotfix
                 rejectBtn.GetComponent<Button>().onClick.AddSingleListener(() =>
                 {
                     rejectBtn.GetComponent<Button>().interactable = false;
-                    var opRes = SessionComponent.Instance.Call(
+                    var opRes = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_AgreeOrRefusalToJoinWarAlliance>(
                         new ETHotfix.WarAllianceMsg.C2G_AgreeOrRefusalToJoinWarAlliance()
                         {
                             RequestId = requestId,
@@ -1576,7 +1560,7 @@ namespace ETHotfix
                     // row.
                     opRes.Then((res) =>
                         {
-                            if (res.Error != ErrorCode.ERR_Success)
+                            if (res.Error != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", res.Message);
                             }
@@ -1595,7 +1579,7 @@ namespace ETHotfix
                         })
                         .Finally((p) =>
                         {
-                            if (p.err != ErrorCode.ERR_Success)
+                            if (p.err != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", "Message reply timed out!");
                             }
@@ -1607,7 +1591,7 @@ namespace ETHotfix
                 agreeBtn.GetComponent<Button>().onClick.AddSingleListener(() =>
                 {
                     agreeBtn.GetComponent<Button>().interactable = false;
-                    var opRes = SessionComponent.Instance.Call(
+                    var opRes = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_AgreeOrRefusalToJoinWarAlliance>(
                         new ETHotfix.WarAllianceMsg.C2G_AgreeOrRefusalToJoinWarAlliance()
                         {
                             RequestId = requestId,
@@ -1618,7 +1602,7 @@ namespace ETHotfix
                         {
                             // Error 1900 is handled like success here. Its message is shown, but
                             // the row is still removed and the guild info is refreshed.
-                            if (res.Error != ErrorCode.ERR_Success && res.Error != 1900)
+                            if (res.Error != ETModel.ErrorCode.ERR_Success && res.Error != 1900)
                             {
                                 ShowErrorPopWin("Guild", res.Message);
 
@@ -1656,7 +1640,7 @@ namespace ETHotfix
                         {
                             // Only a transport failure re-enables agree here, while reject is
                             // always re-enabled in its own Finally.
-                            if (p.err != ErrorCode.ERR_Success)
+                            if (p.err != ETModel.ErrorCode.ERR_Success)
                             {
                                 ShowErrorPopWin("Guild", "Message reply timed out!");
 
@@ -1723,7 +1707,7 @@ namespace ETHotfix
                 searchBtn.GetComponent<Button>().interactable = false;
                 searchWarAllianceStatus.Searching = true;
 
-                var rpcTask = SessionComponent.Instance.Call(new ETHotfix.WarAllianceMsg.C2G_SearchWarAllianceInfoByName()
+                var rpcTask = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_SearchWarAllianceInfoByName>(new ETHotfix.WarAllianceMsg.C2G_SearchWarAllianceInfoByName()
                 {
                     Name = searchName,
                     StartPos = 0,
@@ -1732,7 +1716,7 @@ namespace ETHotfix
 
                 rpcTask.Then((res) =>
                 {
-                    if (res.Error != ErrorCode.ERR_Success)
+                    if (res.Error != ETModel.ErrorCode.ERR_Success)
                     {
                         ShowErrorPopWin("Search Guild", res.Message);
                     }
@@ -1859,7 +1843,7 @@ namespace ETHotfix
                 checkBtn.GetComponent<Button>().onClick.AddSingleListener(() =>
                 {
                     checkBtn.GetComponent<Button>().interactable = false;
-                    var opRes = SessionComponent.Instance.Call(
+                    var opRes = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_GetWarAllianceInfo>(
                         new ETHotfix.WarAllianceMsg.C2G_GetWarAllianceInfo()
                         {
                             AllianceId = allianceId,
@@ -1867,7 +1851,7 @@ namespace ETHotfix
 
                     opRes.Then((res) =>
                     {
-                        if (res.Error != ErrorCode.ERR_Success)
+                        if (res.Error != ETModel.ErrorCode.ERR_Success)
                         {
                             ShowErrorPopWin("Guild", res.Message);
                         }
@@ -1888,7 +1872,7 @@ namespace ETHotfix
 
                             ShowWarAllianceWin();
 
-                            var opRes2 = SessionComponent.Instance.Call(
+                            var opRes2 = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_GetWarAllianceAvatar>(
                                 new ETHotfix.WarAllianceMsg.C2G_GetWarAllianceAvatar()
                                 {
                                     AllianceId = allianceId,
@@ -1896,7 +1880,7 @@ namespace ETHotfix
 
                             opRes2.Then((res2) =>
                             {
-                                if (res2.Error != ErrorCode.ERR_Success)
+                                if (res2.Error != ETModel.ErrorCode.ERR_Success)
                                 {
                                     return;
                                 }
@@ -1929,7 +1913,7 @@ namespace ETHotfix
                 joinBtn.GetComponent<Button>().onClick.AddSingleListener(() =>
                 {
                     joinBtn.GetComponent<Button>().interactable = false;
-                    var opRes = SessionComponent.Instance.Call(
+                    var opRes = SessionComponent.Instance.Call<ETHotfix.WarAllianceMsg.G2C_ApplyToJoinWarAlliance>(
                         new ETHotfix.WarAllianceMsg.C2G_ApplyToJoinWarAlliance()
                         {
                             AllianceId = allianceId,
@@ -1937,7 +1921,7 @@ namespace ETHotfix
 
                     opRes.Then((res) =>
                     {
-                        if (res.Error != ErrorCode.ERR_Success)
+                        if (res.Error != ETModel.ErrorCode.ERR_Success)
                         {
                             ShowErrorPopWin("Guild", res.Message);
                         }
@@ -1947,7 +1931,7 @@ namespace ETHotfix
                         }
                     }).Finally(p =>
                     {
-                        if (p.err != ErrorCode.ERR_Success)
+                        if (p.err != ETModel.ErrorCode.ERR_Success)
                         {
                             ShowErrorPopWin("Guild", $"Server request error! err={(int)p.err}");
                         }

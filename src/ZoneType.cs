@@ -9,6 +9,7 @@ namespace ETHotfix
         /// 点卡
         /// </summary>
         DianKa = 0,
+        NORMAL = DianKa,
 
         /// <summary>
         /// 道具

@@ -18,7 +18,7 @@ namespace ETHotfix
 		{
 			//通知封号
 			//弹出提示框黑名单并禁止登录
-			UGUIComponent.Instance.VisibleUI(UIType.BanCanvas.ToString(), BanCanvasType.scene.ToString(),message.BanContent);
+			UGUIComponent.Instance.VisibleUI(UIType.BanCanvas.ToString(), BanType.SCENE.ToString(),message.BanContent);
 		}
 	}
 	/// <summary>
@@ -30,7 +30,7 @@ namespace ETHotfix
 		protected override void Run(ETModel.Session session, Notify_Offline_22997 message)
 		{
 			//通知被提下线
-			UGUIComponent.Instance.VisibleUI(UIType.BanCanvas.ToString(), BanCanvasType.offline.ToString(), "");
+			UGUIComponent.Instance.VisibleUI(UIType.BanCanvas.ToString(), BanType.OFFLINE.ToString(), "");
 		}
 	}
 	/// <summary>

@@ -209,6 +209,8 @@ namespace Google.Protobuf.Collections
         /// <summary>The number of elements, kept equal to Count.</summary>
         public int count;
 
+        public void Add(IEnumerable<T> values) => this.AddRange(values);
+
         public void AddRange(IEnumerable<T> values)
         {
             foreach (T value in values)

@@ -116,7 +116,11 @@ namespace UnityEngine
     {
         private readonly List<Component> components = new List<Component>();
         private bool activeSelfValue = true;
-        internal Scene scene;
+
+        private Scene rootScene;
+
+        /// <summary>The scene of this object's root.</summary>
+        public Scene scene => this.transform.root.gameObject.rootScene;
 
         /// <summary>True for an asset (a loaded prefab): it is in no scene and its behaviours never run.</summary>
         internal bool isAsset;
@@ -300,8 +304,8 @@ namespace UnityEngine
 
         internal void MoveToScene(Scene target)
         {
-            this.scene?.roots.Remove(this);
-            this.scene = target;
+            this.rootScene?.roots.Remove(this);
+            this.rootScene = target;
             target?.roots.Add(this);
         }
 

@@ -1,0 +1,185 @@
+// The start: Unity's part and no more. It makes the root GameObject with ETModel.Init, runs the frame loop
+// about 60 times a second, and reads console lines that stand for a user:
+//   click <path>          presses the Button (or Toggle, or pointer click) at that GameObject path
+//   type <path> <text>    types into the InputField at that path and ends the edit
+//   show                  prints the visible UI with each Text's content
+//   quit                  ends the program
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace Player
+{
+    public static class Program
+    {
+        private static readonly ConcurrentQueue<string> commands = new ConcurrentQueue<string>();
+        private static bool running = true;
+
+        /// <summary>Options: --sdk &lt;BF|UpLown|Sdk_Dalm&gt; sets the build's phone SDK (Init.e_SDK).</summary>
+        public static void Main(string[] args)
+        {
+            ETModel.Init init = new GameObject("Init").AddComponent<ETModel.Init>();
+            int sdk = Array.IndexOf(args, "--sdk");
+            if (sdk >= 0 && sdk + 1 < args.Length)
+            {
+                init.e_SDK = Enum.Parse<ETModel.E_SDK>(args[sdk + 1]);
+            }
+            new Thread(() =>
+            {
+                string line;
+                while ((line = Console.ReadLine()) != null)
+                {
+                    commands.Enqueue(line);
+                }
+                commands.Enqueue("quit");
+            }) { IsBackground = true }.Start();
+
+            Stopwatch clock = Stopwatch.StartNew();
+            double last = 0;
+            while (running)
+            {
+                while (commands.TryDequeue(out string command))
+                {
+                    Console.WriteLine(Run(command));
+                }
+                double now = clock.Elapsed.TotalSeconds;
+                EngineLoop.Tick((float)(now - last));
+                last = now;
+                Thread.Sleep(16);
+            }
+            Application.Quit();
+        }
+
+        /// <summary>Carries out one user command and says what came of it.</summary>
+        public static string Run(string command)
+        {
+            string[] parts = command.Trim().Split(new[] { ' ' }, 3);
+            switch (parts[0])
+            {
+                case "quit":
+                    running = false;
+                    return "";
+                case "show":
+                    return Show();
+                case "click" when parts.Length > 1:
+                    return Click(Find(parts[1]));
+                case "type" when parts.Length > 1:
+                    return Type(Find(parts[1]), parts.Length > 2 ? parts[2] : "");
+                default:
+                    return "commands: click <path>, type <path> <text>, show, quit";
+            }
+        }
+
+        /// <summary>The active GameObject at a path of names from a root, without making anything.</summary>
+        public static GameObject Find(string path)
+        {
+            string[] names = path.Split('/');
+            foreach (GameObject root in Roots().Where(r => r.name == names[0] && r.activeInHierarchy))
+            {
+                Transform current = root.transform;
+                foreach (string name in names.Skip(1))
+                {
+                    current = Enumerable.Range(0, current.childCount).Select(current.GetChild).FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+                    if (current == null)
+                    {
+                        break;
+                    }
+                }
+                if (current != null)
+                {
+                    return current.gameObject;
+                }
+            }
+            return null;
+        }
+
+        public static string Click(GameObject go)
+        {
+            if (go == null)
+            {
+                return "no such visible object";
+            }
+            Button button = go.GetComponents<Button>().FirstOrDefault();
+            Toggle toggle = go.GetComponents<Toggle>().FirstOrDefault();
+            if (button != null)
+            {
+                if (!button.interactable)
+                {
+                    return "the button can't be pressed";
+                }
+                button.onClick.Invoke();
+            }
+            else if (toggle != null)
+            {
+                toggle.isOn = !toggle.isOn;
+            }
+            else if (!ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler))
+            {
+                return "nothing there takes a click";
+            }
+            return "ok";
+        }
+
+        public static string Type(GameObject go, string text)
+        {
+            InputField input = go?.GetComponents<InputField>().FirstOrDefault();
+            if (input == null)
+            {
+                return "no such input field";
+            }
+            input.text = text;
+            input.onEndEdit.Invoke(text);
+            return "ok";
+        }
+
+        /// <summary>The visible UI: every active canvas, its active children, and what their Texts and InputFields say.</summary>
+        public static string Show()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (GameObject root in Roots().Where(r => r.activeInHierarchy && r.GetComponents<Canvas>().Any()))
+            {
+                Print(root.transform, 0, sb);
+            }
+            return sb.ToString();
+        }
+
+        private static void Print(Transform t, int depth, StringBuilder sb)
+        {
+            sb.Append(' ', depth * 2).Append(t.name);
+            Text text = t.gameObject.GetComponents<Text>().FirstOrDefault();
+            InputField input = t.gameObject.GetComponents<InputField>().FirstOrDefault();
+            if (text != null && text.text.Length > 0)
+            {
+                sb.Append(" \"").Append(text.text.Replace("\n", "\\n")).Append('"');
+            }
+            if (input != null)
+            {
+                sb.Append(" [").Append(input.text).Append(']');
+            }
+            if (t.gameObject.GetComponents<Button>().Any())
+            {
+                sb.Append(" (button)");
+            }
+            sb.AppendLine();
+            for (int i = 0; i < t.childCount; i++)
+            {
+                if (t.GetChild(i).gameObject.activeSelf)
+                {
+                    Print(t.GetChild(i), depth + 1, sb);
+                }
+            }
+        }
+
+        private static GameObject[] Roots()
+        {
+            return ETModel.Init.instance.gameObject.scene.GetRootGameObjects()
+                    .Concat(UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects()).ToArray();
+        }
+    }
+}
