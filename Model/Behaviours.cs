@@ -31,6 +31,13 @@ namespace ETModel
         {
             try
             {
+                // The start scene's cameras.
+                foreach (string camera in new[] { "Main Camera", "UI Camera", "RenderTexture Camera" })
+                {
+                    GameObject go = new GameObject(camera) { tag = camera == "Main Camera" ? "MainCamera" : "Untagged" };
+                    go.AddComponent<Camera>();
+                    go.transform.SetParent(this.transform, false);
+                }
                 this.gameObject.AddComponent<MonoReference>();
                 this.gameObject.AddComponent<AudioComponent>();
                 this.gameObject.AddComponent<SDKMessageCallback>();
@@ -323,7 +330,7 @@ namespace ETModel
 
     public static class RaycastHelper
     {
-        /// <summary>The role model under the pointer, if the main camera sees one there.</summary>
+        /// <summary>The model under the pointer (the nearest thing the main camera's ray hits above the ground), if any.</summary>
         public static bool CastRoleObj(out GameObject role)
         {
             role = null;
@@ -334,7 +341,7 @@ namespace ETModel
             }
             foreach (RaycastHit hit in Physics.RaycastAll(camera.ScreenPointToRay(Input.mousePosition)))
             {
-                if (hit.collider.CompareTag("Role"))
+                if (!hit.collider.CompareTag("Ground"))
                 {
                     role = hit.collider.gameObject;
                     return true;

@@ -59,6 +59,7 @@ namespace ETModel
         public static ResourcesComponent Instance { get; private set; }
 
         private readonly Dictionary<string, Stack<GameObject>> pool = new Dictionary<string, Stack<GameObject>>();
+        private readonly HashSet<GameObject> built = new HashSet<GameObject>();
 
         public override void Awake()
         {
@@ -81,6 +82,10 @@ namespace ETModel
                 return pooled;
             }
             GameObject prefab = AssetBundleComponent.Instance.LoadBundle(bundleName).LoadAsset<GameObject>(prefabName);
+            if (this.built.Add(prefab))
+            {
+                View.Build(prefab, prefabName);
+            }
             GameObject go = UnityEngine.Object.Instantiate(prefab);
             go.name = prefabName;
             UnityEngine.Object.DontDestroyOnLoad(go);
@@ -113,6 +118,60 @@ namespace ETModel
         {
             UnityEngine.Object.DestroyImmediate(go);
             AssetBundleComponent.Instance.UnloadBundle(bundleName, true);
+        }
+    }
+
+    /// <summary>
+    /// The views that ship with the Model: for a prefab that has no art here, the parts of it that the code
+    /// reads by their names (grid cells named by their coordinates, equipment slots by their number). Each
+    /// line of View.&lt;prefab&gt; is a path below the prefab, where {a-b} stands for each number from a to b,
+    /// then the components that part has.
+    /// </summary>
+    public static class View
+    {
+        public static void Build(GameObject prefab, string prefabName)
+        {
+            string text;
+            using (Stream stream = typeof(View).Assembly.GetManifestResourceStream("View." + prefabName))
+            {
+                if (stream == null)
+                {
+                    return;
+                }
+                text = new StreamReader(stream).ReadToEnd();
+            }
+            foreach (string line in text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#")))
+            {
+                string[] words = line.Split(' ');
+                foreach (string path in Expand(words[0]))
+                {
+                    Transform part = prefab.transform;
+                    foreach (string name in path.Split('/'))
+                    {
+                        part = part.Cast<Transform>().FirstOrDefault(c => c.name == name) ?? part.AddBlankChild(name);
+                    }
+                    foreach (string component in words.Skip(1))
+                    {
+                        part.gameObject.GetComponent(ComponentType(component));
+                    }
+                }
+            }
+        }
+
+        private static IEnumerable<string> Expand(string path)
+        {
+            System.Text.RegularExpressions.Match range = System.Text.RegularExpressions.Regex.Match(path, @"\{(\d+)-(\d+)\}");
+            if (!range.Success)
+            {
+                return new[] { path };
+            }
+            int from = int.Parse(range.Groups[1].Value), to = int.Parse(range.Groups[2].Value);
+            return Enumerable.Range(from, to - from + 1).SelectMany(i => Expand(path.Substring(0, range.Index) + i + path.Substring(range.Index + range.Length)));
+        }
+
+        private static Type ComponentType(string name)
+        {
+            return new[] { typeof(GameObject).Assembly, typeof(View).Assembly }.SelectMany(a => a.GetTypes()).First(t => t.Name == name && typeof(UnityEngine.Component).IsAssignableFrom(t));
         }
     }
 

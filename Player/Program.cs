@@ -1,6 +1,7 @@
 // The start: Unity's part and no more. It makes the root GameObject with ETModel.Init, runs the frame loop
 // about 60 times a second, and reads console lines that stand for a user:
-//   click <path>          presses the Button (or Toggle, or pointer click) at that GameObject path
+//   click <path>          presses the Button (or Toggle, or pointer click) at that GameObject path, or
+//                         clicks the mouse on it if it stands in the world
 //   type <path> <text>    types into the InputField at that path and ends the edit
 //   show                  prints the visible UI with each Text's content
 //   quit                  ends the program
@@ -85,7 +86,7 @@ namespace Player
                 Transform current = root.transform;
                 foreach (string name in names.Skip(1))
                 {
-                    current = Enumerable.Range(0, current.childCount).Select(current.GetChild).FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+                    current = current.Cast<Transform>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
                     if (current == null)
                     {
                         break;
@@ -121,7 +122,8 @@ namespace Player
             }
             else if (!ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler))
             {
-                return "nothing there takes a click";
+                // Something in the world: the mouse clicks where it is seen.
+                Input.Click(Camera.main.WorldToScreenPoint(go.transform.position));
             }
             return "ok";
         }
@@ -138,13 +140,22 @@ namespace Player
             return "ok";
         }
 
-        /// <summary>The visible UI: every active canvas, its active children, and what their Texts and InputFields say.</summary>
+        /// <summary>
+        /// The visible UI (every active canvas, its active children, and what their Texts and InputFields say),
+        /// then the models that stand in the world.
+        /// </summary>
         public static string Show()
         {
             StringBuilder sb = new StringBuilder();
-            foreach (GameObject root in Roots().Where(r => r.activeInHierarchy && r.GetComponents<Canvas>().Any()))
+            GameObject[] roots = Roots().Where(r => r.activeInHierarchy).ToArray();
+            foreach (GameObject root in roots.Where(r => r.GetComponents<Canvas>().Any()))
             {
                 Print(root.transform, 0, sb);
+            }
+            sb.AppendLine("world:");
+            foreach (GameObject root in roots.Where(r => !r.GetComponents<Canvas>().Any() && r.GetComponents<Renderer>().Length + r.GetComponents<Animator>().Length > 0))
+            {
+                sb.AppendLine($"  {root.name} at {root.transform.position}");
             }
             return sb.ToString();
         }
@@ -167,11 +178,11 @@ namespace Player
                 sb.Append(" (button)");
             }
             sb.AppendLine();
-            for (int i = 0; i < t.childCount; i++)
+            foreach (Transform child in t)
             {
-                if (t.GetChild(i).gameObject.activeSelf)
+                if (child.gameObject.activeSelf)
                 {
-                    Print(t.GetChild(i), depth + 1, sb);
+                    Print(child, depth + 1, sb);
                 }
             }
         }

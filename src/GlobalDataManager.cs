@@ -274,7 +274,7 @@ namespace ETHotfix
         /// <summary>
         /// 动态编辑技能排序字符串
         /// </summary>
-        public static string skillSortStr = null;
+        public static string skillSortStr = string.Empty;
 
         /// <summary>
         /// 清理缓冲数据

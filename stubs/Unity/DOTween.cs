@@ -109,8 +109,21 @@ namespace DG.Tweening
     {
         internal static Tweener To<T>(object target, Func<T> from, T to, Func<T, T, float, T> lerp, Action<T> set, float duration)
         {
-            T start = from();
-            return Start(new Tweener { target = target, duration = duration, apply = t => set(lerp(start, to, t)) });
+            T start = default;
+            bool started = false;
+            return Start(new Tweener
+            {
+                target = target, duration = duration, apply = t =>
+                {
+                    if (!started)
+                    {
+                        // The tween starts from the value its target has when it begins, after any delay.
+                        start = from();
+                        started = true;
+                    }
+                    set(lerp(start, to, t));
+                },
+            });
         }
     }
 

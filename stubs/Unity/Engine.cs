@@ -142,20 +142,32 @@ namespace UnityEngine
         public Vector2 deltaPosition { get; set; }
     }
 
-    /// <summary>There is no mouse, keyboard or touch screen here: nothing is ever pressed.</summary>
+    /// <summary>
+    /// There is no keyboard or touch screen here; the host can click the mouse (Click), which holds the left
+    /// button down for the next frame.
+    /// </summary>
     public static class Input
     {
-        public static Vector3 mousePosition => Vector3.zero;
-        public static bool mousePresent => false;
+        private static int clickFrame = -1;
+
+        public static Vector3 mousePosition { get; private set; }
+        public static bool mousePresent => true;
         public static bool touchSupported => false;
         public static int touchCount => 0;
+
+        /// <summary>Stand-in only: a left click at that screen position, seen during the next frame.</summary>
+        public static void Click(Vector3 screenPosition)
+        {
+            mousePosition = screenPosition;
+            clickFrame = Time.frameCount + 1;
+        }
 
         public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
         public static bool GetKeyDown(KeyCode key) => false;
         public static bool GetKeyUp(KeyCode key) => false;
-        public static bool GetMouseButton(int button) => false;
-        public static bool GetMouseButtonDown(int button) => false;
-        public static bool GetMouseButtonUp(int button) => false;
+        public static bool GetMouseButton(int button) => GetMouseButtonDown(button);
+        public static bool GetMouseButtonDown(int button) => button == 0 && Time.frameCount == clickFrame;
+        public static bool GetMouseButtonUp(int button) => button == 0 && Time.frameCount == clickFrame + 1;
         public static float GetAxis(string axisName) => 0;
         public static float GetAxisRaw(string axisName) => 0;
     }
@@ -286,18 +298,28 @@ namespace UnityEngine
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => RaycastAll(ray.origin, ray.direction, maxDistance);
 
+        /// <summary>
+        /// What a ray hits, nearest first: the objects loaded from prefabs that stand within a unit of it (a
+        /// blank placeholder model is solid, with a collider) and the ground.
+        /// </summary>
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance)
         {
-            if (Math.Abs(direction.y) < 1e-6f)
+            Vector3 d = direction.normalized;
+            List<(float distance, RaycastHit hit)> hits = new List<(float, RaycastHit)>();
+            foreach (GameObject root in SceneManager.AllRootObjects().Where(r => r.isBlank && r.activeInHierarchy && r.GetComponents<Canvas>().Length == 0))
             {
-                return new RaycastHit[0];
+                Vector3 p = root.transform.position;
+                float along = Vector3.Dot(p - origin, d);
+                if (along >= 0 && along <= maxDistance && (origin + d * along - p).magnitude <= 1)
+                {
+                    hits.Add((along, new RaycastHit { collider = root.GetComponent<Collider>(), point = origin + d * along }));
+                }
             }
-            float distance = -origin.y / direction.normalized.y;
-            if (distance < 0 || distance > maxDistance)
+            if (Math.Abs(d.y) > 1e-6f && -origin.y / d.y >= 0 && -origin.y / d.y <= maxDistance)
             {
-                return new RaycastHit[0];
+                hits.Add((-origin.y / d.y, new RaycastHit { collider = Ground, point = origin + d * (-origin.y / d.y) }));
             }
-            return new[] { new RaycastHit { collider = Ground, point = origin + direction.normalized * distance } };
+            return hits.OrderBy(h => h.distance).Select(h => h.hit).ToArray();
         }
     }
 

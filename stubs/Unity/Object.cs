@@ -15,7 +15,13 @@ namespace UnityEngine
         private readonly int instanceId = ++nextInstanceId;
         internal bool destroyed;
 
-        public string name { get; set; } = "";
+        private string nameValue = "";
+
+        public virtual string name
+        {
+            get => this.nameValue;
+            set => this.nameValue = value;
+        }
 
         public int GetInstanceID() => this.instanceId;
 
@@ -127,6 +133,9 @@ namespace UnityEngine
 
         /// <summary>True for a blank placeholder: a missing child or component is made when asked for.</summary>
         internal bool isBlank;
+
+        /// <summary>True once a blank object has made its template row, or for a row itself: no (further) row is made.</summary>
+        internal bool isRow;
 
         public GameObject() : this("New Game Object")
         {
@@ -242,7 +251,6 @@ namespace UnityEngine
         {
             Component component = (Component)Activator.CreateInstance(type, true);
             component.gameObject = this;
-            component.name = this.name;
             this.components.Add(component);
             if (component is MonoBehaviour behaviour)
             {
@@ -354,14 +362,13 @@ namespace UnityEngine
 
         private GameObject CopyTree(Dictionary<Object, Object> map)
         {
-            GameObject copy = new GameObject(this.name, true, this.isBlank) { tag = this.tag, layer = this.layer, activeSelfValue = this.activeSelfValue };
+            GameObject copy = new GameObject(this.name, true, this.isBlank) { tag = this.tag, layer = this.layer, activeSelfValue = this.activeSelfValue, isRow = this.isRow };
             map[this] = copy;
             map[this.transform] = copy.transform;
             foreach (Component component in this.components.Skip(1))
             {
                 Component c = (Component)Activator.CreateInstance(component.GetType(), true);
                 c.gameObject = copy;
-                c.name = copy.name;
                 copy.components.Add(c);
                 map[component] = c;
             }
@@ -414,6 +421,13 @@ namespace UnityEngine
         }
 
         public Transform transform => this.gameObjectField.transform;
+
+        public override string name
+        {
+            get => this.gameObject.name;
+            set => this.gameObject.name = value;
+        }
+
         public string tag { get => this.gameObject.tag; set => this.gameObject.tag = value; }
 
         public bool CompareTag(string tag) => this.gameObject.tag == tag;
@@ -532,7 +546,22 @@ namespace UnityEngine
             }
         }
 
-        public int childCount => this.children.Count;
+        /// <summary>
+        /// The number of children. An empty blank placeholder holds one blank child, Item0, the first time it
+        /// is counted, as a list in a prefab holds its template row.
+        /// </summary>
+        public int childCount
+        {
+            get
+            {
+                if (this.children.Count == 0 && this.gameObject.isBlank && !this.gameObject.isRow)
+                {
+                    this.gameObject.isRow = true;
+                    this.AddBlankChild("Item0").gameObject.isRow = true;
+                }
+                return this.children.Count;
+            }
+        }
 
         public Vector3 lossyScale => this.parentValue == null ? this.localScale : Vector3.Scale(this.parentValue.lossyScale, this.localScale);
 
