@@ -356,7 +356,7 @@ namespace ETHotfix
 
         public static Struct_Player_In_Team_Status myStatusInTeam;
 
-        public static Dictionary<long, Struct_Player_In_Team_Status> otherStatusInTeam;
+        public static Dictionary<long, Struct_Player_In_Team_Status> otherStatusInTeam = new Dictionary<long, Struct_Player_In_Team_Status>();
 
         #endregion
 

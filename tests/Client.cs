@@ -148,7 +148,11 @@ namespace Tests
             return result;
         }
 
-        public void Click(string path) => Assert.Equal("ok", this.Do("click " + path));
+        public void Click(string path)
+        {
+            string result = this.Do("click " + path);
+            Assert.True(result == "ok", $"click {path}: {result}; the screen:\n{Player.Program.Show()}");
+        }
 
         public void Type(string path, string text) => Assert.Equal("ok", this.Do($"type {path} {text}"));
 

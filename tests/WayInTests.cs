@@ -113,7 +113,7 @@ namespace Tests
         {
             this.client.Click("ChooseRoleCanvas/CreateBtn");
             this.client.Shows("CreateRoleCanvas");
-            this.client.Click("CreateRoleCanvas/Toggroups/Item0");
+            this.client.Click("CreateRoleCanvas/Toggroups/Wizard");
             this.client.Type("CreateRoleCanvas/NameInputField", "Merlin");
             this.client.Click("CreateRoleCanvas/StartBtn");
             this.client.Shows("MainCanvas");
@@ -127,6 +127,67 @@ namespace Tests
             int before = this.client.ServerLines;
             this.client.Frames(11 * 60);
             this.client.WaitServerSaid("heartbeat from " + Phone, before);
+        }
+    
+        [Fact, Order(9)]
+        public void SwitchToTheOtherLine()
+        {
+            this.client.Click("MainCanvas/ServerLine/lineBtn");
+            this.client.Says("MainCanvas/ServerLine/LinePanel/allLine/Item0/Text", "Line 2");
+            this.client.Click("MainCanvas/ServerLine/LinePanel/allLine/Item0");
+            this.client.Says("HintCanvas/Text", "Reconnection successful");
+            this.client.Says("MainCanvas/ServerLine/Text", "Line 2");
+            Assert.Equal(1, GlobalDataManager.currServerLine.LineID);
+        }
+
+        [Fact, Order(10)]
+        public void ALostSessionReconnects()
+        {
+            this.client.Server("drop Merlin");
+            Assert.True(this.client.Until(() => !SessionComponent.Instance.IsSessionAlive()));
+            int before = this.client.ServerLines;
+            this.client.Frames(11 * 60);
+            this.client.Says("HintCanvas/Text", "Reconnection successful");
+            this.client.WaitServerSaid("Merlin entered map", before);
+        }
+
+        private void SwitchRole()
+        {
+            // The menu stays open from the last time it was opened.
+            if (Player.Program.Find("MainCanvas/DCenter/Frame_Setting_Test") == null)
+            {
+                this.client.Click("MainCanvas/DCenter/Frame_Menu_Test");
+            }
+            this.client.Click("MainCanvas/DCenter/Frame_Setting_Test");
+            this.client.Shows("GameSetCanvas");
+            this.client.Click("GameSetCanvas/ChangeRoleBtn");
+            this.client.Shows("ChooseRoleCanvas");
+        }
+
+        [Fact, Order(11)]
+        public void SwitchRoleListsTheRolesAndADeletedOneGoes()
+        {
+            this.SwitchRole();
+            this.client.Click("ChooseRoleCanvas/CreateBtn");
+            this.client.Click("CreateRoleCanvas/Toggroups/Knight");
+            this.client.Type("CreateRoleCanvas/NameInputField", "Arthur");
+            this.client.Click("CreateRoleCanvas/StartBtn");
+            this.client.Shows("MainCanvas");
+            this.SwitchRole();
+            Assert.True(this.client.Until(() => Player.Program.Find("ROLE_WIZARD") != null && Player.Program.Find("ROLE_KNIGHT") != null));
+            Assert.Equal(new[] { "Merlin", "Arthur" }, GlobalDataManager.RoleArchiveInfo.Values.Select(r => r.Name));
+
+            this.client.Click("ROLE_WIZARD");
+            this.client.Click("ChooseRoleCanvas/DelBtn");
+            this.client.Click("ConfirmCanvas/btnYes");
+            Assert.True(this.client.Until(() => Player.Program.Find("ROLE_WIZARD") == null));
+            this.client.Click("ROLE_KNIGHT");
+            this.client.Click("ChooseRoleCanvas/StartBtn");
+            Assert.True(this.client.Until(() => UnitEntityComponent.Instance.LocalRole?.RoleName == "Arthur"));
+            this.client.Shows("MainCanvas");
+            int before = this.client.ServerLines;
+            this.client.Server("roles " + Phone);
+            Assert.Equal("roles: Arthur", this.client.WaitServerSaid("roles:", before));
         }
     }
 }

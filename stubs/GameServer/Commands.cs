@@ -6,6 +6,15 @@ namespace GameServer
 {
     public partial class Server
     {
+        /// <summary>Sends a message to the role of that name, if it is in the world.</summary>
+        public void SendTo(string role, Google.Protobuf.IMessage message)
+        {
+            foreach (Connection c in this.Connections.Where(c => c.Role?.Name == role && !c.Closed))
+            {
+                c.Send(message);
+            }
+        }
+
         /// <summary>Carries out one console line and says what came of it.</summary>
         public string Command(string line)
         {
@@ -21,8 +30,21 @@ namespace GameServer
                         c.Close();
                     }
                     return $"dropped {words[1]}";
+                case "kick" when words.Length == 2:
+                    this.SendTo(words[1], new ETHotfix.Notify_Kicked_Out_By_server_22995 { Type = 1 });
+                    return $"kicked {words[1]}";
+                case "ban" when words.Length >= 3:
+                    this.SendTo(words[1], new ETHotfix.Notify_Banned_22998 { BanContent = string.Join(" ", words.Skip(2)) });
+                    foreach (Account account in this.accounts.Values.Where(a => a.Roles.Values.Any(r => r.Name == words[1])))
+                    {
+                        account.BanContent = string.Join(" ", words.Skip(2));
+                        account.BanToTime = ETModel.TimeHelper.ClientNowSeconds() + 86400;
+                    }
+                    return $"banned {words[1]}";
+                case "roles" when words.Length == 2 && this.accounts.ContainsKey(words[1]):
+                    return "roles: " + string.Join(", ", this.accounts[words[1]].Roles.Values.Select(r => r.Name));
                 default:
-                    return "commands: account <name> <password>, drop <role>";
+                    return "commands: account <name> <password>, drop <role>, kick <role>, ban <role> <reason>, roles <account>";
             }
         }
     }

@@ -233,6 +233,12 @@ namespace GameServer
         /// <summary>Puts the role in the world on this connection and answers where it stands.</summary>
         private T Enter<T>(Connection c, Role role, T reply) where T : IMessage
         {
+            if (role.Connection != null && role.Connection != c && !role.Connection.Closed)
+            {
+                // The role signs in elsewhere: the old client is told it went offline.
+                role.Connection.Send(new Notify_Offline_22997());
+                role.Connection.Role = null;
+            }
             role.Connection = c;
             c.Role = role;
             Struct_Player_Status self = new Struct_Player_Status
