@@ -124,8 +124,8 @@ namespace ETModel
     /// <summary>
     /// The views that ship with the Model: for a prefab that has no art here, the parts of it that the code
     /// reads by their names (grid cells named by their coordinates, equipment slots by their number). Each
-    /// line of View.&lt;prefab&gt; is a path below the prefab, where {a-b} stands for each number from a to b,
-    /// then the components that part has.
+    /// line of View.&lt;prefab&gt; is a path below the prefab ("." is the prefab itself), where {a-b} stands for
+    /// each number from a to b, then the components that part has.
     /// </summary>
     public static class View
     {
@@ -146,7 +146,7 @@ namespace ETModel
                 foreach (string path in Expand(words[0]))
                 {
                     Transform part = prefab.transform;
-                    foreach (string name in path.Split('/'))
+                    foreach (string name in path.Split('/').Where(n => n != "."))
                     {
                         part = part.Cast<Transform>().FirstOrDefault(c => c.name == name) ?? part.AddBlankChild(name);
                     }

@@ -298,21 +298,18 @@ namespace UnityEngine
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => RaycastAll(ray.origin, ray.direction, maxDistance);
 
-        /// <summary>
-        /// What a ray hits, nearest first: the objects loaded from prefabs that stand within a unit of it (a
-        /// blank placeholder model is solid, with a collider) and the ground.
-        /// </summary>
+        /// <summary>What a ray hits, nearest first: the colliders that stand within a unit of it, and the ground.</summary>
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance)
         {
             Vector3 d = direction.normalized;
             List<(float distance, RaycastHit hit)> hits = new List<(float, RaycastHit)>();
-            foreach (GameObject root in SceneManager.AllRootObjects().Where(r => r.isBlank && r.activeInHierarchy && r.GetComponents<Canvas>().Length == 0))
+            foreach (Collider collider in SceneManager.AllRootObjects().Where(r => r.activeInHierarchy).SelectMany(r => r.GetComponentsInChildren<Collider>()))
             {
-                Vector3 p = root.transform.position;
+                Vector3 p = collider.transform.position;
                 float along = Vector3.Dot(p - origin, d);
-                if (along >= 0 && along <= maxDistance && (origin + d * along - p).magnitude <= 1)
+                if (collider.enabled && along >= 0 && along <= maxDistance && (origin + d * along - p).magnitude <= 1)
                 {
-                    hits.Add((along, new RaycastHit { collider = root.GetComponent<Collider>(), point = origin + d * along }));
+                    hits.Add((along, new RaycastHit { collider = collider, point = origin + d * along }));
                 }
             }
             if (Math.Abs(d.y) > 1e-6f && -origin.y / d.y >= 0 && -origin.y / d.y <= maxDistance)
