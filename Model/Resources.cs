@@ -125,7 +125,7 @@ namespace ETModel
     /// The views that ship with the Model: for a prefab that has no art here, the parts of it that the code
     /// reads by their names (grid cells named by their coordinates, equipment slots by their number). Each
     /// line of View.&lt;prefab&gt; is a path below the prefab ("." is the prefab itself), where {a-b} stands for
-    /// each number from a to b, then the components that part has.
+    /// each number from a to b, then the components that part has and tag=&lt;tag&gt; for its tag.
     /// </summary>
     public static class View
     {
@@ -152,7 +152,14 @@ namespace ETModel
                     }
                     foreach (string component in words.Skip(1))
                     {
-                        part.gameObject.GetComponent(ComponentType(component));
+                        if (component.StartsWith("tag="))
+                        {
+                            part.gameObject.tag = component.Substring(4);
+                        }
+                        else
+                        {
+                            part.gameObject.GetComponent(ComponentType(component));
+                        }
                     }
                 }
             }
@@ -203,7 +210,8 @@ namespace ETModel
         public InputField GetInputField(string key) => this.Get<InputField>(key);
         public Sprite GetSprite(string key) => this.GetAsset<Sprite>(key);
         public SpriteAtlas GetSpriteAtlas(string key) => this.GetAsset<SpriteAtlas>(key);
-        public TextAsset GetTextAsset(string key) => this.GetAsset<TextAsset>(key);
+        /// <summary>A data file that ships with the Model (Model/Data), or null as for a key the prefab doesn't hold.</summary>
+        public TextAsset GetTextAsset(string key) => ConfigHelper.GetData(key) is string text ? new TextAsset(text) { name = key } : null;
         public RenderTexture GetRenderTexture(string key) => this.GetAsset<RenderTexture>(key);
 
         /// <summary>A GameObject or component below this one, or else a blank asset of that name.</summary>
@@ -251,6 +259,15 @@ namespace ETModel
             using (Stream stream = typeof(ConfigHelper).Assembly.GetManifestResourceStream("Config." + key))
             {
                 return stream == null ? "" : new StreamReader(stream).ReadToEnd();
+            }
+        }
+
+        /// <summary>The data file of that name in Model/Data, or null.</summary>
+        public static string GetData(string key)
+        {
+            using (Stream stream = typeof(ConfigHelper).Assembly.GetManifestResourceStream("Data." + key))
+            {
+                return stream == null ? null : new StreamReader(stream).ReadToEnd();
             }
         }
     }

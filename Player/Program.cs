@@ -1,7 +1,10 @@
 // The start: Unity's part and no more. It makes the root GameObject with ETModel.Init, runs the frame loop
 // about 60 times a second, and reads console lines that stand for a user:
 //   click <path>          presses the Button (or Toggle, or pointer click) at that GameObject path, or
-//                         clicks the mouse on it if it stands in the world
+//                         clicks the mouse on it if it stands in the world; a step of a path may be
+//                         [text], the child that shows that text (or picture)
+//   tap <x> <y>           clicks the mouse at that point of the screen (the world is seen from above: a
+//                         point of the ground)
 //   type <path> <text>    types into the InputField at that path and ends the edit
 //   show                  prints the visible UI with each Text's content
 //   quit                  ends the program
@@ -70,14 +73,20 @@ namespace Player
                     return Show();
                 case "click" when parts.Length > 1:
                     return Click(Find(parts[1]));
+                case "tap" when parts.Length > 2:
+                    Input.Click(new Vector3(float.Parse(parts[1]), float.Parse(parts[2]), 0));
+                    return "ok";
                 case "type" when parts.Length > 1:
                     return Type(Find(parts[1]), parts.Length > 2 ? parts[2] : "");
                 default:
-                    return "commands: click <path>, type <path> <text>, show, quit";
+                    return "commands: click <path>, tap <x> <y>, type <path> <text>, show, quit";
             }
         }
 
-        /// <summary>The active GameObject at a path of names from a root, without making anything.</summary>
+        /// <summary>
+        /// The active GameObject at a path of names from a root, without making anything. A step written
+        /// [text] is the child that shows that text (or picture), as rows made from one template are told apart.
+        /// </summary>
         public static GameObject Find(string path)
         {
             string[] names = path.Split('/');
@@ -86,7 +95,8 @@ namespace Player
                 Transform current = root.transform;
                 foreach (string name in names.Skip(1))
                 {
-                    current = current.Cast<Transform>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+                    current = current.Cast<Transform>().FirstOrDefault(c => c.gameObject.activeInHierarchy && (c.name == name
+                            || name.StartsWith("[") && name.EndsWith("]") && Shows(c, name.Substring(1, name.Length - 2))));
                     if (current == null)
                     {
                         break;
@@ -99,6 +109,10 @@ namespace Player
             }
             return null;
         }
+
+        /// <summary>Whether the object, or something in it, shows that text or that picture.</summary>
+        private static bool Shows(Transform t, string what) =>
+                t.GetComponentsInChildren<Text>().Any(x => x.text == what) || t.GetComponentsInChildren<Image>().Any(x => x.sprite?.name == what);
 
         public static string Click(GameObject go)
         {

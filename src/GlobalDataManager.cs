@@ -146,7 +146,7 @@ namespace ETHotfix
         /// <summary>
         /// 当前坐骑资源名称
         /// </summary>
-        public static string currZuoJiAssetName = null;
+        public static string currZuoJiAssetName = string.Empty;
         /// <summary>
         /// 本地角色是否包含普通摆摊商品
         /// </summary>

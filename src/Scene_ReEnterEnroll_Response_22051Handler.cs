@@ -3,7 +3,7 @@ using ETModel;
 namespace ETHotfix
 {
     /// <summary>
-    /// Handles re-entry after a reconnect. It clears all entities and cached state, then re-joins
+    /// Handles re-entry after a reconnect. It clears all other entities and cached state, then re-joins
     /// the chat rooms and re-releases the pet.
     /// </summary>
     [MessageHandler]
@@ -25,9 +25,10 @@ namespace ETHotfix
             SessionComponent.Instance.SessionHelper.ReconnectFinished = true;
             GlobalDataManager.EnterZoneID = message.ZoneID;
 
-            // All entities are removed before the new position is set, so the server can respawn
-            // the surrounding units.
-            UnitEntityComponent.Instance.DisposeAllEntity();
+            // All entities but the local role are removed before the new position is set, so the
+            // server can respawn the surrounding units; the scene isn't loaded again, so nothing
+            // would create the local role anew.
+            UnitEntityComponent.Instance.DisposeAllEntity(false);
             SceneComponent.Instance.MessagePosition = Struct_Position_In_SceneExtend.ToMessagePosition(message.SelfStatus.PosInScene);
 
             //重连后也需要进入房间

@@ -118,6 +118,11 @@ public class UnitEntityFactory
         {
             locRole.SetProperty(proList);
         }
+        // Skills the server told of before the role was made wait in the same way.
+        if (GlobalDataManager.CacheOwnSkills.TryGetValue(uid, out var ownSkills))
+        {
+            locRole.OwnSkills.AddRange(ownSkills);
+        }
 
         // Check if there are cached red name information (priority is greater than red name overdue information)
         if (GlobalDataManager.CacheRedRoleDict.TryGetValue(locRole.Id, out var brocast))

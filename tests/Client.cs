@@ -191,9 +191,10 @@ namespace Tests
             }
         }
 
+        /// <summary>Runs frames until the server stand-in prints a line with the text after the first lines, and gives it.</summary>
         public string WaitServerSaid(string text, int after = 0)
         {
-            Assert.True(this.WaitFor(() => this.ServerSaid(text, after) != null), $"the server never said \"{text}\"");
+            Assert.True(this.Until(() => this.ServerSaid(text, after) != null), $"the server never said \"{text}\"");
             return this.ServerSaid(text, after);
         }
 

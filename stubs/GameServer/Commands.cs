@@ -44,7 +44,8 @@ namespace GameServer
                 case "roles" when words.Length == 2 && this.accounts.ContainsKey(words[1]):
                     return "roles: " + string.Join(", ", this.accounts[words[1]].Roles.Values.Select(r => r.Name));
                 default:
-                    return "commands: account <name> <password>, drop <role>, kick <role>, ban <role> <reason>, roles <account>";
+                    return this.WorldCommand(words) ?? "commands: account <name> <password>, drop <role>, kick <role>, ban <role> <reason>, roles <account>, "
+                            + "buff <role> <buff index> <seconds>, level <role> <level> <class level>, boss <monster index> <map> <x> <y> <seconds to come>";
             }
         }
     }

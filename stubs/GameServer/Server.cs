@@ -81,6 +81,17 @@ namespace GameServer
 
         public void Start()
         {
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(1000);
+                    lock (this.Sync)
+                    {
+                        this.Tick();
+                    }
+                }
+            }) { IsBackground = true }.Start();
             foreach (int port in new[] { this.Port, this.Port + 1 })
             {
                 TcpListener listener = new TcpListener(IPAddress.Loopback, port);

@@ -33,6 +33,8 @@ namespace GameServer
         public int Y = 130;
         public Account Account;
         public Connection Connection;
+        public readonly Dictionary<int, long> Props = new Dictionary<int, long>();
+        public readonly Dictionary<int, int> Talents = new Dictionary<int, int>();
     }
 
     public partial class Server
@@ -141,6 +143,10 @@ namespace GameServer
             {
                 Role role = c.Account?.Roles.Values.FirstOrDefault(r => r.Id == m.EntryEntityUUID);
                 c.Send(role == null ? new Scene_EnterEnroll_Response_22001 { Error = (int)ErrorCode.ERROR_ROLE_DOES_NOT_EXIST } : this.Enter(c, role, new Scene_EnterEnroll_Response_22001()));
+                if (role != null)
+                {
+                    this.Arrive(c);
+                }
             });
             this.On<Scene_ReEnterEnroll_Request_22050>((c, m) =>
             {
@@ -148,9 +154,14 @@ namespace GameServer
                 Role role = account?.Roles.Values.FirstOrDefault(r => r.Id == m.EntryEntityUUID);
                 c.Account = account;
                 c.Send(role == null ? new Scene_ReEnterEnroll_Response_22051 { Error = (int)ErrorCode.ERROR_KEY } : this.Enter(c, role, new Scene_ReEnterEnroll_Response_22051()));
+                if (role != null)
+                {
+                    this.Arrive(c);
+                }
             });
             this.On<Login_HeartBeat_Request_30>((c, m) => Console.WriteLine($"heartbeat from {c.Account?.Name}"));
             this.On<Request_Close_Self_22900>((c, m) => this.Leave(c));
+            this.RegisterWorldHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)
@@ -258,6 +269,7 @@ namespace GameServer
         {
             if (c.Role != null)
             {
+                this.Depart(c);
                 Console.WriteLine($"{c.Role.Name} left the world");
                 c.Role.Connection = null;
                 c.Role = null;

@@ -217,7 +217,7 @@ namespace UnityEngine
         public bool IsName(string name) => this.stateName == name;
     }
 
-    /// <summary>Keeps the parameters that code sets; there are no clips, so no state ever plays.</summary>
+    /// <summary>Keeps the parameters that code sets; there are no clips, so every layer rests in its "Empty" state.</summary>
     public class Animator : Behaviour
     {
         private readonly Dictionary<string, (AnimatorControllerParameterType type, object value)> values = new Dictionary<string, (AnimatorControllerParameterType, object)>();
@@ -241,7 +241,7 @@ namespace UnityEngine
         {
         }
 
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { normalizedTime = 1 };
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { stateName = "Empty", normalizedTime = 1 };
     }
 }
 

@@ -233,8 +233,13 @@ namespace UnityEngine.UI
 {
     public class Graphic : UIBehaviour
     {
+        private static readonly Material defaultMaterial = new Material { name = "Default UI Material" };
+        private Material materialValue;
+
         public virtual Color color { get; set; } = Color.white;
-        public virtual Material material { get; set; }
+
+        /// <summary>The material set, or the default one (never null, as in Unity).</summary>
+        public virtual Material material { get => this.materialValue ?? defaultMaterial; set => this.materialValue = value; }
         public virtual bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => (RectTransform)this.transform;
 
