@@ -5,6 +5,8 @@
 //                         [text], the child that shows that text (or picture)
 //   tap <x> <y>           clicks the mouse at that point of the screen (the world is seen from above: a
 //                         point of the ground)
+//   drag <path> <path>    drags what is at the first path and drops it on the second
+//   press <path>          holds the mouse button down on that path; release <path> lets it go
 //   type <path> <text>    types into the InputField at that path and ends the edit
 //   show                  prints the visible UI with each Text's content
 //   quit                  ends the program
@@ -78,8 +80,14 @@ namespace Player
                     return "ok";
                 case "type" when parts.Length > 1:
                     return Type(Find(parts[1]), parts.Length > 2 ? parts[2] : "");
+                case "drag" when parts.Length > 2:
+                    return Drag(Find(parts[1]), Find(parts[2]));
+                case "press" when parts.Length > 1:
+                    return Pointer(Find(parts[1]), ExecuteEvents.pointerDownHandler);
+                case "release" when parts.Length > 1:
+                    return Pointer(Find(parts[1]), ExecuteEvents.pointerUpHandler);
                 default:
-                    return "commands: click <path>, tap <x> <y>, type <path> <text>, show, quit";
+                    return "commands: click <path>, tap <x> <y>, drag <path> <path>, press <path>, release <path>, type <path> <text>, show, quit";
             }
         }
 
@@ -139,6 +147,30 @@ namespace Player
                 // Something in the world: the mouse clicks where it is seen.
                 Input.Click(Camera.main.WorldToScreenPoint(go.transform.position));
             }
+            return "ok";
+        }
+
+        /// <summary>A drag as the pointer makes it: it begins on one object, enters the other, ends and drops there.</summary>
+        public static string Drag(GameObject from, GameObject to)
+        {
+            if (from == null || to == null)
+            {
+                return "no such visible object";
+            }
+            PointerEventData data = new PointerEventData(EventSystem.current);
+            ExecuteEvents.Execute(from, data, ExecuteEvents.beginDragHandler);
+            ExecuteEvents.Execute(to, data, ExecuteEvents.pointerEnterHandler);
+            ExecuteEvents.Execute(from, data, ExecuteEvents.endDragHandler);
+            return "ok";
+        }
+
+        private static string Pointer<T>(GameObject go, ExecuteEvents.EventFunction<T> function) where T : IEventSystemHandler
+        {
+            if (go == null)
+            {
+                return "no such visible object";
+            }
+            ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), function);
             return "ok";
         }
 

@@ -20,7 +20,7 @@ namespace ETHotfix
         {
             get
             {
-                return false;
+                return isexpire;
             }
             set
             {

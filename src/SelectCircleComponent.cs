@@ -45,8 +45,8 @@ namespace ETHotfix
                         continue;
                     }
                     // Monster and Role tags are checked on the collider's parent, while NPC is
-                    // checked on the collider itself. A collider with no parent throws here.
-                    if (item.collider.transform.parent.CompareTag("Monster"))
+                    // checked on the collider itself, which stands at the unit's root.
+                    if (item.collider.transform.parent != null && item.collider.transform.parent.CompareTag("Monster"))
                     {
                         GameObject unitGo = item.collider.transform.parent.gameObject;
                         var _entity = UnitEntityComponent.Instance.Get<MonsterEntity>(unitGo);
@@ -68,7 +68,7 @@ namespace ETHotfix
 
                         return;
                     }
-                    else if (item.collider.transform.parent.CompareTag("Role"))
+                    else if (item.collider.transform.parent != null && item.collider.transform.parent.CompareTag("Role"))
                     {
                         GameObject unitGo = item.collider.transform.parent.gameObject;
                         RoleEntity _entity = UnitEntityComponent.Instance.Get<RoleEntity>(unitGo);
@@ -157,7 +157,7 @@ namespace ETHotfix
         /// </summary>
         public void SelectEvent(RaycastHit hit)
         {
-            if (hit.collider.transform.parent.CompareTag("Monster"))
+            if (hit.collider.transform.parent != null && hit.collider.transform.parent.CompareTag("Monster"))
             {
                 GameObject unitGo = hit.collider.transform.parent.gameObject;
                 var _entity = UnitEntityComponent.Instance.Get<MonsterEntity>(unitGo);

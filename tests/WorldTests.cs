@@ -96,7 +96,7 @@ namespace Tests
         [Fact, Order(106)]
         public void TheMiniMapShowsWhatIsNearAndTheTeleportMenuMovesTheRole()
         {
-            this.client.Says("MainCanvas/MiniMap/Offset/NPC_1/text", "Potion Girl Amy");
+            this.client.Says("MainCanvas/MiniMap/Offset/NPC_10024/text", "Potion Girl Amy");
             Assert.NotNull(Player.Program.Find("MainCanvas/MiniMap/Offset/TransterPoint_1"));
 
             this.client.Click("MainCanvas/LTImage/MapBtn");

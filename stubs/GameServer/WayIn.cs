@@ -35,6 +35,11 @@ namespace GameServer
         public Connection Connection;
         public readonly Dictionary<int, long> Props = new Dictionary<int, long>();
         public readonly Dictionary<int, int> Talents = new Dictionary<int, int>();
+        public readonly List<Item> Backpack = new List<Item>();
+        public readonly Dictionary<int, Item> Equipped = new Dictionary<int, Item>();
+        public readonly List<Item> Warehouse = new List<Item>();
+        public readonly List<Item> Cache = new List<Item>();
+        public long WarehouseGold;
     }
 
     public partial class Server
@@ -45,7 +50,7 @@ namespace GameServer
         private long nextId = 1000;
         private int nextSessionId = 1;
 
-        public IEnumerable<Role> OnlineRoles => this.Connections.Where(c => c.Role != null && !c.Closed).Select(c => c.Role);
+        public IEnumerable<Role> OnlineRoles => this.Connections.Where(c => c.Role != null && !c.Closed).Select(c => c.Role).Concat(this.bots);
 
         private void RegisterHandlers()
         {
@@ -162,6 +167,7 @@ namespace GameServer
             this.On<Login_HeartBeat_Request_30>((c, m) => Console.WriteLine($"heartbeat from {c.Account?.Name}"));
             this.On<Request_Close_Self_22900>((c, m) => this.Leave(c));
             this.RegisterWorldHandlers();
+            this.RegisterItemHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

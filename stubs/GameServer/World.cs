@@ -26,6 +26,8 @@ namespace GameServer
     {
         private const int HpMax = 20;
         private readonly List<Monster> monsters = new List<Monster>();
+        /// <summary>Roles the stand-in plays itself: other players standing in the world, with no client behind them.</summary>
+        private readonly List<Role> bots = new List<Role>();
         private readonly List<(Role role, int index, DateTime end)> buffs = new List<(Role, int, DateTime)>();
         private readonly List<(Monster boss, DateTime spawn)> bosses = new List<(Monster, DateTime)>();
 
@@ -85,6 +87,15 @@ namespace GameServer
                         AllEnteredBuff = { new Struct_Skill_Buff_Status { EntityUUID = role.Id, BuffIndex = int.Parse(words[2]), LeftTime = int.Parse(words[3]) * 1000L } },
                     });
                     return $"buff {words[2]} on {role.Name}";
+                case "bot" when words.Length == 6 && role == null:
+                    Role bot = new Role { Id = ++this.nextId, Name = words[1], Type = int.Parse(words[2]), SceneId = int.Parse(words[3]), X = int.Parse(words[4]), Y = int.Parse(words[5]) };
+                    NewProps(bot);
+                    this.bots.Add(bot);
+                    this.ToScene(bot.SceneId, Props(bot.Id, bot.Props));
+                    this.ToScene(bot.SceneId, new Scene_Notify_Self_Other_Entity_Enter_22023 { Playersstatus = { Status(bot) } });
+                    return $"{bot.Name} stands on map {bot.SceneId} at ({bot.X}, {bot.Y})";
+                case "give" when role != null && words.Length >= 3:
+                    return this.Give(role, int.Parse(words[2]), words.Length > 3 ? int.Parse(words[3]) : 1) ?? $"gave {words[2]} to {role.Name}";
                 case "level" when role != null && words.Length == 4:
                     role.Props[(int)MessageEntityPropID.ENTITY_PROP_LEVEL] = int.Parse(words[2]);
                     role.ClassLevel = int.Parse(words[3]);
@@ -209,7 +220,9 @@ namespace GameServer
                 view.Playersstatus.Add(Status(other.Role));
                 other.Send(new Scene_Notify_Self_Other_Entity_Enter_22023 { Playersstatus = { Status(role) } });
             }
+            view.Playersstatus.Add(this.bots.Where(b => b.SceneId == role.SceneId).Select(Status));
             c.Send(view);
+            this.ArriveWithItems(c);
         }
 
         /// <summary>Before leaving a map: the others there stop seeing the role, and it stops seeing what is there.</summary>
@@ -305,6 +318,12 @@ namespace GameServer
             int min = (int)attacker.Props[(int)MessageEntityPropID.ENTITY_PROP_ATTACK_MIN], max = (int)attacker.Props[(int)MessageEntityPropID.ENTITY_PROP_ATTACK_MAX];
             int damage = this.random.Next(min, max + 1) * times;
             monster.Hp = Math.Max(0, monster.Hp - damage);
+            if (attacker.Equipped.TryGetValue((int)EquipmentPart.Weapon, out Item weapon) && weapon.Durability > 0)
+            {
+                // Each blow wears the weapon by a point.
+                weapon.Durability--;
+                attacker.Connection?.Send(ItemProps(weapon));
+            }
             Console.WriteLine($"{attacker.Name} hit {monster.Name} for {damage}, {monster.Hp} HP left");
             this.ToScene(monster.SceneId, new Brocast_Entity_Damage_Result_23157
             {
