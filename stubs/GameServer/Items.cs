@@ -18,6 +18,7 @@ namespace GameServer
         public long Id;
         public int Index;
         public int Quantity = 1;
+        public int Level;
         public int Durability;
         public int X;
         public int Y;
@@ -55,6 +56,7 @@ namespace GameServer
                 Put(MessageKnapsackPropID.ITEM_VALUE_X, (int)row["X"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_Y, (int)row["Y"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_QUANTITY, item.Quantity);
+                Put(MessageKnapsackPropID.ITEM_VALUE_LEVEL, item.Level);
                 Put(MessageKnapsackPropID.ITEM_VALUE_STACK, (int)row["Stack"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMIN, (int)row["DmgMin"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMAX, (int)row["DmgMax"]);
@@ -82,7 +84,7 @@ namespace GameServer
             return new Struct_ItemInBackpack_Status
             {
                 EntityUUID = owner, ItemUID = item.Id, Index = item.Index, PosInBackpackX = item.X, PosInBackpackY = item.Y,
-                GridX = (int)row["X"], GridY = (int)row["Y"], Quantity = item.Quantity,
+                GridX = (int)row["X"], GridY = (int)row["Y"], Quantity = item.Quantity, ItemLevel = item.Level,
             };
         }
 

@@ -168,6 +168,7 @@ namespace GameServer
             this.On<Request_Close_Self_22900>((c, m) => this.Leave(c));
             this.RegisterWorldHandlers();
             this.RegisterItemHandlers();
+            this.RegisterCraftingHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Linq;
+using ETHotfix;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The crafting jobs at the Chaos Goblin and the gem master, and the recipes' rules.</summary>
+    public partial class Jobs
+    {
+        /// <summary>The backpack cell an item of that config is held by: its middle cell, for one three cells tall.</summary>
+        private static string Cell(long configId)
+        {
+            KnapsackDataItem item = GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == configId);
+            return $"{item.PosInBackpackX}_{item.PosInBackpackY + (item.ITEM_VALUE_Y == 3 ? 1 : 0)}";
+        }
+
+        [Fact, Order(300)]
+        public void RaiseAnItemALevelWithJewelsAtTheChaosGoblin()
+        {
+            foreach (string item in new[] { "10010001", "24013", "24014", "22015" })
+            {
+                this.client.Server("give Arthur " + item);
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22015) == 1));
+            this.VisitNpc("NPC_ChaosGoblin", 265, 257);
+            this.client.Shows("NPCGemMergeChoseCanvas");
+            this.client.Click("NPCGemMergeChoseCanvas/Background/NoramalBtn");
+            this.client.Shows("NPCGemMergeCanvas");
+            long sword = GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == 10010001 && i.ITEM_VALUE_LEVEL == 0).UUID;
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(10010001)} NPCGemMergeCanvas/bg/ShopGridParent/1_0");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24013)} NPCGemMergeCanvas/bg/ShopGridParent/0_2");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24014)} NPCGemMergeCanvas/bg/ShopGridParent/0_3");
+            this.client.Says("NPCGemMergeCanvas/TextSynTopSucess", "Tỷ lệ thành công:100%");
+            Assert.StartsWith("Zen yêu cầu:1000(", this.client.Text("NPCGemMergeCanvas/TextSynTop"));
+            Assert.Contains("<color=#3214FF>Jewel of Chaos x1</color>", this.client.Text("NPCGemMergeCanvas/TextSynBomSucess"));
+            Assert.Equal("the button can't be pressed", this.client.Do("click NPCGemMergeCanvas/BtnSyn"));
+
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22015)} NPCGemMergeCanvas/bg/ShopGridParent/0_4");
+            Assert.Contains("<color=#FF32FF>Jewel of Chaos x1</color>", this.client.Text("NPCGemMergeCanvas/TextSynBomSucess"));
+            long gold = Gold;
+            int before = this.client.ServerLines;
+            this.client.Click("NPCGemMergeCanvas/BtnSyn");
+            this.client.WaitServerSaid("Arthur raised Short Sword to +1", before);
+            this.client.Says("HintCanvas/Text", "Equipment Crafted Successfully");
+            Assert.True(this.client.Until(() => Gold == gold - 1000));
+            Assert.Equal(1, GlobalDataManager.NPCMergeItems.Single(i => i.UUID == sword).ITEM_VALUE_LEVEL);
+
+            this.client.Do("drag NPCGemMergeCanvas/bg/ShopGridParent/1_0 KnapsackCanvas/Grids2/7_1");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.TryGetValue(sword, out var s) && s.ITEM_VALUE_LEVEL == 1));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+        }
+
+        [Fact, Order(301)]
+        public void BundleTenJewelsAndSplitThemAgainAtTheGemMaster()
+        {
+            this.client.Click("MainCanvas/DCenter/Frame_Bag_Test");
+            for (int i = 0; i < 10; i++)
+            {
+                this.client.Server("give Arthur 24013");
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 24013) == 10));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            this.VisitNpc("NPC_GemMaster", 261, 253);
+            this.client.Shows("NPCGemCombinCanvas");
+            int before = this.client.ServerLines;
+            this.client.Click("NPCGemCombinCanvas/tipWindow/HeChengBtn");
+            this.client.Click("NPCGemCombinCanvas/ZhuFuBtn");
+            this.client.Click("NPCGemCombinCanvas/Combin1");
+            this.client.Click("NPCGemCombinCanvas/tipWindow/YesBtn");
+            this.client.WaitServerSaid("Arthur bundled 10 Jewel of Bless", before);
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22025 && i.ITEM_VALUE_QUANTITY == 10)
+                    && !GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 24013)));
+
+            this.client.Click("NPC_GemMaster");
+            this.client.Shows("NPCGemCombinCanvas");
+            this.client.Click("NPCGemCombinCanvas/tipWindow/ChaiFenBtn");
+            this.client.Click("NPCGemCombinCanvas/ZhuFuBtn");
+            this.client.Click("NPCGemCombinCanvas/Combin2");
+            this.client.Says("HintCanvas/Text", "Không có bó ngọc xếp chồng đủ số lượng đã chọn");
+            this.client.Click("NPCGemCombinCanvas/Combin1");
+            this.client.Click("NPCGemCombinCanvas/tipWindow/YesBtn");
+            this.client.WaitServerSaid("Arthur split a bundle of 10 Jewel of Bless", before);
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 24013) == 10));
+        }
+
+        private static KnapsackDataItem Item(long configId, int type = (int)EItemType.ITEM_TYPE_CONSUMABLES, int level = 0)
+        {
+            KnapsackDataItem item = ObjectFactory.CreateWithId<KnapsackDataItem>(ETModel.IdGenerater.GenerateInstanceId());
+            item.UUID = item.Id;
+            item.ConfigId = configId;
+            item.ITEM_VALUE_TYPE = type;
+            item.ITEM_VALUE_LEVEL = level;
+            item.ITEM_VALUE_QUANTITY = 1;
+            return item;
+        }
+
+        [Fact, Order(302)]
+        public void RecipesAcceptTheirItemsRefuseOthersAndTellTheRateAndCost()
+        {
+            KnapsackDataItem sword = Item(10010001, (int)EItemType.ITEM_TYPE_SWORDS), swordPlus1 = Item(10010001, (int)EItemType.ITEM_TYPE_SWORDS, 1);
+            KnapsackDataItem bless = Item(24013), soul = Item(24014), chaos = Item(22015), creation = Item(24022), potion = Item(110000003);
+
+            // A level up: the item and the jewels of the recipe for its next level.
+            MergeMethod gem = new MergeMethodGem().Init(new List<KnapsackDataItem> { sword, bless, soul, chaos });
+            Assert.True(gem.CanUseThisMerge() && gem.CanMerge());
+            Assert.Equal((1000, 100), (gem.Money, gem.SuccessRate));
+            gem = new MergeMethodGem().Init(new List<KnapsackDataItem> { sword, bless, soul });
+            Assert.True(gem.CanUseThisMerge());
+            Assert.False(gem.CanMerge());
+            Assert.Contains("<color=#3214FF>Jewel of Chaos x1</color>", gem.textBom);
+            Assert.False(new MergeMethodGem().Init(new List<KnapsackDataItem> { sword, bless, soul, chaos, potion }).CanUseThisMerge());
+            // The next level's recipe, at 60%, with a lucky charm a point more.
+            gem = new MergeMethodGem().Init(new List<KnapsackDataItem> { swordPlus1, bless, Item(24013), soul, Item(24014), chaos, Item(24051) });
+            Assert.True(gem.CanUseThisMerge() && gem.CanMerge());
+            Assert.Equal((2000, 61), (gem.Money, gem.SuccessRate));
+
+            // A fruit: a jewel of chaos and one of creation.
+            MergeMethod fruit = new MergeMethodGuoShi().Init(new List<KnapsackDataItem> { chaos, creation });
+            Assert.True(fruit.CanUseThisMerge() && fruit.CanMerge());
+            Assert.Equal((5000000, 90), (fruit.Money, fruit.SuccessRate));
+            fruit = new MergeMethodGuoShi().Init(new List<KnapsackDataItem> { chaos });
+            Assert.True(fruit.CanUseThisMerge());
+            Assert.False(fruit.CanMerge());
+            Assert.False(new MergeMethodGuoShi().Init(new List<KnapsackDataItem> { chaos, creation, bless }).CanUseThisMerge());
+        }
+    }
+}
