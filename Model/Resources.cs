@@ -67,9 +67,18 @@ namespace ETModel
         }
 
         /// <summary>The prefab asset of a bundle that holds one prefab of the bundle's name.</summary>
+        /// <summary>The prefab a bundle is named after; its name is read back from the view of that name, whatever its case.</summary>
         public UnityEngine.Object Load(string bundleName)
         {
-            return AssetBundleComponent.Instance.LoadBundle(bundleName).LoadAsset<GameObject>(Path.GetFileNameWithoutExtension(bundleName));
+            string name = Path.GetFileNameWithoutExtension(bundleName);
+            name = typeof(View).Assembly.GetManifestResourceNames().Where(r => r.StartsWith("View.")).Select(r => r.Substring(5))
+                    .FirstOrDefault(v => string.Equals(v, name, StringComparison.OrdinalIgnoreCase)) ?? name;
+            GameObject prefab = AssetBundleComponent.Instance.LoadBundle(bundleName).LoadAsset<GameObject>(name);
+            if (this.built.Add(prefab))
+            {
+                View.Build(prefab, name);
+            }
+            return prefab;
         }
 
         /// <summary>An instance of the prefab, named as the prefab and kept across scene loads.</summary>

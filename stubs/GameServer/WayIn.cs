@@ -169,6 +169,7 @@ namespace GameServer
             this.RegisterWorldHandlers();
             this.RegisterItemHandlers();
             this.RegisterCraftingHandlers();
+            this.RegisterTradeHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

@@ -108,7 +108,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return null;
+                    return this.TradeCommand(words, role);
             }
         }
 
