@@ -14,6 +14,7 @@ namespace ETHotfix
         {
             Dictionary<long, List<KnapsackDataItem>> shelves = message.IsUpAStall ? GlobalDataManager.StallKnapsackItems : GlobalDataManager.ShopKnapsackItems;
             List<List<KnapsackDataItem>> lists = message.IsUpAStall ? GlobalDataManager.StallKnapsackItemsList : GlobalDataManager.ShopKnapsackItemsList;
+            long entity = 0;
             foreach (Struct_ItemInBackpack_Status tmp in message.AllItems)
             {
                 if (!shelves.TryGetValue(tmp.EntityUUID, out List<KnapsackDataItem> items))
@@ -33,6 +34,13 @@ namespace ETHotfix
                 item.ITEM_VALUE_QUANTITY = tmp.Quantity;
                 item.ITEM_VALUE_LEVEL = tmp.ItemLevel;
                 items.Add(item);
+                entity = tmp.EntityUUID;
+            }
+            // The local role's own stall shows what is on it, as the shelves change.
+            UI stallUpCanvas = message.IsUpAStall && entity == GlobalDataManager.LocalRoleUID ? UGUIComponent.Instance.GetUI("StallUpCanvas") : null;
+            if (stallUpCanvas != null && stallUpCanvas.Panel.activeSelf)
+            {
+                stallUpCanvas.GetComponent<StallUpCanvasComponent>()?.NewRefreshStallUpItems();
             }
         }
     }

@@ -14,6 +14,12 @@ namespace ETHotfix
             {
                 items.RemoveAll(i => i.UUID == message.LeaveItemUUID);
             }
+            // The local role's own stall shows what is on it, as the shelves change.
+            UI stallUpCanvas = message.IsUpAStall && message.EntityUUID == GlobalDataManager.LocalRoleUID ? UGUIComponent.Instance.GetUI("StallUpCanvas") : null;
+            if (stallUpCanvas != null && stallUpCanvas.Panel.activeSelf)
+            {
+                stallUpCanvas.GetComponent<StallUpCanvasComponent>()?.NewRefreshStallUpItems();
+            }
         }
     }
 }

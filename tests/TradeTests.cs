@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using ETHotfix;
 using Xunit;
@@ -40,6 +41,7 @@ namespace Tests
             this.client.Click("SelectOtherPlayerCanvas/joinZhanmengBtn");
             this.client.Shows("ExchangeCanvas");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(10010001)} ExchangeCanvas(Clone)/MyGridParent/1_0");
+            this.client.Says("HintCanvas/Text", "Item added");
             this.client.Click("KnapsackCanvas/CloseBtn");
             this.client.Says("HintCanvas/Text", "Please remove the items from the panel before closing");
             this.client.Do("drag ExchangeCanvas(Clone)/MyGridParent/1_0 KnapsackCanvas/Grids2/7_5");
@@ -58,6 +60,72 @@ namespace Tests
             this.client.Says("HintCanvas/Text", "Trade ended");
             Assert.True(this.client.Until(() => !this.client.Visible("ExchangeCanvas")));
             Assert.Null(this.client.ServerSaid("Arthur and Lancelot traded", before));
+        }
+    
+        /// <summary>A backpack cell that no item covers.</summary>
+        private static string FreeCell()
+        {
+            for (int y = 7; y >= 0; y--)
+            {
+                for (int x = 7; x >= 0; x--)
+                {
+                    if (!GlobalDataManager.KnapsackItems.Values.Any(i => x >= i.PosInBackpackX && x < i.PosInBackpackX + i.ITEM_VALUE_X
+                            && y >= i.PosInBackpackY && y < i.PosInBackpackY + i.ITEM_VALUE_Y))
+                    {
+                        return $"{x}_{y}";
+                    }
+                }
+            }
+            return null;
+        }
+
+        [Fact, Order(402)]
+        public void RunAStallInTheSafeAreaAndSellToAnotherPlayer()
+        {
+            this.client.Do("tap 221 259");
+            Assert.True(this.client.Until(() => GlobalDataManager.IsSafeArea));
+            this.client.Click("MainCanvas/DCenter/Frame_Bag_Test");
+            this.client.Click("KnapsackCanvas/StallBtn");
+            this.client.Shows("StallUpCanvas");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(10010001)} StallUpCanvas/bg/StallUpGridParent/1_0");
+            // The price can't be left empty, nor be nought.
+            this.client.Click("StallUpCanvas/Btn_y");
+            this.client.Says("HintCanvas/Text", "price cannot be empty");
+            this.client.Type("StallUpCanvas/PriceInput", "0");
+            this.client.Click("StallUpCanvas/Btn_y");
+            Assert.True(GlobalDataManager.StallKnapsackItems.GetValueOrDefault(this.Role.Id)?.Count is null or 0);
+            this.client.Type("StallUpCanvas/PriceInput", "25");
+            this.client.Click("StallUpCanvas/Btn_y");
+            Assert.True(this.client.Until(() => GlobalDataManager.StallKnapsackItems.GetValueOrDefault(this.Role.Id)?.Count == 1));
+            this.client.Type("StallUpCanvas/StallUpNameInput", "Arthur's goods");
+            int before = this.client.ServerLines;
+            this.client.Click("StallUpCanvas/StallUpConfirmBtn");
+            this.client.WaitServerSaid("Arthur opened the stall Arthur's goods", before);
+            Assert.True(this.client.Until(() => GlobalDataManager.IsLocalRoleStallUp));
+
+            long points = this.Role.Property.ENTITY_PROP_INTEGRAL;
+            this.client.Server("buystall Lancelot Arthur");
+            this.client.WaitServerSaid("Lancelot bought Short Sword from Arthur for 25 points", before);
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_INTEGRAL == points + 25));
+        }
+
+        [Fact, Order(403)]
+        public void BuyFromAnotherPlayersStallWithPointsEnough()
+        {
+            int before = this.client.ServerLines;
+            // Lancelot puts up the potion he traded for, and the sword he bought.
+            this.client.Server("stall Lancelot 30");
+            this.client.Server("stall Lancelot 500");
+            this.client.WaitServerSaid("Lancelot sells Short Sword for 500 points", before);
+            Assert.True(this.client.Until(() => GlobalDataManager.StallKnapsackItems.Count > 0));
+            this.client.Click("ROLE_ELF");
+            this.client.Shows("StallUpOtherPlayerCanvas");
+            Assert.True(this.client.Until(() => GlobalDataManager.StallKnapsackItems.Values.SelectMany(l => l).Any(i => i.ITEM_VALUE_BUY_INTEGRAL_IN_PLAYER_SHOP == 500)));
+            this.client.Do($"drag StallUpOtherPlayerCanvas/bg/StallUpGridParent/1_1 KnapsackCanvas/Grids2/{FreeCell()}");
+            this.client.Says("HintCanvas/Text", "Insufficient points");
+            this.client.Do($"drag StallUpOtherPlayerCanvas/bg/StallUpGridParent/0_0 KnapsackCanvas/Grids2/{FreeCell()}");
+            this.client.WaitServerSaid("Arthur bought Large Healing Potion from Lancelot for 30 points", before);
+            Assert.True(this.client.Until(() => Has(110000004)));
         }
     }
 }

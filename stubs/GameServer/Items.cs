@@ -19,6 +19,8 @@ namespace GameServer
         public int Index;
         public int Quantity = 1;
         public int Level;
+        /// <summary>Its price in points on a stall.</summary>
+        public int Price;
         public int Durability;
         public int X;
         public int Y;
@@ -68,6 +70,7 @@ namespace GameServer
                 Put(MessageKnapsackPropID.ITEM_VALUE_SELL_MONEY, (int)row["Value"] / 3);
                 Put(MessageKnapsackPropID.ITEM_VALUE_REPAIR_MONEY, ((int)row["Dur"] - item.Durability) * 10);
                 Put(MessageKnapsackPropID.ITEM_VALUE_CAN_SELL, (int)row["CanSell"]);
+                Put(MessageKnapsackPropID.ITEM_VALUE_BUY_INTEGRAL_IN_PLAYER_SHOP, item.Price);
                 foreach (string column in new[] { "DW", "DK", "ELF", "MG", "DL", "SUM", "MONK" })
                 {
                     Put(MessageKnapsackPropID.ITEM_VALUE_DW + Array.IndexOf(new[] { "DW", "DK", "ELF", "MG", "DL", "SUM", "MONK" }, column), (int)row[column]);

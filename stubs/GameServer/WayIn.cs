@@ -39,6 +39,8 @@ namespace GameServer
         public readonly Dictionary<int, Item> Equipped = new Dictionary<int, Item>();
         public readonly List<Item> Warehouse = new List<Item>();
         public readonly List<Item> Cache = new List<Item>();
+        public readonly List<Item> Stall = new List<Item>();
+        public string StallName;
         public long WarehouseGold;
     }
 
@@ -170,6 +172,7 @@ namespace GameServer
             this.RegisterItemHandlers();
             this.RegisterCraftingHandlers();
             this.RegisterTradeHandlers();
+            this.RegisterStallHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

@@ -26,6 +26,26 @@ namespace GameServer
     {
         private const int HpMax = 20;
         private readonly List<Monster> monsters = new List<Monster>();
+        /// <summary>The safe area of each map (cells from, to): no fights there, and stalls may stand.</summary>
+        private static readonly Dictionary<int, (int x0, int y0, int x1, int y1)> SafeAreas = new Dictionary<int, (int, int, int, int)> { [1] = (100, 120, 115, 140) };
+
+        private static bool InSafeArea(Role role) =>
+                SafeAreas.TryGetValue(role.SceneId, out var a) && role.X >= a.x0 && role.X <= a.x1 && role.Y >= a.y0 && role.Y <= a.y1;
+
+        /// <summary>Tells the map when a role steps into or out of its safe area.</summary>
+        private void CheckSafeArea(Role role, bool wasSafe)
+        {
+            bool safe = InSafeArea(role);
+            if (safe && !wasSafe)
+            {
+                this.ToScene(role.SceneId, new Scene_Brocast_Entity_Enter_Safe_Area_22025 { EnteredEntityUUID = { role.Id } });
+            }
+            else if (!safe && wasSafe)
+            {
+                this.ToScene(role.SceneId, new Scene_Brocast_Entity_Leave_Safe_Area_22026 { LeavedEntityUUID = { role.Id } });
+            }
+        }
+
         /// <summary>Roles the stand-in plays itself: other players standing in the world, with no client behind them.</summary>
         private readonly List<Role> bots = new List<Role>();
         private readonly List<(Role role, int index, DateTime end)> buffs = new List<(Role, int, DateTime)>();
@@ -108,7 +128,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return this.TradeCommand(words, role);
+                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role);
             }
         }
 
@@ -119,7 +139,7 @@ namespace GameServer
         private static void NewProps(Role role)
         {
             JsonData row = Rows("Config_CreateRoleInfo").First(r => (int)r["Id"] == role.Type);
-            foreach ((MessageEntityPropID id, int value) in new[] { (MessageEntityPropID.ENTITY_PROP_LEVEL, 1), (MessageEntityPropID.ENTITY_PROP_GOLD, 5000),
+            foreach ((MessageEntityPropID id, int value) in new[] { (MessageEntityPropID.ENTITY_PROP_LEVEL, 1), (MessageEntityPropID.ENTITY_PROP_GOLD, 5000), (MessageEntityPropID.ENTITY_PROP_INTEGRAL, 100),
                     (MessageEntityPropID.ENTITY_PROP_POINTS, 5), (MessageEntityPropID.ENTITY_PROP_STR, (int)row["Strength"]), (MessageEntityPropID.ENTITY_PROP_AGI, (int)row["Agile"]),
                     (MessageEntityPropID.ENTITY_PROP_VIT, (int)row["Volition"]), (MessageEntityPropID.ENTITY_PROP_ENE, (int)row["Backbone"]), (MessageEntityPropID.ENTITY_PROP_COM, (int)row["command"]),
                     (MessageEntityPropID.ENTITY_PROP_HP, (int)row["Hp"]), (MessageEntityPropID.ENTITY_PROP_HP_MAX, (int)row["Hp"]),
@@ -223,6 +243,7 @@ namespace GameServer
             view.Playersstatus.Add(this.bots.Where(b => b.SceneId == role.SceneId).Select(Status));
             c.Send(view);
             this.ArriveWithItems(c);
+            this.CheckSafeArea(role, false);
         }
 
         /// <summary>Before leaving a map: the others there stop seeing the role, and it stops seeing what is there.</summary>
@@ -243,9 +264,11 @@ namespace GameServer
                 {
                     return;
                 }
+                bool wasSafe = InSafeArea(c.Role);
                 c.Role.X = m.SelfPosition.PositionX;
                 c.Role.Y = m.SelfPosition.PositionY;
                 Console.WriteLine($"{c.Role.Name} moved to ({c.Role.X}, {c.Role.Y})");
+                this.CheckSafeArea(c.Role, wasSafe);
                 c.Send(this.ReplyTo<Scene_Player_Movement_Response_22003>(m));
                 this.ToScene(c.Role.SceneId, new Scene_Brocast_player_Movement_22011 { PlayerNewStatus = Status(c.Role) }, c);
             });
