@@ -12,6 +12,7 @@
 //   quit                  ends the program
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
@@ -65,7 +66,7 @@ namespace Player
         /// <summary>Carries out one user command and says what came of it.</summary>
         public static string Run(string command)
         {
-            string[] parts = command.Trim().Split(new[] { ' ' }, 3);
+            string[] parts = Words(command.Trim());
             switch (parts[0])
             {
                 case "quit":
@@ -89,6 +90,30 @@ namespace Player
                 default:
                     return "commands: click <path>, tap <x> <y>, drag <path> <path>, press <path>, release <path>, type <path> <text>, show, quit";
             }
+        }
+
+        /// <summary>The command, the first path and the rest: spaces inside [ ] belong to the path.</summary>
+        private static string[] Words(string command)
+        {
+            List<string> words = new List<string>();
+            int depth = 0, start = 0;
+            for (int i = 0; i <= command.Length && words.Count < 2; i++)
+            {
+                if (i == command.Length || command[i] == ' ' && depth == 0)
+                {
+                    words.Add(command.Substring(start, i - start));
+                    start = i + 1;
+                }
+                else
+                {
+                    depth += command[i] == '[' ? 1 : command[i] == ']' ? -1 : 0;
+                }
+            }
+            if (start < command.Length)
+            {
+                words.Add(command.Substring(start));
+            }
+            return words.ToArray();
         }
 
         /// <summary>

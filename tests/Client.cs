@@ -113,7 +113,10 @@ namespace Tests
             }
         }
 
-        /// <summary>Runs frames until the condition holds, letting the network deliver between them; false after a few seconds.</summary>
+        /// <summary>
+        /// Runs frames at about the pace of the real clock until the condition holds, letting the network deliver
+        /// between them; false after ten seconds.
+        /// </summary>
         public bool Until(Func<bool> condition)
         {
             Stopwatch clock = Stopwatch.StartNew();
@@ -124,7 +127,7 @@ namespace Tests
                 {
                     return true;
                 }
-                Thread.Sleep(2);
+                Thread.Sleep(15);
             }
             return false;
         }

@@ -173,6 +173,7 @@ namespace GameServer
             this.RegisterCraftingHandlers();
             this.RegisterTradeHandlers();
             this.RegisterStallHandlers();
+            this.RegisterMarketHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

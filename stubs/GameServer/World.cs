@@ -128,7 +128,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role);
+                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role);
             }
         }
 
@@ -139,7 +139,7 @@ namespace GameServer
         private static void NewProps(Role role)
         {
             JsonData row = Rows("Config_CreateRoleInfo").First(r => (int)r["Id"] == role.Type);
-            foreach ((MessageEntityPropID id, int value) in new[] { (MessageEntityPropID.ENTITY_PROP_LEVEL, 1), (MessageEntityPropID.ENTITY_PROP_GOLD, 5000), (MessageEntityPropID.ENTITY_PROP_INTEGRAL, 100),
+            foreach ((MessageEntityPropID id, int value) in new[] { (MessageEntityPropID.ENTITY_PROP_LEVEL, 1), (MessageEntityPropID.ENTITY_PROP_GOLD, 5000), (MessageEntityPropID.ENTITY_PROP_INTEGRAL, 100), (MessageEntityPropID.ENTITY_PROP_UCOIN, 100),
                     (MessageEntityPropID.ENTITY_PROP_POINTS, 5), (MessageEntityPropID.ENTITY_PROP_STR, (int)row["Strength"]), (MessageEntityPropID.ENTITY_PROP_AGI, (int)row["Agile"]),
                     (MessageEntityPropID.ENTITY_PROP_VIT, (int)row["Volition"]), (MessageEntityPropID.ENTITY_PROP_ENE, (int)row["Backbone"]), (MessageEntityPropID.ENTITY_PROP_COM, (int)row["command"]),
                     (MessageEntityPropID.ENTITY_PROP_HP, (int)row["Hp"]), (MessageEntityPropID.ENTITY_PROP_HP_MAX, (int)row["Hp"]),

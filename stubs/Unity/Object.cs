@@ -72,12 +72,8 @@ namespace UnityEngine
             {
                 return;
             }
-            if (t > 0)
-            {
-                EngineLoop.After(t, () => Destroy(obj));
-                return;
-            }
-            DestroyImmediate(obj);
+            // As in Unity, the object goes at the end of the frame (or after the time given).
+            EngineLoop.After(t, () => DestroyImmediate(obj));
         }
 
         public static void DestroyImmediate(Object obj)
