@@ -76,6 +76,7 @@ namespace Tests
             this.client.Click("ConsignmentCanvas/Content_ConsignEquip/[Jewel of Soul]/Btn_Sold");
             this.client.WaitServerSaid("Arthur took back Jewel of Soul from the market", before);
             Assert.True(this.client.Until(() => Has(24014)));
+            this.client.Click("KnapsackCanvas/CloseBtn");
         }
     }
 }

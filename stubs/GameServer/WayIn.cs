@@ -41,6 +41,7 @@ namespace GameServer
         public readonly List<Item> Cache = new List<Item>();
         public readonly List<Item> Stall = new List<Item>();
         public string StallName;
+        public readonly HashSet<long> Rooms = new HashSet<long>();
         public long WarehouseGold;
     }
 
@@ -174,6 +175,7 @@ namespace GameServer
             this.RegisterTradeHandlers();
             this.RegisterStallHandlers();
             this.RegisterMarketHandlers();
+            this.RegisterChatHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

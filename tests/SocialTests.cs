@@ -1,0 +1,54 @@
+using System.Linq;
+using ETHotfix;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The social jobs: chat, friends, team, family, war alliance.</summary>
+    public partial class Jobs
+    {
+        private void SayInTheWorld(string text)
+        {
+            // After a line the send button rests a while.
+            Assert.True(this.client.Until(() => Player.Program.Find("ChatCanvas/Background/SendBtn").GetComponent<UnityEngine.UI.Button>().interactable));
+            this.client.Type("ChatCanvas/Background/ChatInputBox", text);
+            this.client.Click("ChatCanvas/Background/SendBtn");
+        }
+
+        [Fact, Order(600)]
+        public void ChatInTheWorldRoom()
+        {
+            this.client.Click("MainCanvas/Chat/ChatBtn");
+            this.client.Shows("ChatCanvas");
+            int before = this.client.ServerLines;
+            this.SayInTheWorld("hello all");
+            this.client.WaitServerSaid("[1] Arthur: hello all", before);
+            this.client.Says("MainCanvas/Chat/Content/Item0/ContentText", "Arthur:hello all");
+            this.client.Server("say Lancelot well met");
+            this.client.Says("MainCanvas/Chat/Content/Item0/ContentText", "Lancelot:well met");
+            Assert.Contains("<color=#00ff2b>[World]</color>Lancelot:well met",
+                    Player.Program.Find("ChatCanvas/Background/Content").GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text));
+        }
+
+        [Fact, Order(601)]
+        public void ChatIsRefusedWhenEmptyBelowLevelTwentyOrBanned()
+        {
+            int before = this.client.ServerLines;
+            this.SayInTheWorld("");
+            this.client.Says("HintCanvas/Text", "Cannot send empty message");
+            this.client.Server("level Arthur 10 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 10));
+            this.SayInTheWorld("too young");
+            this.client.Says("HintCanvas/Text", "Level lower than 20 Messaging locked until level！");
+            this.client.Server("level Arthur 402 3");
+            this.client.Server("banchat Arthur 1");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 402 && GlobalDataManager.bantype == 1));
+            this.SayInTheWorld("let me speak");
+            this.client.Says("HintCanvas/Text", "You are banned from world chat");
+            this.client.Server("banchat Arthur 0");
+            Assert.True(this.client.Until(() => GlobalDataManager.bantype == 0));
+            Assert.Null(this.client.ServerSaid("Arthur: too young", before) ?? this.client.ServerSaid("Arthur: let me speak", before));
+            this.client.Click("ChatCanvas/Background/QuitChatBtn");
+        }
+    }
+}
