@@ -50,5 +50,39 @@ namespace Tests
             Assert.Null(this.client.ServerSaid("Arthur: too young", before) ?? this.client.ServerSaid("Arthur: let me speak", before));
             this.client.Click("ChatCanvas/Background/QuitChatBtn");
         }
+    
+        [Fact, Order(602)]
+        public void FindAFriendAcceptARequestBlockOneAndGoToAFriend()
+        {
+            this.client.Click("MainCanvas/DCenter/Frame_Friend_Test");
+            this.client.Shows("FriendCanvas");
+            int before = this.client.ServerLines;
+            this.client.Type("FriendCanvas/Background/InputField", "lance");
+            this.client.Click("FriendCanvas/Background/SearchBtn");
+            this.client.Says("FriendCanvas/AddForBox/NameText ", "Lancelot");
+            this.client.Click("FriendCanvas/AddForBox/AddFriendBtn");
+            this.client.WaitServerSaid("Arthur and Lancelot are friends", before);
+            Assert.True(this.client.Until(() => Player.Program.Find("FriendCanvas/Background/Content/[Lancelot]") != null));
+
+            // Gawain asks, and Arthur takes him on.
+            this.client.Server("bot Gawain 0 1 126 134");
+            this.client.Server("befriend Gawain Arthur");
+            Assert.True(this.client.Until(() => Player.Program.Find("FriendCanvas/Background/ApplyForListBtn") != null && FriendRequests() == 1));
+            this.client.Click("FriendCanvas/Background/ApplyForListBtn");
+            this.client.Click("FriendCanvas/ApplyForBox/Content/[Gawain]/OkBtn");
+            this.client.WaitServerSaid("Arthur and Gawain are friends", before);
+            Assert.True(this.client.Until(() => Player.Program.Find("FriendCanvas/Background/Content/[Gawain]") != null));
+
+            this.client.Click("FriendCanvas/Background/Content/[Gawain]/DefriendBtn");
+            this.client.WaitServerSaid("Arthur blocked Gawain", before);
+            this.client.Click("FriendCanvas/Background/Content/[Gawain]/DeleteBtn");
+            this.client.WaitServerSaid("Arthur and Gawain are no longer friends", before);
+            Assert.True(this.client.Until(() => Player.Program.Find("FriendCanvas/Background/Content/[Gawain]") == null));
+
+            this.client.Click("FriendCanvas/Background/Content/[Lancelot]/TransmitBtn");
+            this.client.WaitServerSaid("Arthur went to Lancelot on map 1", before);
+        }
+
+        private static int FriendRequests() => ETHotfix.SimpleSingleton<Assets.Hotfix.Miracle.Common.DataComponent.FriendsData>.Instance.AskFriends.Count;
     }
 }

@@ -168,7 +168,7 @@ namespace GameServer
             foreach (JsonData row in Rows("Config_SceneNPC").Where(r => (int)r["SceneID"] == role.SceneId))
             {
                 int npc = (int)row["NPCConfigId"];
-                long id = 500000 + (int)row["Id"];
+                long id = NpcId(row);
                 view.NpcStatus.Add(new Struct_NPC_Status
                 {
                     EntityUUID = id, Index = npc, PosInScene = new Struct_Position_In_Scene { PositionX = (int)row["NPC_PosX"], PositionY = (int)row["NPC_PosY"] },
@@ -190,6 +190,9 @@ namespace GameServer
             }
             c.Send(view);
         }
+
+        /// <summary>An NPC's entity id: its Config_SceneNPC row's, above the ids the stand-in hands out.</summary>
+        private static long NpcId(JsonData row) => 500000 + (int)row["Id"];
 
         private void RegisterItemHandlers()
         {

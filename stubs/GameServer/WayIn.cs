@@ -42,6 +42,7 @@ namespace GameServer
         public readonly List<Item> Stall = new List<Item>();
         public string StallName;
         public readonly HashSet<long> Rooms = new HashSet<long>();
+        public readonly HashSet<Role> Friends = new HashSet<Role>(), FriendRequests = new HashSet<Role>(), Blacklist = new HashSet<Role>();
         public long WarehouseGold;
     }
 
@@ -154,6 +155,7 @@ namespace GameServer
                 if (role != null)
                 {
                     this.Arrive(c);
+                    this.ArriveWithFriends(role);
                 }
             });
             this.On<Scene_ReEnterEnroll_Request_22050>((c, m) =>
@@ -176,6 +178,7 @@ namespace GameServer
             this.RegisterStallHandlers();
             this.RegisterMarketHandlers();
             this.RegisterChatHandlers();
+            this.RegisterFriendHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

@@ -252,7 +252,12 @@ namespace GameServer
             this.ToScene(c.Role.SceneId, new Scene_Notify_Self_Other_Entity_Leave_22024 { Leaveduuid = { c.Role.Id } }, c);
             c.Send(new Scene_Notify_Self_Other_Entity_Leave_22024
             {
-                Leaveduuid = { this.monsters.Where(m => m.SceneId == c.Role.SceneId).Select(m => m.Id).Concat(this.InScene(c.Role.SceneId).Where(o => o != c).Select(o => o.Role.Id)) },
+                Leaveduuid =
+                {
+                    this.monsters.Where(m => m.SceneId == c.Role.SceneId).Select(m => m.Id).Concat(this.InScene(c.Role.SceneId).Where(o => o != c).Select(o => o.Role.Id))
+                            .Concat(this.bots.Where(b => b.SceneId == c.Role.SceneId).Select(b => b.Id))
+                            .Concat(Rows("Config_SceneNPC").Where(r => (int)r["SceneID"] == c.Role.SceneId).Select(r => NpcId(r))),
+                },
             });
         }
 
