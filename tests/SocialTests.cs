@@ -83,6 +83,38 @@ namespace Tests
             this.client.WaitServerSaid("Arthur went to Lancelot on map 1", before);
         }
 
+        [Fact, Order(603)]
+        public void FormATeamTalkInItAndPartWays()
+        {
+            int before = this.client.ServerLines;
+            this.client.Click("ROLE_WIZARD");
+            this.client.Shows("SelectOtherPlayerCanvas");
+            this.client.Click("SelectOtherPlayerCanvas/groupBtn");
+            this.client.WaitServerSaid("Gawain joined Arthur's team", before);
+            this.client.Says("HintCanvas/Text", "Player <color=white>Gawain</color>Accepted party invite");
+            Assert.True(this.client.Until(() => GlobalDataManager.myStatusInTeam?.IsCaptain == true && Player.Program.Find("MainCanvas/LeftPanel/[Gawain]") != null));
+
+            this.client.Click("MainCanvas/Chat/ChatBtn");
+            this.client.Click("ChatCanvas/Background/TroopsBtn");
+            this.SayInTheWorld("ready");
+            this.client.WaitServerSaid($"[{GlobalDataManager.TeamChatRoomID}] Arthur: ready", before);
+            this.client.Click("ChatCanvas/Background/QuitChatBtn");
+
+            // The captain puts Gawain out, and the team is no more.
+            this.client.Click("MainCanvas/LeftPanel/[Gawain]/CloseBtn");
+            this.client.WaitServerSaid("Gawain left the team", before);
+            Assert.True(this.client.Until(() => GlobalDataManager.myStatusInTeam == null));
+
+            // Gawain invites Arthur, who says yes, then leaves.
+            this.client.Server("teaminvite Gawain Arthur");
+            this.client.Says("MainCanvas/LTImage/tipWindow/tipText", "Gawain invites you to join team");
+            this.client.Click("MainCanvas/LTImage/tipWindow/yesBtn");
+            this.client.WaitServerSaid("Arthur joined Gawain's team", before);
+            Assert.True(this.client.Until(() => GlobalDataManager.myStatusInTeam?.IsCaptain == false && Player.Program.Find("MainCanvas/LeftPanel/[Gawain]") != null));
+            this.client.Click("MainCanvas/LeftPanel/[Gawain]/CloseBtn");
+            Assert.True(this.client.Until(() => GlobalDataManager.myStatusInTeam == null));
+        }
+
         private static int FriendRequests() => ETHotfix.SimpleSingleton<Assets.Hotfix.Miracle.Common.DataComponent.FriendsData>.Instance.AskFriends.Count;
     }
 }

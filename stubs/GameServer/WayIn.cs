@@ -179,6 +179,7 @@ namespace GameServer
             this.RegisterMarketHandlers();
             this.RegisterChatHandlers();
             this.RegisterFriendHandlers();
+            this.RegisterTeamHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)
