@@ -115,6 +115,40 @@ namespace Tests
             Assert.True(this.client.Until(() => GlobalDataManager.myStatusInTeam == null));
         }
 
+        [Fact, Order(605)]
+        public void FoundAWarAllianceAppointAMemberAndDisbandIt()
+        {
+            this.VisitNpc("NPC_Keeper", 251, 261);
+            this.client.Shows("WarAllianceCanvas");
+            this.client.Click("WarAllianceCanvas/bg/Create/CreateBtn");
+            // A name is 2 to 10 letters or digits.
+            this.client.Type("WarAllianceCanvas/bg/GenIcon/GenIconInputField", "X");
+            this.client.Click("WarAllianceCanvas/bg/GenIcon/GenIconNextBtn");
+            this.client.Click("WarAllianceCanvas/Win/InputNameError/ConfirmBtn");
+            this.client.Type("WarAllianceCanvas/bg/GenIcon/GenIconInputField", "RoundTable");
+            this.client.Click("WarAllianceCanvas/bg/GenIcon/GenIconNextBtn");
+            int before = this.client.ServerLines;
+            this.client.Click("WarAllianceCanvas/bg/StartCreate/StartCreateNextBtn");
+            this.client.WaitServerSaid("Arthur founded the alliance RoundTable", before);
+            Assert.True(this.client.Until(() => this.Role.GetComponent<RoleWarAllianceComponent>().Info.AllianceId != 0));
+
+            this.client.Server("joinalliance Lancelot Arthur");
+            this.client.WaitServerSaid("Lancelot joined the alliance RoundTable", before);
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/TeamBtn");
+            Assert.True(this.client.Until(() => Player.Program.Find("WarAllianceCanvas/bg/WarAlliance/Second/TeamInfoList/Viewport/Content/[Lancelot]") != null));
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/TeamInfoList/Viewport/Content/[Lancelot]");
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/AppointBtn");
+            this.client.Click("WarAllianceCanvas/Win/SetJob/ConfirmBtn");
+            this.client.WaitServerSaid("Arthur appointed Lancelot as DeputyLeader", before);
+
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/WABtn");
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/First/First_DisbandBtn");
+            this.client.Click("WarAllianceCanvas/Win/ApplyJoin/ConfirmBtn");
+            this.client.WaitServerSaid("Arthur disbanded the alliance RoundTable", before);
+            this.client.Says("WarAllianceCanvas/Win/InputNameError/Text2", "Giải tán bang thành công!");
+            this.client.Click("WarAllianceCanvas/Win/InputNameError/ConfirmBtn");
+        }
+
         private static int FriendRequests() => ETHotfix.SimpleSingleton<Assets.Hotfix.Miracle.Common.DataComponent.FriendsData>.Instance.AskFriends.Count;
     }
 }

@@ -180,6 +180,7 @@ namespace GameServer
             this.RegisterChatHandlers();
             this.RegisterFriendHandlers();
             this.RegisterTeamHandlers();
+            this.RegisterAllianceHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)
