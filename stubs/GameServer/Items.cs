@@ -269,9 +269,14 @@ namespace GameServer
             });
             this.On<Request_Player_Use_Item_In_The_Backpack_23105>((c, m) =>
             {
-                // A potion gives back a third of the most HP (or MP).
+                // A potion gives back a third of the most HP (or MP); a mount is ridden, or got off.
                 Item item = c.Role.Backpack.FirstOrDefault(i => i.Id == m.ItemUuidUsed);
                 string use = item == null ? null : (string)ItemInfo(item.Index)["UseMethod"];
+                if (use == "Mount")
+                {
+                    this.Ride(c, item);
+                    return;
+                }
                 c.Send(new Response_Player_Use_Item_In_The_Backpack_23106
                 {
                     EntityUUID = c.Role.Id, ItemUuidUsed = m.ItemUuidUsed, ConfigId = item?.Index ?? 0, Error = use == "HP" || use == "MP" ? 0 : (int)ErrorCode.ERROR_CANNOT_USE_ITEMS,
@@ -432,6 +437,28 @@ namespace GameServer
                 }
                 this.IntoBackpack(c.Role, item);
             }
+        }
+
+        /// <summary>The mount (Config_Mounts) each mount item calls.</summary>
+        private static readonly Dictionary<int, int> Mounts = new Dictionary<int, int> { [130300049] = 1 };
+
+        private void Ride(Connection c, Item item)
+        {
+            c.Send(new Response_Player_Use_Item_In_The_Backpack_23106 { EntityUUID = c.Role.Id, ItemUuidUsed = item.Id, ConfigId = item.Index });
+            string mount = (string)Rows("Config_Mounts").First(r => (int)r["Id"] == Mounts[item.Index])["Name"];
+            if (c.Role.Riding == item)
+            {
+                c.Role.Riding = null;
+                this.ToScene(c.Role.SceneId, new Brocast_Other_Entity_To_Leave_The_Mounts_33201 { EntityUUID = c.Role.Id });
+                Console.WriteLine($"{c.Role.Name} got off {mount}");
+                return;
+            }
+            c.Role.Riding = item;
+            this.ToScene(c.Role.SceneId, new Brocast_Other_Entity_To_Ride_The_Mounts_33200
+            {
+                MountsState = { new Struct_Mounts_Status { EntityUUID = c.Role.Id, MountsIndex = Mounts[item.Index] } },
+            });
+            Console.WriteLine($"{c.Role.Name} rode {mount}");
         }
 
         private static bool Add(List<Item> items, Item item)

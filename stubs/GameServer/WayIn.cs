@@ -41,6 +41,8 @@ namespace GameServer
         public readonly List<Item> Cache = new List<Item>();
         public readonly List<Item> Stall = new List<Item>();
         public string StallName;
+        public Item Riding;
+        public readonly List<Pet> Pets = new List<Pet>();
         public readonly HashSet<long> Rooms = new HashSet<long>();
         public readonly HashSet<Role> Friends = new HashSet<Role>(), FriendRequests = new HashSet<Role>(), Blacklist = new HashSet<Role>();
         public long WarehouseGold;
@@ -181,6 +183,7 @@ namespace GameServer
             this.RegisterFriendHandlers();
             this.RegisterTeamHandlers();
             this.RegisterAllianceHandlers();
+            this.RegisterPetHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

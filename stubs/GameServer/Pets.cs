@@ -1,0 +1,63 @@
+// Plain stand-in for the game's servers: pets. A pet comes into a role's backpack (`givepet <role> <pet index>`),
+// can die (`killpet <role>`), and the pet trainer revives a dead one for 100 gold.
+using System;
+using System.Linq;
+using ETHotfix;
+
+namespace GameServer
+{
+    public class Pet
+    {
+        public long Id;
+        public long ItemId;
+        public int Index;
+        public bool Alive = true;
+    }
+
+    public partial class Server
+    {
+        private const int ReviveCost = 100;
+
+        private static Struct_Pet_In_Backpack_Status PetStatus(Role owner, Pet pet) => new Struct_Pet_In_Backpack_Status
+        {
+            EntityUUID = pet.Id, Index = pet.Index, BelongPlayerUUID = owner.Id, IsAlive = pet.Alive, ItemUUID = pet.ItemId,
+        };
+
+        private void RegisterPetHandlers()
+        {
+            this.On<Request_Resurrect_Pet_27100>((c, m) =>
+            {
+                Pet pet = c.Role.Pets.FirstOrDefault(p => p.Id == m.PetUUID);
+                ErrorCode error = pet == null || pet.Alive ? ErrorCode.ERROR_UNKNOWN
+                        : c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] < ReviveCost ? ErrorCode.ERROR_GOLD_SHORTAGE : ErrorCode.ERROR_OK;
+                if (error == ErrorCode.ERROR_OK)
+                {
+                    pet.Alive = true;
+                    this.Gold(c.Role, -ReviveCost);
+                    c.Send(new Notify_Self_Pet_Status_Change_In_Backpack_26102 { ChangedPetStatus = { PetStatus(c.Role, pet) } });
+                    Console.WriteLine($"{c.Role.Name}'s pet came back to life");
+                }
+                c.Send(new Response_Resurrect_Pet_27101 { PetUUID = m.PetUUID, Error = (int)error });
+            });
+        }
+
+        private string PetCommand(string[] words, Role role)
+        {
+            switch (words[0])
+            {
+                case "givepet" when role != null && words.Length == 3:
+                    Pet pet = new Pet { Id = ++this.nextId, ItemId = ++this.nextId, Index = int.Parse(words[2]) };
+                    role.Pets.Add(pet);
+                    Tell(role, new Notify_Self_Pet_Into_The_Backpack_26100 { AllPet = { PetStatus(role, pet) } });
+                    return $"{role.Name} has a new pet";
+                case "killpet" when role != null && role.Pets.Any(p => p.Alive):
+                    Pet dying = role.Pets.First(p => p.Alive);
+                    dying.Alive = false;
+                    Tell(role, new Notify_Self_Pet_Status_Change_In_Backpack_26102 { ChangedPetStatus = { PetStatus(role, dying) } });
+                    return $"{role.Name}'s pet died";
+                default:
+                    return null;
+            }
+        }
+    }
+}
