@@ -43,6 +43,7 @@ namespace GameServer
         public string StallName;
         public Item Riding;
         public readonly List<Pet> Pets = new List<Pet>();
+        public readonly Dictionary<int, int> Quests = new Dictionary<int, int>();
         public readonly HashSet<long> Rooms = new HashSet<long>();
         public readonly HashSet<Role> Friends = new HashSet<Role>(), FriendRequests = new HashSet<Role>(), Blacklist = new HashSet<Role>();
         public long WarehouseGold;
@@ -184,6 +185,7 @@ namespace GameServer
             this.RegisterTeamHandlers();
             this.RegisterAllianceHandlers();
             this.RegisterPetHandlers();
+            this.RegisterQuestHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

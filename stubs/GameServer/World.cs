@@ -128,7 +128,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role);
+                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role);
             }
         }
 
@@ -362,6 +362,7 @@ namespace GameServer
             if (monster.Hp == 0)
             {
                 Console.WriteLine($"{monster.Name} died");
+                this.CountKill(attacker, monster);
                 this.monsters.Remove(monster);
                 this.ToScene(monster.SceneId, new Scene_Brocast_Entity_Death_22012 { DeadEntityUUID = monster.Id, LastAttackEntityUUID = attacker.Id });
                 this.ToScene(monster.SceneId, new Scene_Notify_Self_Other_Entity_Leave_22024 { Leaveduuid = { monster.Id } });
