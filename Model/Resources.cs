@@ -134,7 +134,7 @@ namespace ETModel
     /// The views that ship with the Model: for a prefab that has no art here, the parts of it that the code
     /// reads by their names (grid cells named by their coordinates, equipment slots by their number). Each
     /// line of View.&lt;prefab&gt; is a path below the prefab ("." is the prefab itself), where {a-b} stands for
-    /// each number from a to b, then the components that part has and tag=&lt;tag&gt; for its tag.
+    /// each number from a to b, then the components that part has, tag=&lt;tag&gt; for its tag, and hidden if it starts hidden.
     /// </summary>
     public static class View
     {
@@ -161,7 +161,11 @@ namespace ETModel
                     }
                     foreach (string component in words.Skip(1))
                     {
-                        if (component.StartsWith("tag="))
+                        if (component == "hidden")
+                        {
+                            part.gameObject.SetActive(false);
+                        }
+                        else if (component.StartsWith("tag="))
                         {
                             part.gameObject.tag = component.Substring(4);
                         }

@@ -18,8 +18,13 @@ namespace ETHotfix
         /// <summary> 登陆回调 </summary>
         public Action<string> LoginCallBack;
 
+        /// <summary> The phone SDK's side of the calls below </summary>
+        private AndroidPluginComponent androidPlugin;
+
         public void Awake()
         {
+            androidPlugin = new AndroidPluginComponent();
+            androidPlugin.Awake();
             Log.DebugBrown("sdkmanager ===> Initialization");
             Game.EventManager.AddEventHandler("SDK_MESSAGE", new Action(OnSDKMessage));
             ToAndroidLog("Register SDK listener event", "Registration complete");
@@ -58,14 +63,17 @@ namespace ETHotfix
 
         public void ShowSDK()
         {
+            androidPlugin.ShowSDK();
         }
 
         public void ToAndroidLog(string tag, string msg)
         {
+            androidPlugin.ToAndroidLog(tag, msg);
         }
 
         public void ToAndroidLogList(string tag, string[] list)
         {
+            androidPlugin.ToAndroidLogList(tag, list);
         }
 
         public void HandleMessage(string msg)
@@ -106,10 +114,12 @@ namespace ETHotfix
 
         public void Pay(List<string> roleInfos)
         {
+            androidPlugin.Pay(roleInfos);
         }
 
         public void UpRole(List<string> roleInfos)
         {
+            androidPlugin.UpRole(roleInfos);
         }
 
         public void LogMessage(string message)

@@ -186,6 +186,7 @@ namespace GameServer
             this.RegisterAllianceHandlers();
             this.RegisterPetHandlers();
             this.RegisterQuestHandlers();
+            this.RegisterShopHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

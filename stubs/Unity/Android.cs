@@ -1,6 +1,8 @@
-// Plain stand-in for Unity's bridge to Android. There is no phone here: every call is taken and answers
-// its type's default (an object type answers a fresh object), so SDK calls do nothing.
+// Plain stand-in for Unity's bridge to Android, and the phone's billing. There is no phone here: every
+// call is taken and answers its type's default (an object type answers a fresh object). A payment
+// ("goPay") is kept as an order that stays unpaid: no payment succeeds here.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -13,10 +15,16 @@ namespace UnityEngine
 
         public string ClassName { get; }
 
-        /// <summary>Every call made on any Java object, for the stand-in's own inspection.</summary>
-        public static event Action<AndroidJavaObject, string, object[]> Called;
+        /// <summary>The orders handed to the billing, by their order number and amount; none is ever paid.</summary>
+        public static readonly List<(string order, string amount, bool paid)> Orders = new List<(string, string, bool)>();
 
-        public void Call(string methodName, params object[] args) => Called?.Invoke(this, methodName, args);
+        public void Call(string methodName, params object[] args)
+        {
+            if (methodName == "goPay" && args.Length == 1 && args[0] is string[] pay && pay.Length > 4)
+            {
+                Orders.Add((pay[0], pay[4], false));
+            }
+        }
 
         public ReturnType Call<ReturnType>(string methodName, params object[] args)
         {

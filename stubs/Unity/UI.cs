@@ -258,7 +258,15 @@ namespace UnityEngine.UI
 
     public class Image : Graphic
     {
-        public Sprite sprite { get; set; }
+        private Sprite spriteValue;
+        private bool spriteSet;
+
+        /// <summary>Its picture; on a blank placeholder, until one is set, the missing art: a blank sprite of the object's name.</summary>
+        public Sprite sprite
+        {
+            get => this.spriteSet || !this.gameObject.isBlank ? this.spriteValue : this.spriteValue ??= new Sprite { name = this.gameObject.name };
+            set => (this.spriteValue, this.spriteSet) = (value, true);
+        }
         public float fillAmount { get; set; } = 1;
     }
 
