@@ -8,7 +8,7 @@
 //   drag <path> <path>    drags what is at the first path and drops it on the second
 //   press <path>          holds the mouse button down on that path; release <path> lets it go
 //   type <path> <text>    types into the InputField at that path and ends the edit
-//   show                  prints the visible UI with each Text's content
+//   show                  prints the visible UI with each Text's content and each Toggle's state
 //   quit                  ends the program
 using System;
 using System.Collections.Concurrent;
@@ -247,6 +247,10 @@ namespace Player
             if (t.gameObject.GetComponents<Button>().Any())
             {
                 sb.Append(" (button)");
+            }
+            if (t.gameObject.GetComponents<Toggle>().FirstOrDefault() is Toggle toggle)
+            {
+                sb.Append(toggle.isOn ? " (on)" : " (off)");
             }
             sb.AppendLine();
             foreach (Transform child in t)

@@ -264,6 +264,7 @@ namespace GameServer
 
         private void RegisterWorldHandlers()
         {
+            this.On<Debug_Log_22039>((c, m) => Console.WriteLine($"{c.Role?.Name} reports: {m.Content}"));
             this.On<Scene_Player_Movement_Request_22002>((c, m) =>
             {
                 if (c.Role == null)
