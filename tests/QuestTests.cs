@@ -1,4 +1,5 @@
 using ETHotfix;
+using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -28,6 +29,41 @@ namespace Tests
             this.client.Click("MainCanvas/Task/Content/Item0");
             this.client.WaitServerSaid("Arthur took the reward of Spider Hunt", before);
             Assert.True(this.client.Until(() => Gold == gold + 200));
+        }
+
+        private void AskTheMessenger()
+        {
+            this.client.Click("NPC_Messenger");
+            this.client.Shows("NPCFuBenCanvas");
+            this.client.Click("NPCFuBenCanvas/tipWindow/XueSeChengBao");
+        }
+
+        [Fact, Order(810)]
+        public void ADungeonIsEnteredOnlyWhileOpenAndAtItsLevelAndLeftWhenItCloses()
+        {
+            int before = this.client.ServerLines;
+            this.client.Do("tap 269 241");
+            Assert.True(this.client.Until(() => (this.Role.Transfrom.position - new Vector3(269, 0, 241)).magnitude < 2));
+            // Before the entrance opens the client itself refuses.
+            this.AskTheMessenger();
+            this.client.Says("HintCanvas/Text", "Phó bản chưa mở");
+
+            this.client.Server("dungeon 1 60");
+            this.client.Server("level Arthur 10 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 10));
+            this.AskTheMessenger();
+            this.client.WaitServerSaid("Arthur can't enter dungeon 1: Level 50 is needed to enter", before);
+
+            this.client.Server("level Arthur 402 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 402));
+            this.AskTheMessenger();
+            this.client.Says("HintCanvas/Text", "Dungeon created successfully");
+            Assert.True(this.client.Until(() => SceneComponent.Instance.CurSceneName == MapNames.XueSeChengBao.ToString()
+                    && this.Role?.GetComponent<RoleDungeonComponent>().InDungeon() == true));
+
+            this.client.Server("dungeon 1 0");
+            Assert.True(this.client.Until(() => SceneComponent.Instance.CurSceneName == MapNames.Lorencia_MainMap.ToString()
+                    && this.Role?.GetComponent<RoleDungeonComponent>().InDungeon() == false));
         }
     }
 }

@@ -187,6 +187,7 @@ namespace GameServer
             this.RegisterPetHandlers();
             this.RegisterQuestHandlers();
             this.RegisterShopHandlers();
+            this.RegisterDungeonHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

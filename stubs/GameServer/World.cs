@@ -61,6 +61,7 @@ namespace GameServer
                 this.ToScene(role.SceneId, new Brocast_Skill_Buff_Leave_Entity_23156 { AllLeavedBuff = { new Struct_Skill_Buff_Status { EntityUUID = role.Id, BuffIndex = index } } });
                 Console.WriteLine($"buff {index} left {role.Name}");
             }
+            this.TickDungeon(now);
             if (this.bosses.Count == 0)
             {
                 return;
@@ -128,7 +129,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role) ?? this.ShopCommand(words, role);
+                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role) ?? this.ShopCommand(words, role) ?? this.DungeonCommand(words);
             }
         }
 
@@ -402,17 +403,21 @@ namespace GameServer
             }
             props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] -= (int)point["RequireMoney"];
             c.Send(Props(c.Role.Id, props));
+            this.MoveTo(c, (int)area["Scene"], ((int)area["BeginX"] + (int)area["EndX"]) / 2, ((int)area["BeginY"] + (int)area["EndY"]) / 2);
+            return ErrorCode.ERROR_OK;
+        }
+
+        /// <summary>Takes the role to that place, maybe on another map.</summary>
+        private void MoveTo(Connection c, int sceneId, int x, int y)
+        {
             this.Depart(c);
-            c.Role.SceneId = (int)area["Scene"];
-            c.Role.X = ((int)area["BeginX"] + (int)area["EndX"]) / 2;
-            c.Role.Y = ((int)area["BeginY"] + (int)area["EndY"]) / 2;
+            (c.Role.SceneId, c.Role.X, c.Role.Y) = (sceneId, x, y);
             Console.WriteLine($"{c.Role.Name} teleported to map {c.Role.SceneId} at ({c.Role.X}, {c.Role.Y})");
             c.Send(new Notify_Self_Entity_Position_Change_22030
             {
                 ChangedEntityUUID = c.Role.Id, NewSceneID = c.Role.SceneId, NewPosition = new Struct_Position_In_Scene { PositionX = c.Role.X, PositionY = c.Role.Y },
             });
             this.Arrive(c);
-            return ErrorCode.ERROR_OK;
         }
     }
 }
