@@ -65,5 +65,32 @@ namespace Tests
             Assert.True(this.client.Until(() => SceneComponent.Instance.CurSceneName == MapNames.Lorencia_MainMap.ToString()
                     && this.Role?.GetComponent<RoleDungeonComponent>().InDungeon() == false));
         }
+
+        [Fact, Order(811)]
+        public void TheNewcomersBlessingIsOnlyForRolesBelowLevel150()
+        {
+            int before = this.client.ServerLines;
+            // Tapped again until the role walks: it may still be coming back from the dungeon.
+            Assert.True(this.client.Until(() =>
+            {
+                this.client.Do("tap 279 241");
+                this.client.Frames(30);
+                return (this.Role.Transfrom.position - new Vector3(279, 0, 241)).magnitude < 2;
+            }));
+            this.client.Click("NPC_Guide");
+            this.client.Shows("NPCGetBuff");
+            this.client.Click("NPCGetBuff/GetbuffBtn");
+            this.client.Says("HintCanvas/Text", "Cannot be claimed above level 150");
+            Assert.Null(this.client.ServerSaid("newcomer's blessing", before));
+
+            this.client.Server("level Arthur 10 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 10));
+            this.client.Click("NPCGetBuff/GetbuffBtn");
+            this.client.WaitServerSaid("Arthur asked for the newcomer's blessing: given", before);
+            Assert.True(this.client.Until(() => Player.Program.Find("MainCanvas/Buff/content/[buff_newcomer]") != null));
+            this.client.Click("NPCGetBuff/CloseBtn");
+            this.client.Server("level Arthur 402 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 402));
+        }
     }
 }

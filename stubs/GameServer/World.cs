@@ -49,6 +49,7 @@ namespace GameServer
         /// <summary>Roles the stand-in plays itself: other players standing in the world, with no client behind them.</summary>
         private readonly List<Role> bots = new List<Role>();
         private readonly List<(Role role, int index, DateTime end)> buffs = new List<(Role, int, DateTime)>();
+        private readonly HashSet<Role> blessed = new HashSet<Role>();
         private readonly List<(Monster boss, DateTime spawn)> bosses = new List<(Monster, DateTime)>();
 
         /// <summary>Once a second: buffs that run out leave, and bosses about to come are announced, then come.</summary>
@@ -91,6 +92,15 @@ namespace GameServer
             }
         }
 
+        private void Buff(Role role, int index, int seconds)
+        {
+            this.buffs.Add((role, index, DateTime.Now.AddSeconds(seconds)));
+            this.ToScene(role.SceneId, new Brocast_Skill_Buff_Enter_Entity_23155
+            {
+                AllEnteredBuff = { new Struct_Skill_Buff_Status { EntityUUID = role.Id, BuffIndex = index, LeftTime = seconds * 1000L } },
+            });
+        }
+
         /// <summary>The world's console commands, or null.</summary>
         private string WorldCommand(string[] words)
         {
@@ -102,11 +112,7 @@ namespace GameServer
             switch (words[0])
             {
                 case "buff" when role != null && words.Length == 4:
-                    this.buffs.Add((role, int.Parse(words[2]), DateTime.Now.AddSeconds(int.Parse(words[3]))));
-                    this.ToScene(role.SceneId, new Brocast_Skill_Buff_Enter_Entity_23155
-                    {
-                        AllEnteredBuff = { new Struct_Skill_Buff_Status { EntityUUID = role.Id, BuffIndex = int.Parse(words[2]), LeftTime = int.Parse(words[3]) * 1000L } },
-                    });
+                    this.Buff(role, int.Parse(words[2]), int.Parse(words[3]));
                     return $"buff {words[2]} on {role.Name}";
                 case "bot" when words.Length == 6 && role == null:
                     Role bot = new Role { Id = ++this.nextId, Name = words[1], Type = int.Parse(words[2]), SceneId = int.Parse(words[3]), X = int.Parse(words[4]), Y = int.Parse(words[5]) };
@@ -266,6 +272,18 @@ namespace GameServer
         private void RegisterWorldHandlers()
         {
             this.On<Debug_Log_22039>((c, m) => Console.WriteLine($"{c.Role?.Name} reports: {m.Content}"));
+            // The newcomer's blessing (buff 40, two hours), once a role, below level 150.
+            this.On<C2S_GetTheNoviceBuff_27460>((c, m) =>
+            {
+                string refusal = c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_LEVEL] >= 150 ? "Cannot be claimed above level 150"
+                        : !this.blessed.Add(c.Role) ? "Already claimed" : null;
+                if (refusal == null)
+                {
+                    this.Buff(c.Role, 40, 7200);
+                }
+                c.Send(new S2C_GetTheNoviceBuff_27461 { Error = refusal == null ? 0 : (int)ErrorCode.ERROR_UNKNOWN, Message = refusal ?? "" });
+                Console.WriteLine($"{c.Role.Name} asked for the newcomer's blessing: {refusal ?? "given"}");
+            });
             this.On<Scene_Player_Movement_Request_22002>((c, m) =>
             {
                 if (c.Role == null)
