@@ -9,11 +9,9 @@ namespace Tests
     public partial class Jobs
     {
         /// <summary>The backpack cell an item of that config is held by: its middle cell, for one three cells tall.</summary>
-        private static string Cell(long configId)
-        {
-            KnapsackDataItem item = GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == configId);
-            return $"{item.PosInBackpackX}_{item.PosInBackpackY + (item.ITEM_VALUE_Y == 3 ? 1 : 0)}";
-        }
+        private static string Cell(long configId) => Cell(GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == configId));
+
+        private static string Cell(KnapsackDataItem item) => $"{item.PosInBackpackX}_{item.PosInBackpackY + (item.ITEM_VALUE_Y == 3 ? 1 : 0)}";
 
         [Fact, Order(300)]
         public void RaiseAnItemALevelWithJewelsAtTheChaosGoblin()
@@ -123,6 +121,80 @@ namespace Tests
             Assert.True(fruit.CanUseThisMerge());
             Assert.False(fruit.CanMerge());
             Assert.False(new MergeMethodGuoShi().Init(new List<KnapsackDataItem> { chaos, creation, bless }).CanUseThisMerge());
+        }
+
+        [Fact, Order(303)]
+        public void RestoreAnItemsRebirthOptionAtTheRestorer()
+        {
+            this.client.Server("give Arthur 20110001");
+            this.client.Server("mark Arthur 20110001 rebirth 3");
+            this.client.Server("gold Arthur 2000000");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 20110001 && i.HasOptionRebirth())));
+            this.VisitNpc("NPC_Restorer", 273, 261);
+            this.client.Shows("NPCReductionCanvas");
+            // Only an item with a rebirth option may be put in.
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24013)} NPCReductionCanvas/bg/ShopGridParent/1_1");
+            this.client.Says("HintCanvas/Text", "Can only place items with enhancement attributes");
+            Assert.Empty(GlobalDataManager.NPCMergeItems);
+
+            long armour = GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == 20110001).UUID;
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(20110001)} NPCReductionCanvas/bg/ShopGridParent/1_1");
+            this.client.Says("NPCReductionCanvas/TextSynTop", "Required Gold:2000000(2000000)");
+            long gold = Gold;
+            int before = this.client.ServerLines;
+            this.client.Click("NPCReductionCanvas/BtnSyn");
+            this.client.WaitServerSaid("Arthur restored Leather Armor", before);
+            this.client.Says("HintCanvas/Text", "Combination Successful");
+            Assert.True(this.client.Until(() => Gold == gold - 2000000));
+            Assert.False(GlobalDataManager.NPCMergeItems.Single(i => i.UUID == armour).HasOptionRebirth());
+
+            this.client.Do("drag NPCReductionCanvas/bg/ShopGridParent/1_1 KnapsackCanvas/Grids2/6_6");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.ContainsKey(armour)));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("NPCReductionCanvas"));
+        }
+
+        [Fact, Order(304)]
+        public void ExtractAFluoriteFromASetItemAndAnExcellentOneAtTheFluoriteMaster()
+        {
+            foreach (string command in new[] { "mark Arthur 20110001 set 1", "mark Arthur 20110001 level 4", "give Arthur 10010001", "mark Arthur 10010001 excellent 1",
+                    "mark Arthur 10010001 level 4", "give Arthur 24040", "give Arthur 24022", "give Arthur 22015", "gold Arthur 1000000" })
+            {
+                this.client.Server(command);
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015)
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_EXCELLENT == 1 && i.ITEM_VALUE_LEVEL == 4)));
+            KnapsackDataItem set = GlobalDataManager.KnapsackItems.Values.First(i => i.ITEM_VALUE_SET_ID != 0);
+            KnapsackDataItem excellent = GlobalDataManager.KnapsackItems.Values.First(i => i.ITEM_VALUE_EXCELLENT == 1);
+            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
+            this.client.Shows("InlayCanvas");
+            this.client.Click("InlayCanvas/btn_Next");
+            this.client.Click("InlayCanvas/Options/btn_YingZhiStoneChouiqu");
+            Assert.StartsWith("<color=blue>Yêu cầu vàng: 1000000 (", this.client.Text("InlayCanvas/YingZhiShiChouQu/Txt_Info"));
+            Assert.EndsWith("Tỷ lệ thành công: 100% </color>", this.client.Text("InlayCanvas/YingZhiShiChouQu/Txt_Info"));
+
+            // Each slot takes only its own kind: the excellent item is refused where the set item goes.
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(excellent)} InlayCanvas/YingZhiShiChouQu/Items/item_0");
+            Assert.NotEqual("<color=#3B6B86>1/1</color>", this.client.Text("InlayCanvas/YingZhiShiChouQu/Items/item_0/txt"));
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(set)} InlayCanvas/YingZhiShiChouQu/Items/item_0");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(excellent)} InlayCanvas/YingZhiShiChouQu/Items/item_1");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24040)} InlayCanvas/YingZhiShiChouQu/Items/item_2");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24022)} InlayCanvas/YingZhiShiChouQu/Items/item_3");
+            this.client.Says("InlayCanvas/YingZhiShiChouQu/Items/item_0/txt", "<color=#3B6B86>1/1</color>");
+            Assert.Equal("the button can't be pressed", this.client.Do("click InlayCanvas/YingZhiShiChouQu/btn_go"));
+
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22015)} InlayCanvas/YingZhiShiChouQu/Items/item_4");
+            long gold = Gold;
+            long[] gone = { set.UUID, excellent.UUID };
+            int before = this.client.ServerLines;
+            this.client.Click("InlayCanvas/YingZhiShiChouQu/btn_go");
+            this.client.WaitServerSaid("Arthur extracted a Fluorite", before);
+            this.client.Says("HintCanvas/Text", "Successfully extracted the Seed Sphere");
+            // Items are pooled: their UUIDs are read before they leave.
+            Assert.True(this.client.Until(() => Gold == gold - 1000000 && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22046)
+                    && !GlobalDataManager.KnapsackItems.ContainsKey(gone[0]) && !GlobalDataManager.KnapsackItems.ContainsKey(gone[1])));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("InlayCanvas"));
         }
     }
 }

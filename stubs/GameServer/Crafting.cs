@@ -1,6 +1,8 @@
 // Plain stand-in for the game's servers: crafting. An item raised a level at the Chaos Goblin by its
 // Config_GemsSynthesis recipe (the items it names and the gold, at its success rate), and jewels bundled
-// by tens and split again at the gem master.
+// by tens and split again at the gem master. At the restorer an item's rebirth option is cleared for
+// 2,000,000 gold; at the fluorite master a set item and an excellent item of level 4 or more, with a jewel
+// of rebirth, one of creation and one of chaos and 1,000,000 gold, give a fluorite.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,8 +19,88 @@ namespace GameServer
             ["blessing_gem"] = (24013, 22025), ["soul_gem"] = (24014, 22026), ["maya_gem"] = (22015, 22098), ["create_gem"] = (24022, 22094),
         };
 
+        private const int RestoreCost = 2000000, FluoriteCost = 1000000, Fluorite = 22046;
+
+        /// <summary>The item's options as the client keeps them: its rebirth option, while it has one.</summary>
+        private static Brocast_Items_All_Option_24155 ItemOptions(Item item)
+        {
+            Struct_Item_Option option = new Struct_Item_Option { ItemUUID = item.Id, OptionRebirthLevel = item.Rebirth };
+            if (item.Rebirth > 0)
+            {
+                option.OptionRebirth.Add(new Struct_Property { PropID = 1, Value = item.Rebirth });
+            }
+            return new Brocast_Items_All_Option_24155 { AllItemsOption = { option } };
+        }
+
+        /// <summary>
+        /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth &lt;value&gt; sets that
+        /// property of the first such item in the backpack.
+        /// </summary>
+        private string CraftingCommand(string[] words, Role role)
+        {
+            switch (words[0])
+            {
+                case "gold" when role != null && words.Length == 3:
+                    this.Gold(role, long.Parse(words[2]));
+                    return $"{role.Name} has {role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD]} gold";
+                case "mark" when role != null && words.Length == 5 && role.Backpack.Any(i => i.Index == int.Parse(words[2])):
+                    Item item = role.Backpack.First(i => i.Index == int.Parse(words[2]));
+                    int value = int.Parse(words[4]);
+                    switch (words[3])
+                    {
+                        case "level": item.Level = value; break;
+                        case "excellent": item.Excellent = value; break;
+                        case "set": item.SetId = value; break;
+                        case "rebirth": item.Rebirth = value; break;
+                        default: return null;
+                    }
+                    role.Connection?.Send(ItemProps(item));
+                    role.Connection?.Send(ItemOptions(item));
+                    return $"{(string)ItemInfo(item.Index)["Name"]} of {role.Name}: {words[3]} {value}";
+                default:
+                    return null;
+            }
+        }
+
         private void RegisterCraftingHandlers()
         {
+            // Restoring clears the rebirth option of the one item put in; the other recipes of this request keep the general rule.
+            this.On<Request_General_Synthesis_27014>((c, m) =>
+            {
+                if (m.Method != "clear_regeneration")
+                {
+                    c.Send(Reply(m, typeof(Response_General_Synthesis_27015)));
+                    return;
+                }
+                List<Item> items = c.Role.Cache.Where(i => m.AllItemUUID.Contains(i.Id)).ToList();
+                bool ok = items.Count == 1 && items[0].Rebirth > 0 && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= RestoreCost;
+                c.Send(new Response_General_Synthesis_27015 { EntityUUID = c.Role.Id, Method = m.Method, Error = ok ? 0 : (int)ErrorCode.ERROR_GOLD_SHORTAGE });
+                if (ok)
+                {
+                    this.Gold(c.Role, -RestoreCost);
+                    items[0].Rebirth = 0;
+                    c.Send(ItemOptions(items[0]));
+                    Console.WriteLine($"{c.Role.Name} restored {(string)ItemInfo(items[0].Index)["Name"]}");
+                }
+            });
+            this.On<Request_Socket_Item_Extract_Fluorite_27400>((c, m) =>
+            {
+                Item Named(long id) => c.Role.Backpack.FirstOrDefault(i => i.Id == id);
+                Item set = Named(m.ItemSet), excellent = Named(m.ItemExcellent), rebirth = Named(m.RecycledGems), creation = Named(m.CreateGems), chaos = Named(m.MayaGems);
+                bool ok = set != null && set.SetId != 0 && set.Level >= 4 && excellent != null && excellent != set && excellent.Excellent == 1 && excellent.Level >= 4
+                        && rebirth?.Index == 24040 && creation?.Index == 24022 && chaos?.Index == 22015 && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                Response_Socket_Item_Extract_Fluorite_27401 reply = new Response_Socket_Item_Extract_Fluorite_27401 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
+                if (ok)
+                {
+                    Item[] used = { set, excellent, rebirth, creation, chaos };
+                    reply.DeletedItemUUID.Add(used.Select(i => i.Id));
+                    Array.ForEach(used, i => this.OutOfBackpack(c.Role, i));
+                    this.Gold(c.Role, -FluoriteCost);
+                    this.Give(c.Role, Fluorite, 1);
+                    Console.WriteLine($"{c.Role.Name} extracted a {(string)ItemInfo(Fluorite)["Name"]}");
+                }
+                c.Send(reply);
+            });
             this.On<Request_Gems_Synthesis_27000>((c, m) =>
             {
                 // The items wait in the cache space; the one that can be worn is raised, the others are used up.

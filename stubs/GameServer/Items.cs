@@ -22,6 +22,10 @@ namespace GameServer
         /// <summary>Its price in points on a stall.</summary>
         public int Price;
         public int Durability;
+        /// <summary>Excellent (1) or not, its set (0 for none), and the level of its rebirth option (0 for none).</summary>
+        public int Excellent;
+        public int SetId;
+        public int Rebirth;
         public int X;
         public int Y;
     }
@@ -59,6 +63,8 @@ namespace GameServer
                 Put(MessageKnapsackPropID.ITEM_VALUE_Y, (int)row["Y"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_QUANTITY, item.Quantity);
                 Put(MessageKnapsackPropID.ITEM_VALUE_LEVEL, item.Level);
+                Put(MessageKnapsackPropID.ITEM_VALUE_EXCELLENT, item.Excellent);
+                Put(MessageKnapsackPropID.ITEM_VALUE_SET_ID, item.SetId);
                 Put(MessageKnapsackPropID.ITEM_VALUE_STACK, (int)row["Stack"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMIN, (int)row["DmgMin"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMAX, (int)row["DmgMax"]);

@@ -1,0 +1,17 @@
+using ETModel;
+
+namespace ETHotfix
+{
+    /// <summary>The options of items (excellent, rebirth, base, sockets), kept by item UUID for the tooltips and recipes that read them.</summary>
+    [MessageHandler]
+    public class Brocast_Items_All_Option_24155Handler : AMHandler<Brocast_Items_All_Option_24155>
+    {
+        protected override void Run(ETModel.Session session, Brocast_Items_All_Option_24155 message)
+        {
+            foreach (Struct_Item_Option option in message.AllItemsOption)
+            {
+                GlobalDataManager.EquipmentAttr[option.ItemUUID] = option;
+            }
+        }
+    }
+}
