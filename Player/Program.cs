@@ -165,7 +165,9 @@ namespace Player
             }
             else if (toggle != null)
             {
+                // The click reaches the toggle's other click handlers too.
                 toggle.isOn = !toggle.isOn;
+                ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
             }
             else if (!ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler))
             {

@@ -10,7 +10,8 @@ namespace ETHotfix
         {
             foreach (Struct_Item_Option option in message.AllItemsOption)
             {
-                GlobalDataManager.EquipmentAttr[option.ItemUUID] = option;
+                // A copy: the message is filled again in place by the next one.
+                GlobalDataManager.EquipmentAttr[option.ItemUUID] = option.DeepClone();
             }
         }
     }

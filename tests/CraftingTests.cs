@@ -196,5 +196,50 @@ namespace Tests
             this.client.Click("KnapsackCanvas/CloseBtn");
             Assert.Null(Player.Program.Find("InlayCanvas"));
         }
+
+        [Fact, Order(305)]
+        public void SetAFluorescentGemInASocketOnlyOneOfEachElement()
+        {
+            foreach (string command in new[] { "give Arthur 20110001", "mark Arthur 20110001 sockets 3", "give Arthur 22057", "mark Arthur 22057 gem 1",
+                    "give Arthur 24022", "give Arthur 22015", "gold Arthur 1000000" })
+            {
+                this.client.Server(command);
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015)
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.IsInlayItem()) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_SOCKET_GEMS_PROP_ID == 1)));
+            KnapsackDataItem armour = GlobalDataManager.KnapsackItems.Values.First(i => i.IsInlayItem());
+            long armourId = armour.UUID;
+            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
+            this.client.Shows("InlayCanvas");
+            this.client.Click("InlayCanvas/btn_Next");
+            this.client.Click("InlayCanvas/Options/btn_InlayYingGuangGems");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(armour)} InlayCanvas/InlayYingGuangGems/Items/item_0");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22057)} InlayCanvas/InlayYingGuangGems/Items/item_1");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24022)} InlayCanvas/InlayYingGuangGems/Items/item_2");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22015)} InlayCanvas/InlayYingGuangGems/Items/item_3");
+            // No socket chosen yet: nothing is sent.
+            this.client.Click("InlayCanvas/InlayYingGuangGems/btn_go");
+            this.client.Says("HintCanvas/Text", "Chọn ô để khảm");
+
+            this.client.Click("InlayCanvas/InlayYingGuangGems/Content/0");
+            long gold = Gold;
+            int before = this.client.ServerLines;
+            this.client.Click("InlayCanvas/InlayYingGuangGems/btn_go");
+            this.client.WaitServerSaid("Arthur set Fluorescent Gem (Fire) in socket 1 of Leather Armor", before);
+            this.client.Says("HintCanvas/Text", "Successfully embedded the Seed Sphere");
+            Assert.True(this.client.Until(() => Gold == gold - 1000000 && !GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22057)));
+
+            // The item now holds a fire gem: its socket shows it, and a second fire gem is refused.
+            this.client.Server("give Arthur 22057");
+            this.client.Server("mark Arthur 22057 gem 1");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_SOCKET_GEMS_PROP_ID == 1)));
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(GlobalDataManager.KnapsackItems[armourId])} InlayCanvas/InlayYingGuangGems/Items/item_0");
+            this.client.Says("InlayCanvas/InlayYingGuangGems/Content/0/Label", "<color=yellow>Gem Socket1:Fire(Attack+7)</color>");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22057)} InlayCanvas/InlayYingGuangGems/Items/item_1");
+            Assert.NotEqual("<color=#3B6B86>1/1</color>", this.client.Text("InlayCanvas/InlayYingGuangGems/Items/item_1/txt"));
+            this.client.Click("InlayCanvas/InlayYingGuangGems/Items/item_0");
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("InlayCanvas"));
+        }
     }
 }

@@ -2,7 +2,9 @@
 // Config_GemsSynthesis recipe (the items it names and the gold, at its success rate), and jewels bundled
 // by tens and split again at the gem master. At the restorer an item's rebirth option is cleared for
 // 2,000,000 gold; at the fluorite master a set item and an excellent item of level 4 or more, with a jewel
-// of rebirth, one of creation and one of chaos and 1,000,000 gold, give a fluorite.
+// of rebirth, one of creation and one of chaos and 1,000,000 gold, give a fluorite; and a fluorescent gem
+// is set in an empty socket of an item with a jewel of creation, one of chaos and 1,000,000 gold, one gem
+// of each element to an item.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +27,7 @@ namespace GameServer
         private static Brocast_Items_All_Option_24155 ItemOptions(Item item)
         {
             Struct_Item_Option option = new Struct_Item_Option { ItemUUID = item.Id, OptionRebirthLevel = item.Rebirth };
+            option.Socket.Add(item.Sockets.Select(gem => new Struct_Itme_Socket_Prop { ConfigId = gem, Level = gem == 0 ? 0 : 1, Value = gem == 0 ? 0 : (float)(double)SocketOption(gem)["Level1"] }));
             if (item.Rebirth > 0)
             {
                 option.OptionRebirth.Add(new Struct_Property { PropID = 1, Value = item.Rebirth });
@@ -32,9 +35,11 @@ namespace GameServer
             return new Brocast_Items_All_Option_24155 { AllItemsOption = { option } };
         }
 
+        private static JsonData SocketOption(int id) => Rows("Config_SocketItemOption").FirstOrDefault(r => (int)r["Id"] == id);
+
         /// <summary>
-        /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth &lt;value&gt; sets that
-        /// property of the first such item in the backpack.
+        /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth|sockets|gem &lt;value&gt; sets
+        /// that property of the first such item in the backpack (sockets: that many empty ones; gem: a gem's option id).
         /// </summary>
         private string CraftingCommand(string[] words, Role role)
         {
@@ -52,6 +57,8 @@ namespace GameServer
                         case "excellent": item.Excellent = value; break;
                         case "set": item.SetId = value; break;
                         case "rebirth": item.Rebirth = value; break;
+                        case "sockets": item.Sockets = Enumerable.Repeat(0, value).ToList(); break;
+                        case "gem" when SocketOption(value) != null: item.GemProp = value; break;
                         default: return null;
                     }
                     role.Connection?.Send(ItemProps(item));
@@ -100,6 +107,24 @@ namespace GameServer
                     Console.WriteLine($"{c.Role.Name} extracted a {(string)ItemInfo(Fluorite)["Name"]}");
                 }
                 c.Send(reply);
+            });
+            this.On<Request_Socket_Item_Install_Fluorescent_Gems_27404>((c, m) =>
+            {
+                Item target = c.Role.Backpack.FirstOrDefault(i => i.Id == m.TargetItem), gem = c.Role.Backpack.FirstOrDefault(i => i.Id == m.FluorescentGems);
+                Item creation = c.Role.Backpack.FirstOrDefault(i => i.Id == m.CreateGems), chaos = c.Role.Backpack.FirstOrDefault(i => i.Id == m.MayaGems);
+                int element = gem == null || gem.GemProp == 0 ? 0 : (int)SocketOption(gem.GemProp)["Type"];
+                bool ok = target != null && m.SocketId >= 0 && m.SocketId < target.Sockets.Count && target.Sockets[m.SocketId] == 0 && element != 0
+                        && !target.Sockets.Any(s => s != 0 && (int)SocketOption(s)["Type"] == element) && creation?.Index == 24022 && chaos?.Index == 22015
+                        && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                if (ok)
+                {
+                    target.Sockets[m.SocketId] = gem.GemProp;
+                    Array.ForEach(new[] { gem, creation, chaos }, i => this.OutOfBackpack(c.Role, i));
+                    this.Gold(c.Role, -FluoriteCost);
+                    c.Send(ItemOptions(target));
+                    Console.WriteLine($"{c.Role.Name} set {(string)ItemInfo(gem.Index)["Name"]} in socket {m.SocketId + 1} of {(string)ItemInfo(target.Index)["Name"]}");
+                }
+                c.Send(new Response_Socket_Item_Install_Fluorescent_Gems_27405 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
             });
             this.On<Request_Gems_Synthesis_27000>((c, m) =>
             {

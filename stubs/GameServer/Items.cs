@@ -26,6 +26,9 @@ namespace GameServer
         public int Excellent;
         public int SetId;
         public int Rebirth;
+        /// <summary>Its sockets, by the Config_SocketItemOption id of the gem set in each (0 for none); a gem's own option id.</summary>
+        public List<int> Sockets = new List<int>();
+        public int GemProp;
         public int X;
         public int Y;
     }
@@ -68,6 +71,11 @@ namespace GameServer
                 Put(MessageKnapsackPropID.ITEM_VALUE_STACK, (int)row["Stack"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMIN, (int)row["DmgMin"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMAX, (int)row["DmgMax"]);
+                if (item.GemProp != 0)
+                {
+                    // A gem's option id is read where the damage of a weapon is.
+                    Put(MessageKnapsackPropID.ITEM_VALUE_SOCKET_GEMS_PROP_ID, item.GemProp);
+                }
                 Put(MessageKnapsackPropID.ITEM_VALUE_DEF, (int)row["Def"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DUR, item.Durability);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DUR_MAX, (int)row["Dur"]);
