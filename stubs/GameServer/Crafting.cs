@@ -38,8 +38,9 @@ namespace GameServer
         private static JsonData SocketOption(int id) => Rows("Config_SocketItemOption").FirstOrDefault(r => (int)r["Id"] == id);
 
         /// <summary>
-        /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth|sockets|gem &lt;value&gt; sets
-        /// that property of the first such item in the backpack (sockets: that many empty ones; gem: a gem's option id).
+        /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth|sockets|gem|days &lt;value&gt;
+        /// sets that property of the first such item in the backpack (sockets: that many empty ones; gem: a gem's option id;
+        /// days: it runs out that many days from now).
         /// </summary>
         private string CraftingCommand(string[] words, Role role)
         {
@@ -59,6 +60,7 @@ namespace GameServer
                         case "rebirth": item.Rebirth = value; break;
                         case "sockets": item.Sockets = Enumerable.Repeat(0, value).ToList(); break;
                         case "gem" when SocketOption(value) != null: item.GemProp = value; break;
+                        case "days": item.TillTime = DateTimeOffset.UtcNow.AddDays(value).ToUnixTimeSeconds(); break;
                         default: return null;
                     }
                     role.Connection?.Send(ItemProps(item));

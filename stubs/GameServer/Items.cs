@@ -29,6 +29,8 @@ namespace GameServer
         /// <summary>Its sockets, by the Config_SocketItemOption id of the gem set in each (0 for none); a gem's own option id.</summary>
         public List<int> Sockets = new List<int>();
         public int GemProp;
+        /// <summary>For an item that lasts a time: when it runs out, in Unix seconds (0 for never).</summary>
+        public long TillTime;
         public int X;
         public int Y;
     }
@@ -68,6 +70,7 @@ namespace GameServer
                 Put(MessageKnapsackPropID.ITEM_VALUE_LEVEL, item.Level);
                 Put(MessageKnapsackPropID.ITEM_VALUE_EXCELLENT, item.Excellent);
                 Put(MessageKnapsackPropID.ITEM_VALUE_SET_ID, item.SetId);
+                Put(MessageKnapsackPropID.ITEM_VALUE_TILL_TIME, (int)item.TillTime);
                 Put(MessageKnapsackPropID.ITEM_VALUE_STACK, (int)row["Stack"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMIN, (int)row["DmgMin"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_DMGMAX, (int)row["DmgMax"]);

@@ -1,8 +1,10 @@
 // Plain stand-in for the game's servers: pets. A pet comes into a role's backpack (`givepet <role> <pet index>`),
-// can die (`killpet <role>`), and the pet trainer revives a dead one for 100 gold.
+// can die (`killpet <role>`), and the pet trainer revives a dead one for 100 gold. The mount keeper renews an
+// item that lasts a time for 7, 15 or 30 days at its Config_NpcEquipmentRenewal price in WCoins.
 using System;
 using System.Linq;
 using ETHotfix;
+using LitJson;
 
 namespace GameServer
 {
@@ -38,6 +40,20 @@ namespace GameServer
                     Console.WriteLine($"{c.Role.Name}'s pet came back to life");
                 }
                 c.Send(new Response_Resurrect_Pet_27101 { PetUUID = m.PetUUID, Error = (int)error });
+            });
+            this.On<Request_Equipment_Renewal_27450>((c, m) =>
+            {
+                Item item = c.Role.Backpack.FirstOrDefault(i => i.Id == m.EquipmentUUID && i.TillTime != 0);
+                JsonData price = item == null ? null : Rows("Config_NpcEquipmentRenewal").FirstOrDefault(r => (int)r["Id"] == item.Index);
+                string refusal = price == null || !new[] { 7, 15, 30 }.Contains(m.Day) ? "this item can't be renewed"
+                        : !this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_SYCEE, (int)price["Day" + m.Day]) ? "not enough WCoins" : null;
+                if (refusal == null)
+                {
+                    item.TillTime = Math.Max(item.TillTime, DateTimeOffset.UtcNow.ToUnixTimeSeconds()) + m.Day * 86400L;
+                    c.Send(ItemProps(item));
+                    Console.WriteLine($"{c.Role.Name} renewed {(string)price["Name"]} for {m.Day} days");
+                }
+                c.Send(new Response_Equipment_Renewal_27451 { Error = refusal == null ? 0 : (int)ErrorCode.ERROR_SYCEE_SHORTAGE, Message = refusal ?? "" });
             });
         }
 
