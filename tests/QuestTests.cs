@@ -92,5 +92,45 @@ namespace Tests
             this.client.Server("level Arthur 402 3");
             Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 402));
         }
+
+        [Fact, Order(812)]
+        public void AClassChangeTaskIsTakenFromItsLevelAndFinishedOnceItsMonsterIsKilled()
+        {
+            int before = this.client.ServerLines;
+            this.client.Server("level Arthur 10 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 10));
+            this.client.Do("tap 281 251");
+            Assert.True(this.client.Until(() => (this.Role.Transfrom.position - new Vector3(281, 0, 251)).magnitude < 2));
+            this.client.Click("NPC_ClassMaster");
+            this.client.Says("HintCanvas/Text", "Level too low (150) — cannot accept the quest");
+
+            this.client.Server("level Arthur 402 3");
+            Assert.True(this.client.Until(() => this.Role.Property.ENTITY_PROP_LEVEL == 402));
+            this.client.Click("NPC_ClassMaster");
+            this.client.Says("CareerChangeCanvas/taskTitle", "First Class Change");
+            this.client.Says("CareerChangeCanvas/monsterInfo", "Kill Spider 1 monsters\n");
+            this.client.Click("CareerChangeCanvas/GetTaskBtn");
+            this.client.WaitServerSaid("Arthur took the class change task First Class Change", before);
+            this.client.Says("CareerChangeCanvas/monsterInfo", "Kill Spider <color=green>0</color>/1 monsters\n");
+            // Not done before its monster is killed.
+            this.client.Click("CareerChangeCanvas/CompleteBtn");
+            this.client.Says("HintCanvas/Text", ErrorCode.ERROR_QUEST_NOT_COMPLETED.GetString());
+
+            this.client.Server("boss 1 1 142 128 0");
+            Assert.True(this.client.Until(() => Player.Program.Find("Monster_Spider") != null));
+            this.client.Click("Monster_Spider");
+            Assert.True(this.client.Until(() =>
+            {
+                this.client.Do("click MainCanvas/DRBtns/AttackBtn");
+                this.client.Frames(30);
+                return this.client.ServerSaid("Spider died", before) != null;
+            }));
+            this.client.Says("HintCanvas/Text", "Kill Spider <color=green>1</color>/1 monsters\n");
+            this.client.Server("gold Arthur 10000");
+            this.client.Click("NPC_ClassMaster");
+            this.client.Click("CareerChangeCanvas/CompleteBtn");
+            this.client.WaitServerSaid("Arthur finished First Class Change: class level 4", before);
+            this.client.Says("HintCanvas/Text", "Class change quest completed");
+        }
     }
 }

@@ -44,6 +44,9 @@ namespace GameServer
         public Item Riding;
         public readonly List<Pet> Pets = new List<Pet>();
         public readonly Dictionary<int, int> Quests = new Dictionary<int, int>();
+        /// <summary>The last class change task done (Config_CareerChangingTask id, 0 for none), the one under way, and its kills.</summary>
+        public int CareerDone, CareerTask;
+        public readonly Dictionary<int, int> CareerKills = new Dictionary<int, int>();
         public readonly HashSet<long> Rooms = new HashSet<long>();
         public readonly HashSet<Role> Friends = new HashSet<Role>(), FriendRequests = new HashSet<Role>(), Blacklist = new HashSet<Role>();
         public long WarehouseGold;

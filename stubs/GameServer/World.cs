@@ -251,6 +251,7 @@ namespace GameServer
             c.Send(view);
             this.ArriveWithItems(c);
             this.ArriveAtMall(c);
+            this.ArriveWithCareer(c);
             this.CheckSafeArea(role, false);
         }
 
