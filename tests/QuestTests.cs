@@ -132,5 +132,31 @@ namespace Tests
             this.client.WaitServerSaid("Arthur finished First Class Change: class level 4", before);
             this.client.Says("HintCanvas/Text", "Class change quest completed");
         }
+
+        [Fact, Order(813)]
+        public void AWokenStatueFencesTheRoleInUntilItsMonstersAreKilled()
+        {
+            int before = this.client.ServerLines;
+            this.client.Server("statue Arthur 10045 143 124");
+            Assert.True(this.client.Until(() => Player.Program.Find("NPC_Statue") != null));
+            this.client.Click("NPC_Statue");
+            this.client.Shows("DialogueCanvas");
+            this.client.Click("DialogueCanvas/Kill");
+            this.client.WaitServerSaid("Arthur woke the statue: 2 Spider in 60 s", before);
+            Assert.True(this.client.Until(() => this.Role.GetComponent<LimitRoleMoveRange>() != null && Player.Program.Find("DialogueCanvas") == null));
+            // The fence is the border of the cells around the statue.
+            Assert.False(ETModel.AstarComponent.Instance.GetNode(137, 124).isWalkable);
+
+            Assert.True(this.client.Until(() =>
+            {
+                this.client.Do("click Monster_Spider");
+                this.client.Do("click MainCanvas/DRBtns/AttackBtn");
+                this.client.Frames(30);
+                return this.client.ServerSaid("Arthur's treasure task is done", before) != null;
+            }));
+            this.client.Says("HintCanvas/Text", "Quest completed, free to move");
+            Assert.Null(this.Role.GetComponent<LimitRoleMoveRange>());
+            Assert.True(ETModel.AstarComponent.Instance.GetNode(137, 124).isWalkable);
+        }
     }
 }

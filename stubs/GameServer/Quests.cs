@@ -21,6 +21,7 @@ namespace GameServer
         /// <summary>A monster the role killed counts toward its quests for that monster.</summary>
         private void CountKill(Role role, Monster monster)
         {
+            this.CountTreasureKill(role, monster);
             foreach (int index in role.Quests.Keys.ToList().Where(i => (int)TaskRow(i)["MonsterConfigId"] == monster.Index && role.Quests[i] < (int)TaskRow(i)["Quantity"]))
             {
                 role.Quests[index]++;

@@ -189,6 +189,7 @@ namespace GameServer
             this.RegisterAllianceHandlers();
             this.RegisterPetHandlers();
             this.RegisterQuestHandlers();
+            this.RegisterTreasureMapHandlers();
             this.RegisterShopHandlers();
             this.RegisterDungeonHandlers();
         }

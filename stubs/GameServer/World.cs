@@ -63,6 +63,7 @@ namespace GameServer
                 Console.WriteLine($"buff {index} left {role.Name}");
             }
             this.TickDungeon(now);
+            this.TickTreasureTasks(now);
             if (this.bosses.Count == 0)
             {
                 return;
@@ -135,7 +136,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role) ?? this.ShopCommand(words, role) ?? this.CraftingCommand(words, role) ?? this.DungeonCommand(words);
+                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role) ?? this.ShopCommand(words, role) ?? this.CraftingCommand(words, role) ?? this.TreasureMapCommand(words, role) ?? this.DungeonCommand(words);
             }
         }
 
