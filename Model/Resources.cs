@@ -134,7 +134,8 @@ namespace ETModel
     /// The views that ship with the Model: for a prefab that has no art here, the parts of it that the code
     /// reads by their names (grid cells named by their coordinates, equipment slots by their number). Each
     /// line of View.&lt;prefab&gt; is a path below the prefab ("." is the prefab itself), where {a-b} stands for
-    /// each number from a to b, then the components that part has, tag=&lt;tag&gt; for its tag, and hidden if it starts hidden.
+    /// each number from a to b, then the components that part has, tag=&lt;tag&gt; for its tag, hidden if it starts hidden, and
+    /// refers=&lt;path&gt;[;&lt;path&gt;] for parts elsewhere in the prefab that its MonoReference holds (paths from it, ".." a step up).
     /// </summary>
     public static class View
     {
@@ -164,6 +165,10 @@ namespace ETModel
                         if (component == "hidden")
                         {
                             part.gameObject.SetActive(false);
+                        }
+                        else if (component.StartsWith("refers="))
+                        {
+                            part.gameObject.GetMonoReference().refers = component.Substring(7);
                         }
                         else if (component.StartsWith("tag="))
                         {
@@ -208,9 +213,14 @@ namespace ETModel
     {
         private readonly Dictionary<string, UnityEngine.Object> assets = new Dictionary<string, UnityEngine.Object>();
 
+        /// <summary>Parts elsewhere in the prefab that this reference holds too: paths from this part, separated by ';'.</summary>
+        public string refers = "";
+
         public GameObject GetGameObject(string key)
         {
-            Transform found = this.transform.GetComponentsInChildren<Transform>(true).Skip(1).FirstOrDefault(t => t.name == key);
+            Transform found = this.transform.GetComponentsInChildren<Transform>(true).Skip(1).FirstOrDefault(t => t.name == key)
+                    ?? this.refers.Split(';').Where(path => path.Split('/').Last() == key)
+                            .Select(path => path.Split('/').Aggregate(this.transform, (part, step) => step == ".." ? part?.parent : part?.Find(step))).FirstOrDefault(t => t != null);
             return (found ?? this.transform.AddBlankChild(key)).gameObject;
         }
 

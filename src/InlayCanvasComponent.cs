@@ -876,10 +876,9 @@ namespace ETHotfix
         /// </summary>
         private void ClearInfo()
         {
-            GameObject tenmpObj;
             for (int i = 0; i < content.childCount; i++)
             {
-                tenmpObj = content.GetChild(i).gameObject;
+                GameObject tenmpObj = content.GetChild(i).gameObject;
                 if (!tenmpObj.activeSelf)
                 {
                     tenmpObj.SetActive(true);
@@ -894,8 +893,6 @@ namespace ETHotfix
                 // null, so a socket does not get two of them.
                 if (triggerProxy.OnPointerClickEvent == null)
                 {
-                    // tenmpObj is declared outside the loop, so every lambda added here captures
-                    // the same variable and reads the object from the last pass.
                     triggerProxy.OnPointerClickEvent += () => { ChoooseId(tenmpObj); };
                 }
             }

@@ -221,7 +221,8 @@ namespace Tests
             this.client.Click("InlayCanvas/InlayYingGuangGems/btn_go");
             this.client.Says("HintCanvas/Text", "Chọn ô để khảm");
 
-            this.client.Click("InlayCanvas/InlayYingGuangGems/Content/0");
+            this.client.Click("InlayCanvas/InlayYingGuangGems/Items/btn_info");
+            this.client.Click("InlayCanvas/infoPanel/Content/0");
             long gold = Gold;
             int before = this.client.ServerLines;
             this.client.Click("InlayCanvas/InlayYingGuangGems/btn_go");
@@ -234,10 +235,119 @@ namespace Tests
             this.client.Server("mark Arthur 22057 gem 1");
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_SOCKET_GEMS_PROP_ID == 1)));
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(GlobalDataManager.KnapsackItems[armourId])} InlayCanvas/InlayYingGuangGems/Items/item_0");
-            this.client.Says("InlayCanvas/InlayYingGuangGems/Content/0/Label", "<color=yellow>Gem Socket1:Fire(Attack+7)</color>");
+            this.client.Says("InlayCanvas/infoPanel/Content/0/Label", "<color=yellow>Gem Socket1:Fire(Attack+7)</color>");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22057)} InlayCanvas/InlayYingGuangGems/Items/item_1");
             Assert.NotEqual("<color=#3B6B86>1/1</color>", this.client.Text("InlayCanvas/InlayYingGuangGems/Items/item_1/txt"));
             this.client.Click("InlayCanvas/InlayYingGuangGems/Items/item_0");
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("InlayCanvas"));
+        }
+
+        private void OpenInlay(string operation)
+        {
+            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
+            this.client.Shows("InlayCanvas");
+            this.client.Click("InlayCanvas/btn_Next");
+            this.client.Click("InlayCanvas/Options/" + operation);
+        }
+
+        [Fact, Order(306)]
+        public void MakeAFluorescentGemAndTakeOneOutOfItsSocket()
+        {
+            foreach (string command in new[] { "give Arthur 22052", "give Arthur 24022", "give Arthur 22015", "give Arthur 24029", "give Arthur 24040", "give Arthur 22015", "gold Arthur 2000000" })
+            {
+                this.client.Server(command);
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22015) == 2));
+            int gems = GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057);
+            this.OpenInlay("btn_YingGuangGemsZuHe");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22046)} InlayCanvas/YingguangGemZuHe/Items/item_0");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22052)} InlayCanvas/YingguangGemZuHe/Items/item_1");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24022)} InlayCanvas/YingguangGemZuHe/Items/item_2");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22015)} InlayCanvas/YingguangGemZuHe/Items/item_3");
+            int before = this.client.ServerLines;
+            this.client.Click("InlayCanvas/YingguangGemZuHe/btn_go");
+            this.client.WaitServerSaid("Arthur made a Fluorescent Gem (Fire)", before);
+            this.client.Says("HintCanvas/Text", "Successfully crafted the Seed Sphere");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057) == gems + 1));
+            this.client.Click("InlayCanvas/YingguangGemZuHe/btn_ReturnInlay");
+
+            this.client.Click("InlayCanvas/Options/btn_ExtractYingGuangGems");
+            long armour = GlobalDataManager.KnapsackItems.Values.First(i => i.IsInlayItem()).UUID;
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(GlobalDataManager.KnapsackItems[armour])} InlayCanvas/ExtractYingGuangGems/Items/item_0");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24029)} InlayCanvas/ExtractYingGuangGems/Items/item_1");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24040)} InlayCanvas/ExtractYingGuangGems/Items/item_2");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22015)} InlayCanvas/ExtractYingGuangGems/Items/item_3");
+            this.client.Click("InlayCanvas/ExtractYingGuangGems/Items/btn_info");
+            this.client.Click("InlayCanvas/infoPanel/Content/0");
+            this.client.Click("InlayCanvas/ExtractYingGuangGems/btn_go");
+            this.client.WaitServerSaid("Arthur took Fluorescent Gem (Fire) out of socket 1 of Leather Armor", before);
+            this.client.Says("HintCanvas/Text", "Successfully removed the Seed Sphere");
+            Assert.True(this.client.Until(() => GlobalDataManager.EquipmentAttr[armour].Socket[0].ConfigId == 0
+                    && GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057) == gems + 2));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+        }
+
+        [Fact, Order(307)]
+        public void DrawAJewelOutOfAnItemWithTwoExcellentOptionsOrMore()
+        {
+            foreach (string command in new[] { "mark Arthur 20110001 excellent 1", "give Arthur 10510001", "mark Arthur 10510001 excellent 2", "gold Arthur 100000" })
+            {
+                this.client.Server(command);
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 10510001 && i.HasOptionExcellent())
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 20110001 && i.HasOptionExcellent())));
+            int blessings = GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 24013);
+            this.OpenInlay("btn_Excellent");
+            // One excellent option is not enough.
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == 20110001 && i.HasOptionExcellent()))} InlayCanvas/ExcellentPanel/Items/item_0");
+            Assert.Equal("the button can't be pressed", this.client.Do("click InlayCanvas/ExcellentPanel/btn_go"));
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(10510001)} InlayCanvas/ExcellentPanel/Items/item_0");
+            int before = this.client.ServerLines;
+            this.client.Click("InlayCanvas/ExcellentPanel/btn_go");
+            this.client.WaitServerSaid("Arthur drew a Jewel of Bless out of Skull Staff", before);
+            this.client.Says("HintCanvas/Text", "Successfully extracted seed");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 24013) == blessings + 1
+                    && !GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 10510001)));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("InlayCanvas"));
+        }
+
+        [Fact, Order(308)]
+        public void RaiseAFluorescentGemWithAnotherLikeItAndItsRunes()
+        {
+            this.client.Server("mark Arthur 22057 level 1");
+            for (int i = 0; i < 4; i++)
+            {
+                this.client.Server("give Arthur 22118");
+            }
+            this.client.Server("gold Arthur 10000000");
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22118) == 4
+                    && GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 1) >= 2));
+            KnapsackDataItem[] gems = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22057).Take(2).ToArray();
+            KnapsackDataItem[] runes = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22118).ToArray();
+            this.OpenInlay("btn_UpGradetYingGuangGems");
+            // No rune before the gem to raise: its level tells how many are needed.
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(runes[0])} InlayCanvas/UpGradetYingGuangGems/Items/item_2");
+            Assert.Null(this.client.Text("InlayCanvas/UpGradetYingGuangGems/Items/item_2/txt"));
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(gems[0])} InlayCanvas/UpGradetYingGuangGems/Items/item_0");
+            Assert.StartsWith("<color=blue>Yêu cầu vàng:10000000 (", this.client.Text("InlayCanvas/UpGradetYingGuangGems/Txt_Info"));
+            Assert.EndsWith("Tỷ lệ thành công: 70 % </color>", this.client.Text("InlayCanvas/UpGradetYingGuangGems/Txt_Info"));
+            this.client.Says("InlayCanvas/UpGradetYingGuangGems/Items/item_2/txt", "<color=red>0/4</color>");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(gems[1])} InlayCanvas/UpGradetYingGuangGems/Items/item_1");
+            foreach (KnapsackDataItem rune in runes)
+            {
+                this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(rune)} InlayCanvas/UpGradetYingGuangGems/Items/item_2");
+            }
+            this.client.Says("InlayCanvas/UpGradetYingGuangGems/Items/item_2/txt", "<color=#3B6B86>4/4</color>");
+            int before = this.client.ServerLines;
+            this.client.Click("InlayCanvas/UpGradetYingGuangGems/btn_go");
+            // 70 times in 100 the gem is raised; the other gem and the runes are used up either way.
+            this.client.WaitServerSaid("raise", before);
+            Assert.Matches("Arthur (raised|failed to raise) Fluorescent Gem \\(Fire\\)", this.client.ServerSaid("raise", before));
+            Assert.True(this.client.Until(() => !GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22118)));
+            // After a failure the slots still hold what was put in: taking the gem out empties them all.
+            this.client.Click("InlayCanvas/UpGradetYingGuangGems/Items/item_0");
             this.client.Click("KnapsackCanvas/CloseBtn");
             Assert.Null(Player.Program.Find("InlayCanvas"));
         }

@@ -4,7 +4,10 @@
 // 2,000,000 gold; at the fluorite master a set item and an excellent item of level 4 or more, with a jewel
 // of rebirth, one of creation and one of chaos and 1,000,000 gold, give a fluorite; and a fluorescent gem
 // is set in an empty socket of an item with a jewel of creation, one of chaos and 1,000,000 gold, one gem
-// of each element to an item.
+// of each element to an item. There too a fluorite, a light stone, a jewel of creation and one of chaos make
+// the fluorescent gem of the fluorite's element; a gem comes out of its socket for a jewel of guardian, jewels
+// of rebirth and of chaos and 1,000,000 gold; a gem is raised a level with another like it and its runes, 70 in
+// 100 times; and an excellent item gives up a jewel by its excellent options for 100,000 gold.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,13 +24,14 @@ namespace GameServer
             ["blessing_gem"] = (24013, 22025), ["soul_gem"] = (24014, 22026), ["maya_gem"] = (22015, 22098), ["create_gem"] = (24022, 22094),
         };
 
-        private const int RestoreCost = 2000000, FluoriteCost = 1000000, Fluorite = 22046;
+        private const int RestoreCost = 2000000, FluoriteCost = 1000000, Fluorite = 22046, LightStone = 22052, FluorescentGem = 22057, Rune = 22118;
 
         /// <summary>The item's options as the client keeps them: its rebirth option, while it has one.</summary>
         private static Brocast_Items_All_Option_24155 ItemOptions(Item item)
         {
             Struct_Item_Option option = new Struct_Item_Option { ItemUUID = item.Id, OptionRebirthLevel = item.Rebirth };
             option.Socket.Add(item.Sockets.Select(gem => new Struct_Itme_Socket_Prop { ConfigId = gem, Level = gem == 0 ? 0 : 1, Value = gem == 0 ? 0 : (float)(double)SocketOption(gem)["Level1"] }));
+            option.OptionExcellent.Add(Enumerable.Range(1, item.Excellent).Select(i => new Struct_Property { PropID = i, Value = 1 }));
             if (item.Rebirth > 0)
             {
                 option.OptionRebirth.Add(new Struct_Property { PropID = 1, Value = item.Rebirth });
@@ -39,7 +43,7 @@ namespace GameServer
 
         /// <summary>
         /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth|sockets|gem|days &lt;value&gt;
-        /// sets that property of the first such item in the backpack (sockets: that many empty ones; gem: a gem's option id;
+        /// sets that property of each such item in the backpack (sockets: that many empty ones; gem: a gem's option id;
         /// days: it runs out that many days from now).
         /// </summary>
         private string CraftingCommand(string[] words, Role role)
@@ -50,29 +54,116 @@ namespace GameServer
                     this.Gold(role, long.Parse(words[2]));
                     return $"{role.Name} has {role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD]} gold";
                 case "mark" when role != null && words.Length == 5 && role.Backpack.Any(i => i.Index == int.Parse(words[2])):
-                    Item item = role.Backpack.First(i => i.Index == int.Parse(words[2]));
                     int value = int.Parse(words[4]);
-                    switch (words[3])
+                    foreach (Item item in role.Backpack.Where(i => i.Index == int.Parse(words[2])))
                     {
-                        case "level": item.Level = value; break;
-                        case "excellent": item.Excellent = value; break;
-                        case "set": item.SetId = value; break;
-                        case "rebirth": item.Rebirth = value; break;
-                        case "sockets": item.Sockets = Enumerable.Repeat(0, value).ToList(); break;
-                        case "gem" when SocketOption(value) != null: item.GemProp = value; break;
-                        case "days": item.TillTime = DateTimeOffset.UtcNow.AddDays(value).ToUnixTimeSeconds(); break;
-                        default: return null;
+                        switch (words[3])
+                        {
+                            case "level": item.Level = value; break;
+                            case "excellent": item.Excellent = value; break; // the number of its excellent options
+                            case "set": item.SetId = value; break;
+                            case "rebirth": item.Rebirth = value; break;
+                            case "sockets": item.Sockets = Enumerable.Repeat(0, value).ToList(); break;
+                            case "gem" when SocketOption(value) != null: item.GemProp = value; break;
+                            case "days": item.TillTime = DateTimeOffset.UtcNow.AddDays(value).ToUnixTimeSeconds(); break;
+                            default: return null;
+                        }
+                        role.Connection?.Send(ItemProps(item));
+                        role.Connection?.Send(ItemOptions(item));
                     }
-                    role.Connection?.Send(ItemProps(item));
-                    role.Connection?.Send(ItemOptions(item));
-                    return $"{(string)ItemInfo(item.Index)["Name"]} of {role.Name}: {words[3]} {value}";
+                    return $"{(string)ItemInfo(int.Parse(words[2]))["Name"]} of {role.Name}: {words[3]} {value}";
                 default:
                     return null;
             }
         }
 
+        /// <summary>A new fluorescent gem of the element (Config_SocketItemOption Type), with that element's first option.</summary>
+        private Item NewGem(int element) => new Item { Id = ++this.nextId, Index = FluorescentGem - 1 + element, Durability = 0,
+                GemProp = (int)Rows("Config_SocketItemOption").First(r => (int)r["Type"] == element)["Id"] };
+
         private void RegisterCraftingHandlers()
         {
+            this.On<Request_Socket_Item_Fluorescent_Gems_Synthesis_27402>((c, m) =>
+            {
+                Item Named(long id) => c.Role.Backpack.FirstOrDefault(i => i.Id == id);
+                Item fluorite = Named(m.Fluorite), stone = Named(m.LightStone), creation = Named(m.CreateGems), chaos = Named(m.MayaGems);
+                int element = fluorite == null ? 0 : fluorite.Index - Fluorite + 1;
+                bool ok = element >= 1 && element <= 6 && Rows("Config_SocketItemOption").Any(r => (int)r["Type"] == element) && ItemInfo(FluorescentGem - 1 + element) != null
+                        && stone != null && stone.Index >= LightStone && stone.Index < LightStone + 5 && creation?.Index == 24022 && chaos?.Index == 22015
+                        && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                if (ok)
+                {
+                    Array.ForEach(new[] { fluorite, stone, creation, chaos }, i => this.OutOfBackpack(c.Role, i));
+                    this.Gold(c.Role, -FluoriteCost);
+                    Item gem = this.NewGem(element);
+                    Place(c.Role.Backpack, BackpackWidth, BackpackHeight, gem);
+                    this.IntoBackpack(c.Role, gem);
+                    Console.WriteLine($"{c.Role.Name} made a {(string)ItemInfo(gem.Index)["Name"]}");
+                }
+                c.Send(new Response_Socket_Item_Fluorescent_Gems_Synthesis_27403 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
+            });
+            this.On<Request_Socket_Item_Remove_Fluorescent_Gems_27406>((c, m) =>
+            {
+                Item target = c.Role.Backpack.FirstOrDefault(i => i.Id == m.TargetItem), guardian = c.Role.Backpack.FirstOrDefault(i => i.Id == m.RecycledGems);
+                List<Item> rebirth = c.Role.Backpack.Where(i => m.CreateGems.Contains(i.Id) && i.Index == 24040).ToList();
+                List<Item> chaos = c.Role.Backpack.Where(i => m.MayaGems.Contains(i.Id) && i.Index == 22015).ToList();
+                bool ok = target != null && m.SocketId >= 0 && m.SocketId < target.Sockets.Count && target.Sockets[m.SocketId] != 0 && guardian?.Index == 24029
+                        && rebirth.Count > 0 && rebirth.Count == m.CreateGems.Count && chaos.Count > 0 && chaos.Count == m.MayaGems.Count
+                        && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                if (ok)
+                {
+                    Item gem = this.NewGem((int)SocketOption(target.Sockets[m.SocketId])["Type"]);
+                    gem.GemProp = target.Sockets[m.SocketId];
+                    target.Sockets[m.SocketId] = 0;
+                    rebirth.Concat(chaos).Append(guardian).ToList().ForEach(i => this.OutOfBackpack(c.Role, i));
+                    this.Gold(c.Role, -FluoriteCost);
+                    c.Send(ItemOptions(target));
+                    Place(c.Role.Backpack, BackpackWidth, BackpackHeight, gem);
+                    this.IntoBackpack(c.Role, gem);
+                    Console.WriteLine($"{c.Role.Name} took {(string)ItemInfo(gem.Index)["Name"]} out of socket {m.SocketId + 1} of {(string)ItemInfo(target.Index)["Name"]}");
+                }
+                c.Send(new Response_Socket_Item_Remove_Fluorescent_Gems_27407 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
+            });
+            this.On<Request_Socket_Item_Fluorescent_Gems_Up_27408>((c, m) =>
+            {
+                Item master = c.Role.Backpack.FirstOrDefault(i => i.Id == m.MasterGems), deputy = c.Role.Backpack.FirstOrDefault(i => i.Id == m.DeputyGems);
+                List<Item> runes = c.Role.Backpack.Where(i => m.Rune.Contains(i.Id) && i.Index == Rune).ToList();
+                int level = master?.Level ?? 0;
+                // The runes and gold a level asks for, as the client tells them.
+                int needRunes = new[] { 0, 4, 5, 5, 5, 6, 7, 8, 9, 10 }[Math.Clamp(level, 0, 9)];
+                long cost = level >= 1 && level <= 9 ? 10000000L + (level - 1) * 3000000L : FluoriteCost;
+                bool ok = master != null && master.GemProp != 0 && deputy != null && deputy != master && deputy.Index == master.Index && deputy.Level == level
+                        && runes.Count == needRunes && runes.Count == m.Rune.Count && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= cost;
+                bool raised = ok && this.random.Next(100) < 70;
+                if (ok)
+                {
+                    runes.Append(deputy).ToList().ForEach(i => this.OutOfBackpack(c.Role, i));
+                    this.Gold(c.Role, -cost);
+                    if (raised)
+                    {
+                        master.Level++;
+                        c.Send(ItemProps(master));
+                    }
+                    Console.WriteLine($"{c.Role.Name} {(raised ? "raised" : "failed to raise")} {(string)ItemInfo(master.Index)["Name"]}");
+                }
+                c.Send(new Response_Socket_Item_Fluorescent_Gems_Up_27409 { OperationState = raised ? 0 : 1, Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
+            });
+            this.On<Request_Item_Extract_Gems_27410>((c, m) =>
+            {
+                Item item = c.Role.Backpack.FirstOrDefault(i => i.Id == m.ExcellentItem);
+                int jewel = item == null || item.Excellent < 2 ? 0 : item.Excellent <= 3 ? 24013 : item.Excellent <= 5 ? 24014 : 24016;
+                bool ok = jewel != 0 && ItemInfo(jewel) != null && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= 100000;
+                Response_Item_Extract_Gems_27411 reply = new Response_Item_Extract_Gems_27411 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
+                if (ok)
+                {
+                    reply.DeletedItemUUID.Add(item.Id);
+                    this.OutOfBackpack(c.Role, item);
+                    this.Gold(c.Role, -100000);
+                    this.Give(c.Role, jewel, 1);
+                    Console.WriteLine($"{c.Role.Name} drew a {(string)ItemInfo(jewel)["Name"]} out of {(string)ItemInfo(item.Index)["Name"]}");
+                }
+                c.Send(reply);
+            });
             // Restoring clears the rebirth option of the one item put in; the other recipes of this request keep the general rule.
             this.On<Request_General_Synthesis_27014>((c, m) =>
             {
@@ -96,7 +187,7 @@ namespace GameServer
             {
                 Item Named(long id) => c.Role.Backpack.FirstOrDefault(i => i.Id == id);
                 Item set = Named(m.ItemSet), excellent = Named(m.ItemExcellent), rebirth = Named(m.RecycledGems), creation = Named(m.CreateGems), chaos = Named(m.MayaGems);
-                bool ok = set != null && set.SetId != 0 && set.Level >= 4 && excellent != null && excellent != set && excellent.Excellent == 1 && excellent.Level >= 4
+                bool ok = set != null && set.SetId != 0 && set.Level >= 4 && excellent != null && excellent != set && excellent.Excellent > 0 && excellent.Level >= 4
                         && rebirth?.Index == 24040 && creation?.Index == 24022 && chaos?.Index == 22015 && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
                 Response_Socket_Item_Extract_Fluorite_27401 reply = new Response_Socket_Item_Extract_Fluorite_27401 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
                 if (ok)

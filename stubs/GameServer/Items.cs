@@ -22,7 +22,7 @@ namespace GameServer
         /// <summary>Its price in points on a stall.</summary>
         public int Price;
         public int Durability;
-        /// <summary>Excellent (1) or not, its set (0 for none), and the level of its rebirth option (0 for none).</summary>
+        /// <summary>Its number of excellent options (0: not excellent), its set (0 for none), and the level of its rebirth option (0 for none).</summary>
         public int Excellent;
         public int SetId;
         public int Rebirth;
@@ -68,7 +68,7 @@ namespace GameServer
                 Put(MessageKnapsackPropID.ITEM_VALUE_Y, (int)row["Y"]);
                 Put(MessageKnapsackPropID.ITEM_VALUE_QUANTITY, item.Quantity);
                 Put(MessageKnapsackPropID.ITEM_VALUE_LEVEL, item.Level);
-                Put(MessageKnapsackPropID.ITEM_VALUE_EXCELLENT, item.Excellent);
+                Put(MessageKnapsackPropID.ITEM_VALUE_EXCELLENT, item.Excellent > 0 ? 1 : 0);
                 Put(MessageKnapsackPropID.ITEM_VALUE_SET_ID, item.SetId);
                 Put(MessageKnapsackPropID.ITEM_VALUE_TILL_TIME, (int)item.TillTime);
                 Put(MessageKnapsackPropID.ITEM_VALUE_STACK, (int)row["Stack"]);
