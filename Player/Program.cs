@@ -177,7 +177,7 @@ namespace Player
             return "ok";
         }
 
-        /// <summary>A drag as the pointer makes it: it begins on one object, enters the other, ends and drops there.</summary>
+        /// <summary>A drag as the pointer makes it: it begins on one object, leaves it, enters the other, ends and drops there.</summary>
         public static string Drag(GameObject from, GameObject to)
         {
             if (from == null || to == null)
@@ -186,6 +186,10 @@ namespace Player
             }
             PointerEventData data = new PointerEventData(EventSystem.current);
             ExecuteEvents.Execute(from, data, ExecuteEvents.beginDragHandler);
+            foreach (IPointerExitHandler handler in from.GetComponents<IPointerExitHandler>())
+            {
+                handler.OnPointerExit(data);
+            }
             ExecuteEvents.Execute(to, data, ExecuteEvents.pointerEnterHandler);
             ExecuteEvents.Execute(from, data, ExecuteEvents.endDragHandler);
             return "ok";

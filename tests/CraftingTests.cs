@@ -351,5 +351,38 @@ namespace Tests
             this.client.Click("KnapsackCanvas/CloseBtn");
             Assert.Null(Player.Program.Find("InlayCanvas"));
         }
+
+        [Fact, Order(309)]
+        public void MakeAFruitOfAJewelOfChaosAndOneOfCreation()
+        {
+            foreach (string command in new[] { "give Arthur 22015", "give Arthur 24022", "gold Arthur 5000000" })
+            {
+                this.client.Server(command);
+            }
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 24022)));
+            this.VisitNpc("NPC_ChaosGoblin", 265, 257);
+            this.client.Click("NPCGemMergeChoseCanvas/Background/NoramalBtn");
+            this.client.Shows("NPCGemMergeCanvas");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22015)} NPCGemMergeCanvas/bg/ShopGridParent/0_0");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24022)} NPCGemMergeCanvas/bg/ShopGridParent/0_1");
+            this.client.Says("NPCGemMergeCanvas/TextSynTopSucess", "Tỷ lệ thành công:90%");
+            int before = this.client.ServerLines;
+            this.client.Click("NPCGemMergeCanvas/BtnSyn");
+            // Nine times in ten the fruit comes; the jewels go either way.
+            string said = this.client.WaitServerSaid("Attribute Fruit", before);
+            Assert.Matches("Arthur (made|failed to make) Attribute Fruit", said);
+            bool made = said.Contains("made Attribute");
+            this.client.Says("HintCanvas/Text", made ? "Combination Successful" : "Combination Failed");
+            Assert.True(this.client.Until(() => GlobalDataManager.NPCMergeItems.Count == (made ? 1 : 0)));
+            if (made)
+            {
+                HKnapsackCanvasComponent backpack = UGUIComponent.Instance.GetUI("KnapsackCanvas").GetComponent<HKnapsackCanvasComponent>();
+                string free = Enumerable.Range(0, 64).Select(n => (x: n % 8, y: n / 8)).Where(p => !backpack.GetGrid(p.x, p.y).IsOccupy).Select(p => $"{p.x}_{p.y}").First();
+                this.client.Do($"drag NPCGemMergeCanvas/bg/ShopGridParent/0_0 KnapsackCanvas/Grids2/{free}");
+                Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 24090)));
+            }
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("NPCGemMergeCanvas"));
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Plain stand-in for the game's servers: crafting. An item raised a level at the Chaos Goblin by its
 // Config_GemsSynthesis recipe (the items it names and the gold, at its success rate), and jewels bundled
-// by tens and split again at the gem master. At the restorer an item's rebirth option is cleared for
+// by tens and split again at the gem master. Of the Chaos Goblin's other recipes the stand-in knows the fruit
+// (Recipes below): their items leave, and at their rate the result comes in; the others it refuses. At the restorer an item's rebirth option is cleared for
 // 2,000,000 gold; at the fluorite master a set item and an excellent item of level 4 or more, with a jewel
 // of rebirth, one of creation and one of chaos and 1,000,000 gold, give a fluorite; and a fluorescent gem
 // is set in an empty socket of an item with a jewel of creation, one of chaos and 1,000,000 gold, one gem
@@ -22,6 +23,12 @@ namespace GameServer
         private static readonly Dictionary<string, (int jewel, int bundle)> Bundles = new Dictionary<string, (int, int)>
         {
             ["blessing_gem"] = (24013, 22025), ["soul_gem"] = (24014, 22026), ["maya_gem"] = (22015, 22098), ["create_gem"] = (24022, 22094),
+        };
+
+        /// <summary>The recipes of the general synthesis the stand-in knows, by method: the items they take, their gold, success rate and result.</summary>
+        private static readonly Dictionary<string, (Dictionary<int, int> items, int money, int rate, int result)> Recipes = new Dictionary<string, (Dictionary<int, int>, int, int, int)>
+        {
+            ["guoshi"] = (new Dictionary<int, int> { [22015] = 1, [24022] = 1 }, 5000000, 90, 24090),
         };
 
         private const int RestoreCost = 2000000, FluoriteCost = 1000000, Fluorite = 22046, LightStone = 22052, FluorescentGem = 22057, Rune = 22118;
@@ -80,6 +87,36 @@ namespace GameServer
         /// <summary>A new fluorescent gem of the element (Config_SocketItemOption Type), with that element's first option.</summary>
         private Item NewGem(int element) => new Item { Id = ++this.nextId, Index = FluorescentGem - 1 + element, Durability = 0,
                 GemProp = (int)Rows("Config_SocketItemOption").First(r => (int)r["Type"] == element)["Id"] };
+
+        /// <summary>A recipe of Recipes from the items named in the cache space: they go, succeeded or not, and the result comes in there.</summary>
+        private void Synthesize(Connection c, Request_General_Synthesis_27014 m)
+        {
+            List<Item> items = c.Role.Cache.Where(i => m.AllItemUUID.Contains(i.Id)).ToList();
+            bool known = Recipes.TryGetValue(m.Method, out var recipe);
+            bool ok = known && items.Count == m.AllItemUUID.Count && items.Count == recipe.items.Values.Sum()
+                    && recipe.items.All(r => items.Count(i => i.Index == r.Key) == r.Value) && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= recipe.money;
+            Response_General_Synthesis_27015 reply = new Response_General_Synthesis_27015 { EntityUUID = c.Role.Id, Method = m.Method, Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
+            if (!ok)
+            {
+                c.Send(reply);
+                Console.WriteLine($"{c.Role.Name} can't craft {m.Method}{(known ? "" : ": the stand-in has no such recipe")}");
+                return;
+            }
+            bool success = this.random.Next(100) < recipe.rate;
+            this.Gold(c.Role, -recipe.money);
+            c.Role.Cache.RemoveAll(items.Contains);
+            reply.DeletedItemUUID.Add(items.Select(i => i.Id));
+            reply.OperationState = success ? 0 : 1;
+            if (success)
+            {
+                Item result = this.NewItem(recipe.result, 1);
+                c.Role.Cache.Add(result);
+                JsonData row = ItemInfo(result.Index);
+                reply.AddedItem = new Struct_ItemInNpc_Status { ItemUID = result.Id, Index = result.Index, GridX = (int)row["X"], GridY = (int)row["Y"], Quantity = 1 };
+            }
+            c.Send(reply);
+            Console.WriteLine($"{c.Role.Name} {(success ? "made" : "failed to make")} {(string)ItemInfo(recipe.result)["Name"]}");
+        }
 
         private void RegisterCraftingHandlers()
         {
@@ -169,7 +206,7 @@ namespace GameServer
             {
                 if (m.Method != "clear_regeneration")
                 {
-                    c.Send(Reply(m, typeof(Response_General_Synthesis_27015)));
+                    this.Synthesize(c, m);
                     return;
                 }
                 List<Item> items = c.Role.Cache.Where(i => m.AllItemUUID.Contains(i.Id)).ToList();
