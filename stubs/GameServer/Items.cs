@@ -180,6 +180,10 @@ namespace GameServer
             });
             c.Send(new Notify_Self_Items_Into_The_Player_Warehouse_24157 { AllItems = { role.Warehouse.Select(i => Status(role.Id, i)) } });
             c.Send(ItemProps(role.Backpack.Concat(role.Equipped.Values).Concat(role.Warehouse).ToArray()));
+            foreach (Item item in role.Backpack.Concat(role.Equipped.Values).Concat(role.Warehouse).Where(i => i.Excellent > 0 || i.Rebirth > 0 || i.Sockets.Count > 0))
+            {
+                c.Send(ItemOptions(item));
+            }
             c.Send(new Notify_Self_Gold_Change_In_Player_Warehouse_24159 { EntityUUID = role.Id, ChangedGold = role.WarehouseGold });
             Scene_Notify_Self_Other_Entity_Enter_22023 view = new Scene_Notify_Self_Other_Entity_Enter_22023();
             foreach (JsonData row in Rows("Config_SceneNPC").Where(r => (int)r["SceneID"] == role.SceneId))
