@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ETHotfix;
+using Google.Protobuf;
 using LitJson;
 
 namespace GameServer
@@ -120,6 +121,18 @@ namespace GameServer
 
         private void RegisterCraftingHandlers()
         {
+            // Recipes the stand-in has no data for are refused, not answered as done.
+            foreach (Type request in new[] { typeof(Request_Maya_Item_Synthesis_27002), typeof(Request_380_Item_Synthesis_27004), typeof(Request_Generation_Wings_Synthesis_27006),
+                    typeof(Request_Second_Generation_Wings_Synthesis_27008), typeof(Request_Mounts_Synthesis_27010), typeof(Request_Third_Wing_Synthesis_27012) })
+            {
+                this.handlers[request] = (c, m) =>
+                {
+                    IMessage reply = Reply(m, this.replyTypes[request]);
+                    reply.GetType().GetProperty("Error").SetValue(reply, (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT);
+                    c.Send(reply);
+                    Console.WriteLine($"{c.Role.Name} can't craft: the stand-in has no recipe for {request.Name}");
+                };
+            }
             this.On<Request_Socket_Item_Fluorescent_Gems_Synthesis_27402>((c, m) =>
             {
                 Item Named(long id) => c.Role.Backpack.FirstOrDefault(i => i.Id == id);
