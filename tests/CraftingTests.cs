@@ -13,6 +13,14 @@ namespace Tests
 
         private static string Cell(KnapsackDataItem item) => $"{item.PosInBackpackX}_{item.PosInBackpackY + (item.ITEM_VALUE_Y == 3 ? 1 : 0)}";
 
+        private void OpenInlay(string operation)
+        {
+            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
+            this.client.Shows("InlayCanvas");
+            this.client.Click("InlayCanvas/btn_Next");
+            this.client.Click("InlayCanvas/Options/" + operation);
+        }
+
         [Fact, Order(300)]
         public void RaiseAnItemALevelWithJewelsAtTheChaosGoblin()
         {
@@ -166,10 +174,7 @@ namespace Tests
                     && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_EXCELLENT == 1 && i.ITEM_VALUE_LEVEL == 4)));
             KnapsackDataItem set = GlobalDataManager.KnapsackItems.Values.First(i => i.ITEM_VALUE_SET_ID != 0);
             KnapsackDataItem excellent = GlobalDataManager.KnapsackItems.Values.First(i => i.ITEM_VALUE_EXCELLENT == 1);
-            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
-            this.client.Shows("InlayCanvas");
-            this.client.Click("InlayCanvas/btn_Next");
-            this.client.Click("InlayCanvas/Options/btn_YingZhiStoneChouiqu");
+            this.OpenInlay("btn_YingZhiStoneChouiqu");
             Assert.StartsWith("<color=blue>Yêu cầu vàng: 1000000 (", this.client.Text("InlayCanvas/YingZhiShiChouQu/Txt_Info"));
             Assert.EndsWith("Tỷ lệ thành công: 100% </color>", this.client.Text("InlayCanvas/YingZhiShiChouQu/Txt_Info"));
 
@@ -209,10 +214,7 @@ namespace Tests
                     && GlobalDataManager.KnapsackItems.Values.Any(i => i.IsInlayItem()) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_SOCKET_GEMS_PROP_ID == 1)));
             KnapsackDataItem armour = GlobalDataManager.KnapsackItems.Values.First(i => i.IsInlayItem());
             long armourId = armour.UUID;
-            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
-            this.client.Shows("InlayCanvas");
-            this.client.Click("InlayCanvas/btn_Next");
-            this.client.Click("InlayCanvas/Options/btn_InlayYingGuangGems");
+            this.OpenInlay("btn_InlayYingGuangGems");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(armour)} InlayCanvas/InlayYingGuangGems/Items/item_0");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22057)} InlayCanvas/InlayYingGuangGems/Items/item_1");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(24022)} InlayCanvas/InlayYingGuangGems/Items/item_2");
@@ -241,14 +243,6 @@ namespace Tests
             this.client.Click("InlayCanvas/InlayYingGuangGems/Items/item_0");
             this.client.Click("KnapsackCanvas/CloseBtn");
             Assert.Null(Player.Program.Find("InlayCanvas"));
-        }
-
-        private void OpenInlay(string operation)
-        {
-            this.VisitNpc("NPC_FluoriteMaster", 273, 269);
-            this.client.Shows("InlayCanvas");
-            this.client.Click("InlayCanvas/btn_Next");
-            this.client.Click("InlayCanvas/Options/" + operation);
         }
 
         [Fact, Order(306)]

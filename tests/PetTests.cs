@@ -60,7 +60,7 @@ namespace Tests
             long hornId = horn.UUID, till = horn.ITEM_VALUE_TILL_TIME;
             this.VisitNpc("NPC_MountKeeper", 237, 253);
             this.client.Shows("PetXuFeiCanvas");
-            this.client.Do($"drag KnapsackCanvas/Grids2/{horn.PosInBackpackX}_{horn.PosInBackpackY} PetXuFeiCanvas/xufeiKuang");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(horn)} PetXuFeiCanvas/xufeiKuang");
             this.client.Click("PetXuFeiCanvas/btns/0");
             this.client.Says("PetXuFeiCanvas/confirmPanel/confiemTxt", "Spend 20 WCoins to renew Black Horse Horn for 7 days");
             int before = this.client.ServerLines;
@@ -71,7 +71,7 @@ namespace Tests
 
             // With the WCoins spent the client refuses another renewal.
             horn = GlobalDataManager.KnapsackItems[hornId];
-            this.client.Do($"drag KnapsackCanvas/Grids2/{horn.PosInBackpackX}_{horn.PosInBackpackY} PetXuFeiCanvas/xufeiKuang");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(horn)} PetXuFeiCanvas/xufeiKuang");
             this.client.Click("PetXuFeiCanvas/btns/0");
             this.client.Click("PetXuFeiCanvas/confirmPanel/btnYes");
             this.client.Says("HintCanvas/Text", "Not enough WCoins, please recharge");

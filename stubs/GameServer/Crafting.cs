@@ -1,14 +1,15 @@
 // Plain stand-in for the game's servers: crafting. An item raised a level at the Chaos Goblin by its
 // Config_GemsSynthesis recipe (the items it names and the gold, at its success rate), and jewels bundled
 // by tens and split again at the gem master. Of the Chaos Goblin's other recipes the stand-in knows the fruit
-// (Recipes below): their items leave, and at their rate the result comes in; the others it refuses. At the restorer an item's rebirth option is cleared for
-// 2,000,000 gold; at the fluorite master a set item and an excellent item of level 4 or more, with a jewel
-// of rebirth, one of creation and one of chaos and 1,000,000 gold, give a fluorite; and a fluorescent gem
-// is set in an empty socket of an item with a jewel of creation, one of chaos and 1,000,000 gold, one gem
-// of each element to an item. There too a fluorite, a light stone, a jewel of creation and one of chaos make
-// the fluorescent gem of the fluorite's element; a gem comes out of its socket for a jewel of guardian, jewels
-// of rebirth and of chaos and 1,000,000 gold; a gem is raised a level with another like it and its runes, 70 in
-// 100 times; and an excellent item gives up a jewel by its excellent options for 100,000 gold.
+// (Recipes below): their items leave, and at their rate the result comes in; the others it refuses. At the
+// restorer an item's rebirth option is cleared for 2,000,000 gold; at the fluorite master a set item and an
+// excellent item of level 4 or more, with a jewel of rebirth, one of creation and one of chaos and 1,000,000
+// gold, give a fluorite; and a fluorescent gem is set in an empty socket of an item with a jewel of creation,
+// one of chaos and 1,000,000 gold, one gem of each element to an item. There too a fluorite, a light stone, a
+// jewel of creation and one of chaos make the fluorescent gem of the fluorite's element; a gem comes out of its
+// socket for a jewel of guardian, jewels of rebirth and of chaos and 1,000,000 gold; a gem is raised a level
+// with another like it and its runes, 70 in 100 times; and an excellent item gives up a jewel by its excellent
+// options for 100,000 gold.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,7 +35,7 @@ namespace GameServer
 
         private const int RestoreCost = 2000000, FluoriteCost = 1000000, Fluorite = 22046, LightStone = 22052, FluorescentGem = 22057, Rune = 22118;
 
-        /// <summary>The item's options as the client keeps them: its rebirth option, while it has one.</summary>
+        /// <summary>The item's options as the client keeps them: its sockets, its excellent options, and its rebirth option while it has one.</summary>
         private static Brocast_Items_All_Option_24155 ItemOptions(Item item)
         {
             Struct_Item_Option option = new Struct_Item_Option { ItemUUID = item.Id, OptionRebirthLevel = item.Rebirth };
@@ -48,6 +49,8 @@ namespace GameServer
         }
 
         private static JsonData SocketOption(int id) => Rows("Config_SocketItemOption").FirstOrDefault(r => (int)r["Id"] == id);
+
+        private static Item InBackpack(Role role, long id) => role.Backpack.FirstOrDefault(i => i.Id == id);
 
         /// <summary>
         /// gold &lt;role&gt; &lt;amount&gt; gives gold; mark &lt;role&gt; &lt;item index&gt; level|excellent|set|rebirth|sockets|gem|days &lt;value&gt;
@@ -85,9 +88,13 @@ namespace GameServer
             }
         }
 
-        /// <summary>A new fluorescent gem of the element (Config_SocketItemOption Type), with that element's first option.</summary>
-        private Item NewGem(int element) => new Item { Id = ++this.nextId, Index = FluorescentGem - 1 + element, Durability = 0,
-                GemProp = (int)Rows("Config_SocketItemOption").First(r => (int)r["Type"] == element)["Id"] };
+        /// <summary>A new fluorescent gem with that Config_SocketItemOption option: the gem of the option's element (Type).</summary>
+        private Item NewGem(int option)
+        {
+            Item gem = this.NewItem(FluorescentGem - 1 + (int)SocketOption(option)["Type"], 1);
+            gem.GemProp = option;
+            return gem;
+        }
 
         /// <summary>A recipe of Recipes from the items named in the cache space: they go, succeeded or not, and the result comes in there.</summary>
         private void Synthesize(Connection c, Request_General_Synthesis_27014 m)
@@ -95,7 +102,7 @@ namespace GameServer
             List<Item> items = c.Role.Cache.Where(i => m.AllItemUUID.Contains(i.Id)).ToList();
             bool known = Recipes.TryGetValue(m.Method, out var recipe);
             bool ok = known && items.Count == m.AllItemUUID.Count && items.Count == recipe.items.Values.Sum()
-                    && recipe.items.All(r => items.Count(i => i.Index == r.Key) == r.Value) && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= recipe.money;
+                    && recipe.items.All(r => items.Count(i => i.Index == r.Key) == r.Value) && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, recipe.money);
             Response_General_Synthesis_27015 reply = new Response_General_Synthesis_27015 { EntityUUID = c.Role.Id, Method = m.Method, Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
             if (!ok)
             {
@@ -104,7 +111,6 @@ namespace GameServer
                 return;
             }
             bool success = this.random.Next(100) < recipe.rate;
-            this.Gold(c.Role, -recipe.money);
             c.Role.Cache.RemoveAll(items.Contains);
             reply.DeletedItemUUID.Add(items.Select(i => i.Id));
             reply.OperationState = success ? 0 : 1;
@@ -135,60 +141,53 @@ namespace GameServer
             }
             this.On<Request_Socket_Item_Fluorescent_Gems_Synthesis_27402>((c, m) =>
             {
-                Item Named(long id) => c.Role.Backpack.FirstOrDefault(i => i.Id == id);
-                Item fluorite = Named(m.Fluorite), stone = Named(m.LightStone), creation = Named(m.CreateGems), chaos = Named(m.MayaGems);
+                Item fluorite = InBackpack(c.Role, m.Fluorite), stone = InBackpack(c.Role, m.LightStone), creation = InBackpack(c.Role, m.CreateGems), chaos = InBackpack(c.Role, m.MayaGems);
                 int element = fluorite == null ? 0 : fluorite.Index - Fluorite + 1;
-                bool ok = element >= 1 && element <= 6 && Rows("Config_SocketItemOption").Any(r => (int)r["Type"] == element) && ItemInfo(FluorescentGem - 1 + element) != null
-                        && stone != null && stone.Index >= LightStone && stone.Index < LightStone + 5 && creation?.Index == 24022 && chaos?.Index == 22015
-                        && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                JsonData option = element >= 1 && element <= 6 ? Rows("Config_SocketItemOption").FirstOrDefault(r => (int)r["Type"] == element) : null;
+                bool ok = option != null && ItemInfo(FluorescentGem - 1 + element) != null && stone != null && stone.Index >= LightStone && stone.Index < LightStone + 5
+                        && creation?.Index == 24022 && chaos?.Index == 22015 && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, FluoriteCost);
                 if (ok)
                 {
                     Array.ForEach(new[] { fluorite, stone, creation, chaos }, i => this.OutOfBackpack(c.Role, i));
-                    this.Gold(c.Role, -FluoriteCost);
-                    Item gem = this.NewGem(element);
-                    Place(c.Role.Backpack, BackpackWidth, BackpackHeight, gem);
-                    this.IntoBackpack(c.Role, gem);
+                    Item gem = this.NewGem((int)option["Id"]);
+                    this.Give(c.Role, gem);
                     Console.WriteLine($"{c.Role.Name} made a {(string)ItemInfo(gem.Index)["Name"]}");
                 }
                 c.Send(new Response_Socket_Item_Fluorescent_Gems_Synthesis_27403 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
             });
             this.On<Request_Socket_Item_Remove_Fluorescent_Gems_27406>((c, m) =>
             {
-                Item target = c.Role.Backpack.FirstOrDefault(i => i.Id == m.TargetItem), guardian = c.Role.Backpack.FirstOrDefault(i => i.Id == m.RecycledGems);
+                Item target = InBackpack(c.Role, m.TargetItem), guardian = InBackpack(c.Role, m.RecycledGems);
                 List<Item> rebirth = c.Role.Backpack.Where(i => m.CreateGems.Contains(i.Id) && i.Index == 24040).ToList();
                 List<Item> chaos = c.Role.Backpack.Where(i => m.MayaGems.Contains(i.Id) && i.Index == 22015).ToList();
                 bool ok = target != null && m.SocketId >= 0 && m.SocketId < target.Sockets.Count && target.Sockets[m.SocketId] != 0 && guardian?.Index == 24029
                         && rebirth.Count > 0 && rebirth.Count == m.CreateGems.Count && chaos.Count > 0 && chaos.Count == m.MayaGems.Count
-                        && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                        && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, FluoriteCost);
                 if (ok)
                 {
-                    Item gem = this.NewGem((int)SocketOption(target.Sockets[m.SocketId])["Type"]);
-                    gem.GemProp = target.Sockets[m.SocketId];
+                    Item gem = this.NewGem(target.Sockets[m.SocketId]);
                     target.Sockets[m.SocketId] = 0;
                     rebirth.Concat(chaos).Append(guardian).ToList().ForEach(i => this.OutOfBackpack(c.Role, i));
-                    this.Gold(c.Role, -FluoriteCost);
                     c.Send(ItemOptions(target));
-                    Place(c.Role.Backpack, BackpackWidth, BackpackHeight, gem);
-                    this.IntoBackpack(c.Role, gem);
+                    this.Give(c.Role, gem);
                     Console.WriteLine($"{c.Role.Name} took {(string)ItemInfo(gem.Index)["Name"]} out of socket {m.SocketId + 1} of {(string)ItemInfo(target.Index)["Name"]}");
                 }
                 c.Send(new Response_Socket_Item_Remove_Fluorescent_Gems_27407 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
             });
             this.On<Request_Socket_Item_Fluorescent_Gems_Up_27408>((c, m) =>
             {
-                Item master = c.Role.Backpack.FirstOrDefault(i => i.Id == m.MasterGems), deputy = c.Role.Backpack.FirstOrDefault(i => i.Id == m.DeputyGems);
+                Item master = InBackpack(c.Role, m.MasterGems), deputy = InBackpack(c.Role, m.DeputyGems);
                 List<Item> runes = c.Role.Backpack.Where(i => m.Rune.Contains(i.Id) && i.Index == Rune).ToList();
                 int level = master?.Level ?? 0;
                 // The runes and gold a level asks for, as the client tells them.
                 int needRunes = new[] { 0, 4, 5, 5, 5, 6, 7, 8, 9, 10 }[Math.Clamp(level, 0, 9)];
                 long cost = level >= 1 && level <= 9 ? 10000000L + (level - 1) * 3000000L : FluoriteCost;
                 bool ok = master != null && master.GemProp != 0 && deputy != null && deputy != master && deputy.Index == master.Index && deputy.Level == level
-                        && runes.Count == needRunes && runes.Count == m.Rune.Count && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= cost;
+                        && runes.Count == needRunes && runes.Count == m.Rune.Count && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, cost);
                 bool raised = ok && this.random.Next(100) < 70;
                 if (ok)
                 {
                     runes.Append(deputy).ToList().ForEach(i => this.OutOfBackpack(c.Role, i));
-                    this.Gold(c.Role, -cost);
                     if (raised)
                     {
                         master.Level++;
@@ -200,21 +199,20 @@ namespace GameServer
             });
             this.On<Request_Item_Extract_Gems_27410>((c, m) =>
             {
-                Item item = c.Role.Backpack.FirstOrDefault(i => i.Id == m.ExcellentItem);
+                Item item = InBackpack(c.Role, m.ExcellentItem);
                 int jewel = item == null || item.Excellent < 2 ? 0 : item.Excellent <= 3 ? 24013 : item.Excellent <= 5 ? 24014 : 24016;
-                bool ok = jewel != 0 && ItemInfo(jewel) != null && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= 100000;
+                bool ok = jewel != 0 && ItemInfo(jewel) != null && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, 100000);
                 Response_Item_Extract_Gems_27411 reply = new Response_Item_Extract_Gems_27411 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
                 if (ok)
                 {
                     reply.DeletedItemUUID.Add(item.Id);
                     this.OutOfBackpack(c.Role, item);
-                    this.Gold(c.Role, -100000);
                     this.Give(c.Role, jewel, 1);
                     Console.WriteLine($"{c.Role.Name} drew a {(string)ItemInfo(jewel)["Name"]} out of {(string)ItemInfo(item.Index)["Name"]}");
                 }
                 c.Send(reply);
             });
-            // Restoring clears the rebirth option of the one item put in; the other recipes of this request keep the general rule.
+            // Restoring clears the rebirth option of the one item put in; the other methods of this request are Recipes.
             this.On<Request_General_Synthesis_27014>((c, m) =>
             {
                 if (m.Method != "clear_regeneration")
@@ -223,11 +221,10 @@ namespace GameServer
                     return;
                 }
                 List<Item> items = c.Role.Cache.Where(i => m.AllItemUUID.Contains(i.Id)).ToList();
-                bool ok = items.Count == 1 && items[0].Rebirth > 0 && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= RestoreCost;
+                bool ok = items.Count == 1 && items[0].Rebirth > 0 && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, RestoreCost);
                 c.Send(new Response_General_Synthesis_27015 { EntityUUID = c.Role.Id, Method = m.Method, Error = ok ? 0 : (int)ErrorCode.ERROR_GOLD_SHORTAGE });
                 if (ok)
                 {
-                    this.Gold(c.Role, -RestoreCost);
                     items[0].Rebirth = 0;
                     c.Send(ItemOptions(items[0]));
                     Console.WriteLine($"{c.Role.Name} restored {(string)ItemInfo(items[0].Index)["Name"]}");
@@ -235,17 +232,16 @@ namespace GameServer
             });
             this.On<Request_Socket_Item_Extract_Fluorite_27400>((c, m) =>
             {
-                Item Named(long id) => c.Role.Backpack.FirstOrDefault(i => i.Id == id);
-                Item set = Named(m.ItemSet), excellent = Named(m.ItemExcellent), rebirth = Named(m.RecycledGems), creation = Named(m.CreateGems), chaos = Named(m.MayaGems);
+                Item set = InBackpack(c.Role, m.ItemSet), excellent = InBackpack(c.Role, m.ItemExcellent), rebirth = InBackpack(c.Role, m.RecycledGems);
+                Item creation = InBackpack(c.Role, m.CreateGems), chaos = InBackpack(c.Role, m.MayaGems);
                 bool ok = set != null && set.SetId != 0 && set.Level >= 4 && excellent != null && excellent != set && excellent.Excellent > 0 && excellent.Level >= 4
-                        && rebirth?.Index == 24040 && creation?.Index == 24022 && chaos?.Index == 22015 && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                        && rebirth?.Index == 24040 && creation?.Index == 24022 && chaos?.Index == 22015 && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, FluoriteCost);
                 Response_Socket_Item_Extract_Fluorite_27401 reply = new Response_Socket_Item_Extract_Fluorite_27401 { Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT };
                 if (ok)
                 {
                     Item[] used = { set, excellent, rebirth, creation, chaos };
                     reply.DeletedItemUUID.Add(used.Select(i => i.Id));
                     Array.ForEach(used, i => this.OutOfBackpack(c.Role, i));
-                    this.Gold(c.Role, -FluoriteCost);
                     this.Give(c.Role, Fluorite, 1);
                     Console.WriteLine($"{c.Role.Name} extracted a {(string)ItemInfo(Fluorite)["Name"]}");
                 }
@@ -253,17 +249,16 @@ namespace GameServer
             });
             this.On<Request_Socket_Item_Install_Fluorescent_Gems_27404>((c, m) =>
             {
-                Item target = c.Role.Backpack.FirstOrDefault(i => i.Id == m.TargetItem), gem = c.Role.Backpack.FirstOrDefault(i => i.Id == m.FluorescentGems);
-                Item creation = c.Role.Backpack.FirstOrDefault(i => i.Id == m.CreateGems), chaos = c.Role.Backpack.FirstOrDefault(i => i.Id == m.MayaGems);
+                Item target = InBackpack(c.Role, m.TargetItem), gem = InBackpack(c.Role, m.FluorescentGems);
+                Item creation = InBackpack(c.Role, m.CreateGems), chaos = InBackpack(c.Role, m.MayaGems);
                 int element = gem == null || gem.GemProp == 0 ? 0 : (int)SocketOption(gem.GemProp)["Type"];
                 bool ok = target != null && m.SocketId >= 0 && m.SocketId < target.Sockets.Count && target.Sockets[m.SocketId] == 0 && element != 0
                         && !target.Sockets.Any(s => s != 0 && (int)SocketOption(s)["Type"] == element) && creation?.Index == 24022 && chaos?.Index == 22015
-                        && c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] >= FluoriteCost;
+                        && this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, FluoriteCost);
                 if (ok)
                 {
                     target.Sockets[m.SocketId] = gem.GemProp;
                     Array.ForEach(new[] { gem, creation, chaos }, i => this.OutOfBackpack(c.Role, i));
-                    this.Gold(c.Role, -FluoriteCost);
                     c.Send(ItemOptions(target));
                     Console.WriteLine($"{c.Role.Name} set {(string)ItemInfo(gem.Index)["Name"]} in socket {m.SocketId + 1} of {(string)ItemInfo(target.Index)["Name"]}");
                 }
@@ -278,13 +273,12 @@ namespace GameServer
                 List<Item> used = items.Where(i => i != master).ToList();
                 bool fits = recipe != null && Enumerable.Range(0, 3).All(n => used.Count(i => i.Index == (int)recipe["ReqItem" + n]) == (int)recipe["ReqQuantity" + n])
                         && used.Count == Enumerable.Range(0, 3).Sum(n => (int)recipe["ReqQuantity" + n]);
-                if (!fits || c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] < (int)recipe["Money"])
+                if (!fits || !this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, (int)recipe["Money"]))
                 {
                     c.Send(new Response_Gems_Synthesis_27001 { EntityUUID = c.Role.Id, Error = (int)ErrorCode.ERROR_GOLD_SHORTAGE });
                     return;
                 }
                 bool success = this.random.Next(100) < (int)recipe["SuccessRate"];
-                this.Gold(c.Role, -(int)recipe["Money"]);
                 // On failure the item goes too.
                 List<Item> gone = success ? used : items;
                 c.Role.Cache.RemoveAll(gone.Contains);

@@ -154,13 +154,10 @@ namespace GameServer
         }
 
         /// <summary>Puts a new item in the role's backpack where it fits, or says why not.</summary>
-        private string Give(Role role, int index, int quantity)
+        private string Give(Role role, int index, int quantity) => ItemInfo(index) == null ? "no such item" : this.Give(role, this.NewItem(index, quantity));
+
+        private string Give(Role role, Item item)
         {
-            if (ItemInfo(index) == null)
-            {
-                return "no such item";
-            }
-            Item item = this.NewItem(index, quantity);
             if (!Place(role.Backpack, BackpackWidth, BackpackHeight, item))
             {
                 return "the backpack is full";
@@ -179,8 +176,9 @@ namespace GameServer
                 AllItemStatus = { role.Equipped.Select(e => new Struct_ItemInSlot_Status { EntityUUID = role.Id, ItemUID = e.Value.Id, Index = e.Value.Index, SlotID = e.Key }) },
             });
             c.Send(new Notify_Self_Items_Into_The_Player_Warehouse_24157 { AllItems = { role.Warehouse.Select(i => Status(role.Id, i)) } });
-            c.Send(ItemProps(role.Backpack.Concat(role.Equipped.Values).Concat(role.Warehouse).ToArray()));
-            foreach (Item item in role.Backpack.Concat(role.Equipped.Values).Concat(role.Warehouse).Where(i => i.Excellent > 0 || i.Rebirth > 0 || i.Sockets.Count > 0))
+            Item[] all = role.Backpack.Concat(role.Equipped.Values).Concat(role.Warehouse).ToArray();
+            c.Send(ItemProps(all));
+            foreach (Item item in all.Where(i => i.Excellent > 0 || i.Rebirth > 0 || i.Sockets.Count > 0))
             {
                 c.Send(ItemOptions(item));
             }

@@ -31,11 +31,10 @@ namespace GameServer
             {
                 Pet pet = c.Role.Pets.FirstOrDefault(p => p.Id == m.PetUUID);
                 ErrorCode error = pet == null || pet.Alive ? ErrorCode.ERROR_UNKNOWN
-                        : c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] < ReviveCost ? ErrorCode.ERROR_GOLD_SHORTAGE : ErrorCode.ERROR_OK;
+                        : !this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, ReviveCost) ? ErrorCode.ERROR_GOLD_SHORTAGE : ErrorCode.ERROR_OK;
                 if (error == ErrorCode.ERROR_OK)
                 {
                     pet.Alive = true;
-                    this.Gold(c.Role, -ReviveCost);
                     c.Send(new Notify_Self_Pet_Status_Change_In_Backpack_26102 { ChangedPetStatus = { PetStatus(c.Role, pet) } });
                     Console.WriteLine($"{c.Role.Name}'s pet came back to life");
                 }

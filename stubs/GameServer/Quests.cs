@@ -83,10 +83,9 @@ namespace GameServer
                 JsonData row = CareerRow(m.QuestIndex);
                 ErrorCode error = row == null || c.Role.CareerTask != m.QuestIndex ? ErrorCode.ERROR_QUEST_DOES_NOT_EXIST
                         : CareerMonsters(m.QuestIndex).Any(k => c.Role.CareerKills[k.Key] < k.Value) ? ErrorCode.ERROR_QUEST_NOT_COMPLETED
-                        : c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_GOLD] < (int)row["RequireMoney"] ? ErrorCode.ERROR_GOLD_SHORTAGE : ErrorCode.ERROR_OK;
+                        : !this.Pay(c.Role, MessageEntityPropID.ENTITY_PROP_GOLD, (int)row["RequireMoney"]) ? ErrorCode.ERROR_GOLD_SHORTAGE : ErrorCode.ERROR_OK;
                 if (error == ErrorCode.ERROR_OK)
                 {
-                    this.Gold(c.Role, -(int)row["RequireMoney"]);
                     (c.Role.CareerDone, c.Role.CareerTask) = (m.QuestIndex, 0);
                     c.Role.CareerKills.Clear();
                     c.Role.ClassLevel++;

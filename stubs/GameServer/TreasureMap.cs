@@ -13,7 +13,7 @@ namespace GameServer
     {
         private const int TreasureSeconds = 60, TreasureMonsters = 2, TreasureFence = 6;
 
-        private readonly Dictionary<long, (Role role, int npc, int sceneId, int x, int y)> statues = new Dictionary<long, (Role, int, int, int, int)>();
+        private readonly Dictionary<long, (Role role, int sceneId, int x, int y)> statues = new Dictionary<long, (Role, int, int, int)>();
         private readonly Dictionary<Role, (List<Monster> monsters, DateTime ends)> treasureTasks = new Dictionary<Role, (List<Monster>, DateTime)>();
 
         private void RegisterTreasureMapHandlers()
@@ -93,7 +93,7 @@ namespace GameServer
             }
             (int npc, int x, int y) = (int.Parse(words[2]), int.Parse(words[3]), int.Parse(words[4]));
             long id = ++this.nextId;
-            this.statues[id] = (role, npc, role.SceneId, x, y);
+            this.statues[id] = (role, role.SceneId, x, y);
             Tell(role, new Notify_Treasure_Map_Statue_Has_Been_Generated_27300 { SceneID = role.SceneId, PosX = x, PosY = y, LeftTime = TreasureSeconds });
             Tell(role, new Scene_Notify_Self_Other_Entity_Enter_22023
             {
