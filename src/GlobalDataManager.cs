@@ -646,12 +646,7 @@ namespace ETHotfix
 
         public static int WareHouseRows = 1;
 
-        public static readonly List<KnapsackDataItem> NPCMergeItems = new List<KnapsackDataItem>()
-    {
-            new KnapsackDataItem(),new KnapsackDataItem(),new KnapsackDataItem(),
-            new KnapsackDataItem(),new KnapsackDataItem(),new KnapsackDataItem(),
-            new KnapsackDataItem(),new KnapsackDataItem(),new KnapsackDataItem()
-    };
+        public static readonly List<KnapsackDataItem> NPCMergeItems = new List<KnapsackDataItem>();
 
 
         public static readonly Dictionary<EquipmentPart, KnapsackDataItem> KnapsackEquipmentItems =

@@ -21,6 +21,17 @@ namespace Tests
             this.client.Click("InlayCanvas/Options/" + operation);
         }
 
+        [Fact, Order(299)]
+        public void TheRestorerOpenedFirstShowsItsPanelWithTheBackpack()
+        {
+            // No crafting panel has been used in this session before.
+            this.VisitNpc("NPC_Restorer", 273, 261);
+            this.client.Shows("NPCReductionCanvas");
+            this.client.Shows("KnapsackCanvas");
+            this.client.Click("KnapsackCanvas/CloseBtn");
+            Assert.Null(Player.Program.Find("NPCReductionCanvas"));
+        }
+
         [Fact, Order(300)]
         public void RaiseAnItemALevelWithJewelsAtTheChaosGoblin()
         {

@@ -28,6 +28,7 @@ namespace Tests
             long gold = Gold;
             this.client.Click("MainCanvas/Task/Content/Item0");
             this.client.WaitServerSaid("Arthur took the reward of Spider Hunt", before);
+            this.client.Says("HintCanvas/Text", "Quest completed Obtained Goldx200  EXPx100");
             Assert.True(this.client.Until(() => Gold == gold + 200));
         }
 
