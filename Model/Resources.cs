@@ -134,8 +134,9 @@ namespace ETModel
     /// The views that ship with the Model: for a prefab that has no art here, the parts of it that the code
     /// reads by their names (grid cells named by their coordinates, equipment slots by their number). Each
     /// line of View.&lt;prefab&gt; is a path below the prefab ("." is the prefab itself), where {a-b} stands for
-    /// each number from a to b, then the components that part has, tag=&lt;tag&gt; for its tag, hidden if it starts hidden, and
-    /// refers=&lt;path&gt;[;&lt;path&gt;] for parts elsewhere in the prefab that its MonoReference holds (paths from it, ".." a step up).
+    /// each number from a to b, then the components that part has, tag=&lt;tag&gt; for its tag, hidden if it starts hidden,
+    /// refers=&lt;path&gt;[;&lt;path&gt;] for parts elsewhere in the prefab that its MonoReference holds (paths from it, ".." a step up),
+    /// group=&lt;path&gt; for a toggle of the ToggleGroup at that path from it, which starts off, and on for the toggle that starts on.
     /// </summary>
     public static class View
     {
@@ -169,6 +170,18 @@ namespace ETModel
                         else if (component.StartsWith("refers="))
                         {
                             part.gameObject.GetMonoReference().refers = component.Substring(7);
+                        }
+                        else if (component.StartsWith("group="))
+                        {
+                            // One of a group of toggles, which start off.
+                            Transform holder = component.Substring(6).Split('/').Aggregate(part, (at, step) => step == ".." ? at.parent : at.Find(step));
+                            Toggle toggle = part.gameObject.GetComponent<Toggle>();
+                            toggle.group = holder.gameObject.GetComponent<ToggleGroup>() ?? holder.gameObject.AddComponent<ToggleGroup>();
+                            toggle.SetIsOnWithoutNotify(false);
+                        }
+                        else if (component == "on")
+                        {
+                            part.gameObject.GetComponent<Toggle>().SetIsOnWithoutNotify(true);
                         }
                         else if (component.StartsWith("tag="))
                         {

@@ -8,6 +8,7 @@
 //   drag <path> <path>    drags what is at the first path and drops it on the second
 //   press <path>          holds the mouse button down on that path; release <path> lets it go
 //   type <path> <text>    types into the InputField at that path and ends the edit
+//   key <KeyCode> [s]     holds the key for that many seconds (none: one frame), e.g. key W 2 walks ahead
 //   show                  prints the visible UI with each Text's content and each Toggle's state
 //   quit                  ends the program
 using System;
@@ -53,7 +54,15 @@ namespace Player
             {
                 while (commands.TryDequeue(out string command))
                 {
-                    Console.WriteLine(Run(command));
+                    // What the program throws is logged and it goes on, as under Unity.
+                    try
+                    {
+                        Console.WriteLine(Run(command));
+                    }
+                    catch (Exception e)
+                    {
+                        UnityEngine.Debug.LogError(e);
+                    }
                 }
                 double now = clock.Elapsed.TotalSeconds;
                 EngineLoop.Tick((float)(now - last));
@@ -87,8 +96,11 @@ namespace Player
                     return Pointer(Find(parts[1]), ExecuteEvents.pointerDownHandler);
                 case "release" when parts.Length > 1:
                     return Pointer(Find(parts[1]), ExecuteEvents.pointerUpHandler);
+                case "key" when parts.Length > 1 && Enum.TryParse(parts[1], out KeyCode key):
+                    Input.Hold(key, parts.Length > 2 ? float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture) : 0);
+                    return "ok";
                 default:
-                    return "commands: click <path>, tap <x> <y>, drag <path> <path>, press <path>, release <path>, type <path> <text>, show, quit";
+                    return "commands: click <path>, tap <x> <y>, drag <path> <path>, press <path>, release <path>, type <path> <text>, key <KeyCode> [seconds], show, quit";
             }
         }
 

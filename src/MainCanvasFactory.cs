@@ -29,6 +29,7 @@ namespace ETHotfix
             ui.AddComponent<MainCanvasBuffComponent>();
             ui.AddComponent<MainCanvasHuntingLog>();
             ui.AddComponent<MainCanvasFpsComponent>();
+            ui.AddComponent<MainCanvasJointedArmComponent>();
             return ui;
         }
     }

@@ -16,17 +16,13 @@ namespace Tests
         [Fact, Order(950)]
         public void SignInThroughThePhoneSdk()
         {
-            // A build for the UpLown SDK: the phone SDK hands the game its sign-in token before the start screen.
-            this.client.Init.e_SDK = ETModel.E_SDK.UpLown;
-            ETModel.SDKMessageCallback.Instance.OnExternalMessage("LoginTokenqq-777");
-            UGUIComponent.Instance.VisibleUI(UIType.AnnouncementCanvas);
-            this.client.Click("AnnouncementCanvas/StartBtn");
-            this.client.Shows("LoginCanvas");
-            Assert.Null(Player.Program.Find("LoginCanvas/Login"));
-            this.client.Click("LoginCanvas/SdkBtn");
-            this.client.Shows("ChooseServerCanvas");
+            // A build for the UpLown SDK: the phone signs its user in and hands the game the token that SdkBtn signs in with.
+            using Restarted uplown = new Restarted("--sdk UpLown");
+            uplown.When("AnnouncementCanvas", "click AnnouncementCanvas/StartBtn");
+            uplown.When("SdkBtn (button)", "click LoginCanvas/SdkBtn");
+            uplown.When("ChooseServerCanvas");
             int before = this.client.ServerLines;
-            this.client.Server("roles sdk:qq-777");
+            this.client.Server("roles sdk:phone");
             Assert.Equal("roles: ", this.client.WaitServerSaid("roles:", before));
         }
     }

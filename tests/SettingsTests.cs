@@ -49,15 +49,15 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "LocalBinaryData" + Application.companyName + ".bin")));
         }
 
-        /// <summary>Player started again on the same data, as a user would; its console is read for what it shows.</summary>
+        /// <summary>Player started again on the same data, as a user would, with its options; its console is read for what it shows.</summary>
         private sealed class Restarted : IDisposable
         {
             private readonly Process process;
             private readonly StringBuilder output = new StringBuilder();
 
-            public Restarted()
+            public Restarted(string options = "")
             {
-                this.process = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Player.dll")}\"")
+                this.process = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Player.dll")}\" {options}")
                 {
                     RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false,
                 });

@@ -110,6 +110,21 @@ namespace Tests
             this.client.Click("ConversionCodeCanvas/CloseBtn");
         }
 
+        [Fact, Order(13)]
+        public void AnExpiredGameCardRefusesMovingWithAHeldKey()
+        {
+            this.client.Server("buff Arthur 62 1000");
+            this.client.Says("ConfirmCanvas/tipTxt", "Game card expired. Please renew\nClick Cancel to exit the game");
+            this.client.Click("ConfirmCanvas/btnYes");
+            Vector3 at = this.Role.Transfrom.position;
+            this.client.Do("key W 1");
+            this.client.Says("HintCanvas/Text", "Thẻ game đã hết hạn, vui lòng mua thẻ mới");
+            this.client.Frames(60);
+            Assert.Equal(at, this.Role.Transfrom.position);
+            this.client.Server("buff Arthur 61 1000");
+            Assert.True(this.client.Until(() => !GlobalDataManager.isExpire));
+        }
+
         [Fact, Order(855)]
         public void AnExpiredGameCardRefusesAutoBattleUntilItIsRenewed()
         {

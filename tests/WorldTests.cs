@@ -22,6 +22,16 @@ namespace Tests
             Assert.True((this.Role.Transfrom.position - new Vector3(241, this.Role.Transfrom.position.y, 251)).magnitude < 1);
         }
 
+        [Fact, Order(12)]
+        public void HoldingAKeyWalksTheRole()
+        {
+            Vector3 from = this.Role.Transfrom.position;
+            int before = this.client.ServerLines;
+            this.client.Do("key W 1");
+            this.client.WaitServerSaid("Arthur moved to", before);
+            Assert.True(this.client.Until(() => (this.Role.Transfrom.position - from).magnitude > 2));
+        }
+
         [Fact, Order(101)]
         public void PutASkillOnTheBarAndCastItOnAMonster()
         {

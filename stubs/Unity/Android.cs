@@ -1,6 +1,8 @@
-// Plain stand-in for Unity's bridge to Android, and the phone's billing. There is no phone here: every
-// call is taken and answers its type's default (an object type answers a fresh object). A payment
-// ("goPay") is kept as an order that stays unpaid: no payment succeeds here.
+// Plain stand-in for Unity's bridge to Android, the phone's sign-in and its billing. There is no phone here:
+// every call is taken and answers its type's default (an object type answers a fresh object). The SDK's
+// start ("goSDKInit") signs the phone's user in (the setting PHONE_USER, by default "phone") and sends the
+// game "LoginToken<the user's id>" as the phone does, through Unity's UnitySendMessage to the game's root
+// object. A payment ("goPay") is kept as an order that stays unpaid: no payment succeeds here.
 using System;
 using System.Collections.Generic;
 
@@ -24,7 +26,15 @@ namespace UnityEngine
             {
                 Orders.Add((pay[0], pay[4], false));
             }
+            else if (methodName == "goSDKInit")
+            {
+                UnitySendMessage("Init", "OnExternalMessage", "LoginToken" + (Environment.GetEnvironmentVariable("PHONE_USER") ?? "phone"));
+            }
         }
+
+        /// <summary>As the phone reaches the game: the message is sent to the named object during the next frame.</summary>
+        private static void UnitySendMessage(string objectName, string methodName, string message) =>
+                EngineLoop.After(0, () => GameObject.Find(objectName)?.SendMessage(methodName, message));
 
         public ReturnType Call<ReturnType>(string methodName, params object[] args)
         {

@@ -45,7 +45,7 @@ namespace DG.Tweening
         {
             foreach (Tween tween in running.ToList())
             {
-                tween.Step(Time.deltaTime);
+                EngineLoop.Guard(() => tween.Step(Time.deltaTime));
             }
         }
 

@@ -126,13 +126,21 @@ namespace UnityEngine
         Alpha4 = 52,
         Alpha5 = 53,
         Alpha6 = 54,
+        A = 97,
+        D = 100,
         Q = 113,
         R = 114,
+        S = 115,
+        W = 119,
         Keypad1 = 257,
         Keypad2 = 258,
         Keypad3 = 259,
         Keypad5 = 261,
         Keypad6 = 262,
+        UpArrow = 273,
+        DownArrow = 274,
+        RightArrow = 275,
+        LeftArrow = 276,
     }
 
     public struct Touch
@@ -143,12 +151,26 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// There is no keyboard or touch screen here; the host can click the mouse (Click), which holds the left
-    /// button down for the next frame.
+    /// There is no touch screen here. The host clicks the mouse (Click), which holds the left button down for
+    /// the next frame, and holds keys (Hold); the Horizontal and Vertical axes follow W/A/S/D and the arrow
+    /// keys as Unity's default input does, easing towards the keys held at 3 a second and snapping to 0 when
+    /// turned the other way.
     /// </summary>
     public static class Input
     {
         private static int clickFrame = -1;
+
+        /// <summary>The keys held: the frame each went down, the time it is let go and the frame it went up.</summary>
+        private static readonly Dictionary<KeyCode, (int down, float until, int up)> keys = new Dictionary<KeyCode, (int, float, int)>();
+
+        /// <summary>The keys that move each axis up and down.</summary>
+        private static readonly Dictionary<string, (KeyCode[] up, KeyCode[] down)> axisKeys = new Dictionary<string, (KeyCode[], KeyCode[])>
+        {
+            ["Horizontal"] = (new[] { KeyCode.D, KeyCode.RightArrow }, new[] { KeyCode.A, KeyCode.LeftArrow }),
+            ["Vertical"] = (new[] { KeyCode.W, KeyCode.UpArrow }, new[] { KeyCode.S, KeyCode.DownArrow }),
+        };
+
+        private static readonly Dictionary<string, float> axes = axisKeys.Keys.ToDictionary(name => name, name => 0f);
 
         public static Vector3 mousePosition { get; private set; }
         public static bool mousePresent => true;
@@ -162,14 +184,42 @@ namespace UnityEngine
             clickFrame = Time.frameCount + 1;
         }
 
+        /// <summary>Stand-in only: the key goes down in the next frame and is let go after that many seconds.</summary>
+        public static void Hold(KeyCode key, float seconds) => keys[key] = (Time.frameCount + 1, Time.time + seconds, int.MaxValue);
+
+        /// <summary>At the start of each frame: keys whose time is up are let go, and the axes follow the keys held.</summary>
+        internal static void NextFrame()
+        {
+            foreach (KeyValuePair<KeyCode, (int down, float until, int up)> key in keys.ToList())
+            {
+                if (key.Value.up < Time.frameCount)
+                {
+                    keys.Remove(key.Key);
+                }
+                else if (key.Value.up == int.MaxValue && key.Value.down < Time.frameCount && key.Value.until <= Time.time)
+                {
+                    keys[key.Key] = (key.Value.down, key.Value.until, Time.frameCount);
+                }
+            }
+            foreach (string name in axisKeys.Keys)
+            {
+                float target = GetAxisRaw(name), value = target * axes[name] < 0 ? 0 : axes[name], step = 3 * Time.deltaTime;
+                axes[name] = target != 0 ? Mathf.Clamp(value + target * step, -1, 1) : Math.Abs(value) <= step ? 0 : value - Math.Sign(value) * step;
+            }
+        }
+
         public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
-        public static bool GetKeyDown(KeyCode key) => false;
-        public static bool GetKeyUp(KeyCode key) => false;
+        public static bool GetKeyDown(KeyCode key) => keys.TryGetValue(key, out var k) && k.down == Time.frameCount;
+        public static bool GetKeyUp(KeyCode key) => keys.TryGetValue(key, out var k) && k.up == Time.frameCount;
         public static bool GetMouseButton(int button) => GetMouseButtonDown(button);
         public static bool GetMouseButtonDown(int button) => button == 0 && Time.frameCount == clickFrame;
         public static bool GetMouseButtonUp(int button) => button == 0 && Time.frameCount == clickFrame + 1;
-        public static float GetAxis(string axisName) => 0;
-        public static float GetAxisRaw(string axisName) => 0;
+        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float value) ? value : 0;
+
+        public static float GetAxisRaw(string axisName) => axisKeys.TryGetValue(axisName, out var keysOf)
+                ? (keysOf.up.Any(Held) ? 1 : 0) - (keysOf.down.Any(Held) ? 1 : 0) : 0;
+
+        private static bool Held(KeyCode key) => keys.TryGetValue(key, out var k) && k.down <= Time.frameCount && Time.frameCount < k.up;
     }
 
     public static class GUIUtility

@@ -234,6 +234,16 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Calls the named method that takes the value on each script of this object; what it throws is logged.</summary>
+        public void SendMessage(string methodName, object value)
+        {
+            foreach (MonoBehaviour behaviour in this.components.OfType<MonoBehaviour>().ToList())
+            {
+                MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { value.GetType() }, null);
+                EngineLoop.Guard(() => method?.Invoke(behaviour, new[] { value }));
+            }
+        }
+
         public T AddComponent<T>() where T : Component => (T)this.AddComponent(typeof(T));
 
         public Component AddComponent(Type type)
@@ -778,6 +788,7 @@ namespace UnityEngine
         public static void Tick(float deltaTime)
         {
             Time.Advance(deltaTime);
+            Input.NextFrame();
             behaviours.RemoveAll(b => b.destroyed);
             List<MonoBehaviour> running = behaviours.Where(b => b.Runs).ToList();
             foreach (MonoBehaviour behaviour in running.Where(b => !b.lifecycleStarted))
@@ -795,13 +806,26 @@ namespace UnityEngine
             }
             List<(float time, Action action)> due = delayed.Where(d => d.time <= Time.time).ToList();
             delayed.RemoveAll(due.Contains);
-            due.ForEach(d => d.action());
-            FrameUpdate?.Invoke();
+            due.ForEach(d => Guard(d.action));
+            Array.ForEach(FrameUpdate?.GetInvocationList() ?? new Delegate[0], d => Guard((Action)d));
             foreach (MonoBehaviour behaviour in running.Where(b => b.Runs))
             {
                 Call(behaviour, "LateUpdate");
             }
-            FrameLateUpdate?.Invoke();
+            Array.ForEach(FrameLateUpdate?.GetInvocationList() ?? new Delegate[0], d => Guard((Action)d));
+        }
+
+        /// <summary>Runs the action; what it throws is logged and the frame goes on, as in Unity.</summary>
+        public static void Guard(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                Debug.LogError(e);
+            }
         }
 
         /// <summary>Sends the application-quit message to every live behaviour.</summary>

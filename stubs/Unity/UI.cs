@@ -1,4 +1,5 @@
-// Plain stand-in for Unity's UI, events and event system: controls keep their state and fire their events.
+// Plain stand-in for Unity's UI, events and event system: controls keep their state and fire their events;
+// a listener or handler that throws is logged and the others still run, as in Unity.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,7 +29,7 @@ namespace UnityEngine.Events
         {
             foreach (UnityAction listener in this.listeners.ToList())
             {
-                listener();
+                EngineLoop.Guard(() => listener());
             }
         }
     }
@@ -45,7 +46,7 @@ namespace UnityEngine.Events
         {
             foreach (UnityAction<T0> listener in this.listeners.ToList())
             {
-                listener(arg0);
+                EngineLoop.Guard(() => listener(arg0));
             }
         }
     }
@@ -217,13 +218,13 @@ namespace UnityEngine.EventSystems
         public static EventFunction<IDragHandler> dragHandler => (h, d) => h.OnDrag((PointerEventData)d);
         public static EventFunction<IEndDragHandler> endDragHandler => (h, d) => h.OnEndDrag((PointerEventData)d);
 
-        /// <summary>Calls the functor on each enabled component of the target that handles T.</summary>
+        /// <summary>Calls the functor on each enabled component of the target that handles T; one that throws is logged.</summary>
         public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
         {
             List<T> handlers = target.GetComponents<T>().Where(h => !(h is Behaviour b) || b.isActiveAndEnabled).ToList();
             foreach (T handler in handlers)
             {
-                functor(handler, eventData);
+                EngineLoop.Guard(() => functor(handler, eventData));
             }
             return handlers.Count > 0;
         }
@@ -305,21 +306,40 @@ namespace UnityEngine.UI
 
         public ToggleEvent onValueChanged = new ToggleEvent();
 
+        /// <summary>
+        /// The group this toggle is one of, as the prefab sets it: a toggle turned on turns the others off, and
+        /// the one that is on can't be turned off.
+        /// </summary>
+        public ToggleGroup group;
+
         public bool isOn
         {
             get => this.isOnValue;
             set
             {
-                if (this.isOnValue == value)
+                bool grouped = this.group != null && this.group.isActiveAndEnabled && this.isActiveAndEnabled;
+                if (this.isOnValue == value || grouped && !value && !this.group.Toggles().Any(t => t != this && t.isOnValue))
                 {
                     return;
                 }
                 this.isOnValue = value;
+                foreach (Toggle other in grouped && value ? this.group.Toggles().Where(t => t != this && t.isOnValue) : Enumerable.Empty<Toggle>())
+                {
+                    other.isOnValue = false;
+                    other.onValueChanged.Invoke(false);
+                }
                 this.onValueChanged.Invoke(value);
             }
         }
 
         public void SetIsOnWithoutNotify(bool value) => this.isOnValue = value;
+    }
+
+    /// <summary>The toggles whose group this is: at most one of them is on, and once one is on, one stays on.</summary>
+    public class ToggleGroup : UIBehaviour
+    {
+        /// <summary>Those of its toggles that are active and enabled, as a group knows only those.</summary>
+        internal IEnumerable<Toggle> Toggles() => this.transform.root.GetComponentsInChildren<Toggle>().Where(t => t.group == this && t.enabled);
     }
 
     public class Slider : Selectable
