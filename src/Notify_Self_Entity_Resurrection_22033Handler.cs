@@ -18,9 +18,10 @@ namespace ETHotfix
             data.CurLocationY = node1.z;
             SessionComponent.Instance.SendMessage(data);
             MapNames selectMapName = (MapNames)message.NewSceneID;
-            // As with teleport, the spawn position is set before the scene load starts.
+            // As with teleport, the spawn position is set before the scene load starts. The scene is
+            // loaded again even when it is the current one.
             SceneComponent.Instance.MessagePosition = Struct_Position_In_SceneExtend.ToMessagePosition(message.NewPosition);
-            SceneComponent.Instance.LoadScene(selectMapName.ToString());
+            SceneComponent.Instance.LoadScene(selectMapName.ToString(), null, false);
         }
     }
 }

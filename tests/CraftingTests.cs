@@ -99,6 +99,20 @@ namespace Tests
             this.client.Click("NPCGemCombinCanvas/tipWindow/YesBtn");
             this.client.WaitServerSaid("Arthur split a bundle of 10 Jewel of Bless", before);
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 24013) == 10));
+
+            // Jewels of Creation make a Bundle of Creation.
+            for (int i = 0; i < 10; i++)
+            {
+                this.client.Server("give Arthur 24022");
+            }
+            Assert.True(this.client.Until(() => Count(24022) == 10));
+            this.client.Click("NPC_GemMaster");
+            this.client.Click("NPCGemCombinCanvas/tipWindow/HeChengBtn");
+            this.client.Click("NPCGemCombinCanvas/ChuangZaoBtn");
+            this.client.Click("NPCGemCombinCanvas/Combin1");
+            this.client.Click("NPCGemCombinCanvas/tipWindow/YesBtn");
+            this.client.WaitServerSaid("Arthur bundled 10 Jewel of Creation", before);
+            Assert.True(this.client.Until(() => Count(24022) == 0 && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22094 && i.ITEM_VALUE_QUANTITY == 10)));
         }
 
         private static KnapsackDataItem Item(long configId, int type = (int)EItemType.ITEM_TYPE_CONSUMABLES, int level = 0)

@@ -174,5 +174,77 @@ namespace Tests
             this.client.Click("SelectOtherPlayerCanvas/goodsSureBtn");
             this.client.WaitServerSaid("Arthur gave Small Healing Potion to Lancelot", before);
         }
+
+        private static int Count(long configId) => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == configId);
+
+        [Fact, Order(207)]
+        public void OrganisingTheBackpackKeepsItsNewPlacesForWhatComesNext()
+        {
+            // A potion put in the far corner comes back among the others when the backpack is organised.
+            this.client.Server("give Arthur 120000004");
+            Assert.True(this.client.Until(() => Count(120000004) == 1));
+            this.client.Click("MainCanvas/DCenter/Frame_Bag_Test");
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(120000004)} KnapsackCanvas/Grids2/7_7");
+            Assert.True(this.client.Until(() => Cell(120000004) == "7_7"));
+            int before = this.client.ServerLines;
+            this.client.Click("KnapsackCanvas/CacheBtn");
+            this.client.WaitServerSaid("Arthur organised the backpack: done", before);
+            Assert.NotEqual("7_7", Cell(120000004));
+
+            // The next item goes where the organised backpack has room, on no other.
+            this.client.Server("give Arthur 120000004");
+            Assert.True(this.client.Until(() => Count(120000004) == 2));
+            Assert.False(GlobalDataManager.KnapsackItems.Values
+                    .SelectMany(i => Enumerable.Range(i.PosInBackpackX, i.ITEM_VALUE_X).SelectMany(x => Enumerable.Range(i.PosInBackpackY, i.ITEM_VALUE_Y).Select(y => (x, y))))
+                    .GroupBy(cell => cell).Any(g => g.Count() > 1), Backpack());
+        }
+
+        [Fact, Order(208)]
+        public void ADroppedItemLiesOnTheGroundUntilItIsPickedUp()
+        {
+            int before = this.client.ServerLines;
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(120000004)} KnapsackCanvas/DelImage");
+            this.client.WaitServerSaid("Arthur dropped Large Mana Potion", before);
+            Assert.True(this.client.Until(() => UnitEntityComponent.Instance.knapsackDic.Values.Any(k => k.Config.Id == 120000004) && Count(120000004) == 1));
+            this.client.Click("KnapsackCanvas/CloseBtn");
+
+            // It lies where the role stands: once "pick up everything" is on, it comes back.
+            Assert.Null(this.client.ServerSaid("Arthur picked up", before));
+            this.client.Click("MainCanvas/LTImage/SettingBtn");
+            this.client.Click("OnHookSettingCanvas/Page2/pickUpProp");
+            this.client.Click("OnHookSettingCanvas/CloseBtn");
+            this.client.WaitServerSaid("Arthur picked up Large Mana Potion", before);
+            Assert.True(this.client.Until(() => Count(120000004) == 2 && !UnitEntityComponent.Instance.knapsackDic.Values.Any(k => k.Config.Id == 120000004)));
+            this.client.Click("MainCanvas/LTImage/SettingBtn");
+            this.client.Click("OnHookSettingCanvas/Page2/pickUpProp");
+            this.client.Click("OnHookSettingCanvas/CloseBtn");
+        }
+
+        [Fact, Order(870)]
+        public void ARenameCardRenamesTheRoleToANameNoOneHas()
+        {
+            this.client.Server("give Arthur 24220");
+            this.client.Server("give Arthur 24220");
+            Assert.True(this.client.Until(() => Count(24220) == 2));
+            this.client.Click("MainCanvas/DCenter/Frame_Bag_Test");
+            void Rename(string name)
+            {
+                this.client.Do($"press KnapsackCanvas/Grids2/{Cell(24220)}");
+                this.client.Do($"release KnapsackCanvas/Grids2/{Cell(24220)}");
+                this.client.Type("KnapsackCanvas/Rename/InputField", name);
+                this.client.Click("KnapsackCanvas/Rename/btn_yes");
+            }
+            Rename("Lancelot");
+            this.client.Says("HintCanvas/Text", ErrorCode.ERROR_GAME_NAME_EXIST.GetString());
+            int before = this.client.ServerLines;
+            Rename("Percival");
+            this.client.WaitServerSaid("Arthur is now called Percival", before);
+            Assert.True(this.client.Until(() => this.Role.RoleName == "Percival" && Count(24220) == 1));
+            this.client.Server("roles " + Phone);
+            Assert.Equal("roles: Percival", this.client.WaitServerSaid("roles:", before));
+            Rename("Arthur");
+            this.client.WaitServerSaid("Percival is now called Arthur", before);
+            this.client.Click("KnapsackCanvas/CloseBtn");
+        }
     }
 }

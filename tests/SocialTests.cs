@@ -115,6 +115,29 @@ namespace Tests
             Assert.True(this.client.Until(() => GlobalDataManager.myStatusInTeam == null));
         }
 
+        [Fact, Order(604)]
+        public void AKillerIsAnEnemyWithARedNameUntilTakenOffTheList()
+        {
+            int before = this.client.ServerLines;
+            this.client.Server("pk Lancelot Arthur");
+            Assert.True(this.client.Until(() => this.Role.IsDie));
+            this.client.WaitServerSaid("Arthur came back to life", before);
+            Assert.True(this.client.Until(() => !this.Role.IsDie && this.Role.Property.ENTITY_PROP_HP > 0));
+            // The killer's name is red for those who see him.
+            Assert.True(this.client.Until(() => UnitEntityComponent.Instance.units.Values.OfType<RoleEntity>().FirstOrDefault(r => r.RoleName == "Lancelot")?.redNameTime >= RoleEntity.minRedNameTime));
+
+            if (Player.Program.Find("MainCanvas/DCenter/Frame_Friend_Test") == null)
+            {
+                this.client.Click("MainCanvas/DCenter/Frame_Menu_Test");
+            }
+            this.client.Click("MainCanvas/DCenter/Frame_Friend_Test");
+            this.client.Click("FriendCanvas/Background/ChouRenBtn");
+            Assert.True(this.client.Until(() => Player.Program.Find("FriendCanvas/Background/Content/[Lancelot]") != null));
+            this.client.Click("FriendCanvas/Background/Content/[Lancelot]/DeleteBtn");
+            this.client.WaitServerSaid("Arthur took Lancelot off the enemy list", before);
+            this.client.Click("FriendCanvas/CloseButton");
+        }
+
         [Fact, Order(605)]
         public void FoundAWarAllianceAppointAMemberAndDisbandIt()
         {
@@ -140,6 +163,16 @@ namespace Tests
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/AppointBtn");
             this.client.Click("WarAllianceCanvas/Win/SetJob/ConfirmBtn");
             this.client.WaitServerSaid("Arthur appointed Lancelot as DeputyLeader", before);
+
+            // Lancelot is put out, and the list the server gives no longer holds him.
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/TeamInfoList/Viewport/Content/[Lancelot]");
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/KickOutBtn");
+            this.client.Click("WarAllianceCanvas/Win/ApplyJoin/ConfirmBtn");
+            this.client.WaitServerSaid("Arthur put Lancelot out of the alliance RoundTable", before);
+            this.client.Click("WarAllianceCanvas/Win/InputNameError/ConfirmBtn");
+            this.client.Click("WarAllianceCanvas/bg/WarAlliance/TeamBtn");
+            this.Settle();
+            Assert.Null(Player.Program.Find("WarAllianceCanvas/bg/WarAlliance/Second/TeamInfoList/Viewport/Content/[Lancelot]"));
 
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/WABtn");
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/First/First_DisbandBtn");

@@ -39,6 +39,17 @@ namespace Tests
             }
         }
 
+        [Fact, Order(111)]
+        public void ARequestTheServerDoesNotCarryOutIsAnsweredWithAnError()
+        {
+            // The siege throne: its trigger lives in its map's scene, and the server stand-in has no siege.
+            int error = -1;
+            SessionComponentHelper.Call<ETHotfix.WarAllianceMsg.G2C_BFGSiegeCitySitThroneResponse>(SessionComponent.Instance, new ETHotfix.WarAllianceMsg.C2G_BFGSiegeCitySitThroneRequest())
+                    .Then(reply => error = reply.Error);
+            Assert.True(this.client.Until(() => error != -1));
+            Assert.Equal((int)ETHotfix.ErrorCode.ERROR_UNKNOWN, error);
+        }
+
         private static List<Text> Numbers(string text) =>
                 Player.Program.Find("DamageCanvas").GetComponentsInChildren<Text>().Where(t => t.text == text && t.gameObject.activeSelf).ToList();
 

@@ -45,7 +45,7 @@ namespace GameServer
                     return "roles: " + string.Join(", ", this.accounts[words[1]].Roles.Values.Select(r => r.Name));
                 default:
                     return this.WorldCommand(words) ?? "commands: account <name> <password>, drop <role>, kick <role>, ban <role> <reason>, roles <account>, "
-                            + "bot <name> <class> <map> <x> <y> (a player the stand-in plays), trade <bot> <role>, endtrade <bot>, stall <bot> <price>, buystall <bot> <role>, consign <bot> <price>, say <bot> <text>, banchat <role> <type>, befriend <bot> <role>, teaminvite <bot> <role>, joinalliance <bot> <role>, givepet <role> <pet index>, killpet <role>, quest <role> <task id>, energy <role> <lottery energy>, dungeon <Config_DungeonInfo id> <seconds open>, buff <role> <buff index> <seconds>, give <role> <item index> [quantity], level <role> <level> <class level>, boss <monster index> <map> <x> <y> <seconds to come>";
+                            + "bot <name> <class> <map> <x> <y> (a player the stand-in plays), trade <bot> <role>, endtrade <bot>, stall <bot> <price>, buystall <bot> <role>, consign <bot> <price>, say <bot> <text>, banchat <role> <type>, befriend <bot> <role>, teaminvite <bot> <role>, joinalliance <bot> <role>, applyalliance <bot> <role>, pk <bot> <role>, givepet <role> <pet index>, killpet <role>, quest <role> <task id>, energy <role> <lottery energy>, dungeon <Config_DungeonInfo id> <seconds open>, buff <role> <buff index> <seconds>, give <role> <item index> [quantity], level <role> <level> <class level>, boss <monster index> <map> <x> <y> <seconds to come>";
             }
         }
     }

@@ -295,12 +295,15 @@ namespace GameServer
             this.On<Request_Npc_Merge_Gems_27016>((c, m) =>
             {
                 List<Item> jewels = Bundles.TryGetValue(m.MergeMethod, out var kind) ? c.Role.Backpack.Where(i => i.Index == kind.jewel).Take(m.Number).ToList() : new List<Item>();
-                bool ok = m.Number > 0 && jewels.Count == m.Number;
-                c.Send(new Response_Npc_Merge_Gems_27017 { MergeMethod = m.MergeMethod, Number = m.Number, Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT });
-                if (ok)
+                // The bundle takes the jewels' place or another: nothing is taken unless it can be given.
+                Item bundle = jewels.Count == 0 || ItemInfo(kind.bundle) == null ? null : this.NewItem(kind.bundle, m.Number);
+                ErrorCode error = m.Number <= 0 || jewels.Count != m.Number ? ErrorCode.ERROR_ITEM_DOES_NOT_EXIST_OR_QUANTITY_IS_INSUFFICIENT
+                        : bundle == null || !Place(c.Role.Backpack.Except(jewels).ToList(), BackpackWidth, BackpackHeight, bundle) ? ErrorCode.ERROR_BACKPACK_IS_FULL : ErrorCode.ERROR_OK;
+                c.Send(new Response_Npc_Merge_Gems_27017 { MergeMethod = m.MergeMethod, Number = m.Number, Error = (int)error });
+                if (error == ErrorCode.ERROR_OK)
                 {
                     jewels.ForEach(j => this.OutOfBackpack(c.Role, j));
-                    this.Give(c.Role, kind.bundle, m.Number);
+                    this.IntoBackpack(c.Role, bundle);
                     Console.WriteLine($"{c.Role.Name} bundled {m.Number} {(string)ItemInfo(kind.jewel)["Name"]}");
                 }
             });

@@ -2,6 +2,8 @@
 // warehouse (8 x 16 cells a page); NPCs placed by the client's Config_SceneNPC rows, where a shop NPC
 // (Config_NPC TypeId 1 or 3) sells the goods below and a warehouse NPC (TypeId 2) keeps items and gold; a
 // potion gives back a third of the most HP or MP, and a weapon wears a point with each blow. An
+// item dropped lies on the ground where the role stands, as does the zen a killed monster leaves; those
+// on the map see it, and a role near it picks it up into its backpack (zen into its gold). An
 // item's size, slot, class, price and other properties come from its Config_Server_ItemInfo row.
 using System;
 using System.Collections.Generic;
@@ -44,6 +46,12 @@ namespace GameServer
         private static readonly Dictionary<int, int> Medicines = new Dictionary<int, int> { [1] = 110000003, [2] = 110000004, [3] = 120000002, [4] = 120000004 };
 
         private readonly Dictionary<long, (int npc, Item item)> shelves = new Dictionary<long, (int, Item)>();
+
+        /// <summary>Zen on the ground is an item of this index whose quantity is the amount; the rename card's index.</summary>
+        private const int Zen = 24015, RenameCard = 24220;
+
+        /// <summary>What lies on the ground: the item, its map and cell, and who dropped it.</summary>
+        private readonly List<(Item item, int sceneId, int x, int y, long from)> ground = new List<(Item, int, int, int, long)>();
 
         private static JsonData ItemInfo(int index) => Rows("Config_Server_ItemInfo").FirstOrDefault(r => (int)r["Id"] == index);
 
@@ -207,8 +215,24 @@ namespace GameServer
                     c.Send(ItemProps(shelf.ToArray()));
                 }
             }
+            view.ItemsStatus.Add(this.ground.Where(g => g.sceneId == role.SceneId).Select(GroundStatus));
             c.Send(view);
+            c.Send(new Notify_Self_Warehouse_Capacity_Changes_24170 { EntityUUID = role.Id, Rows = WarehouseHeight });
         }
+
+        /// <summary>The item lies on the ground at that cell of the map, and those there see it.</summary>
+        private void OntoGround(Item item, int sceneId, int x, int y, long from)
+        {
+            this.ground.Add((item, sceneId, x, y, from));
+            this.ToScene(sceneId, new Scene_Notify_Self_Other_Entity_Enter_22023 { ItemsStatus = { GroundStatus(this.ground.Last()) } });
+        }
+
+        private static Struct_Item_Status GroundStatus((Item item, int sceneId, int x, int y, long from) lying) => new Struct_Item_Status
+        {
+            ItemUID = lying.item.Id, Index = lying.item.Index, PosInScene = new Struct_Position_In_Scene { PositionX = lying.x, PositionY = lying.y },
+            DiscardedEntityUUID = lying.from, ItemLevel = lying.item.Level, ItemQuantity = lying.item.Quantity,
+            HasExecllentOption = lying.item.Excellent > 0, HasSet = lying.item.SetId != 0, SetId = lying.item.SetId,
+        };
 
         /// <summary>An NPC's entity id: its Config_SceneNPC row's, above the ids the stand-in hands out.</summary>
         private static long NpcId(JsonData row) => 500000 + (int)row["Id"];
@@ -223,6 +247,25 @@ namespace GameServer
                     (item.X, item.Y) = (m.PosInBackpackX, m.PosInBackpackY);
                 }
                 c.Send(new Notify_Self_Item_Location_Change_In_Backpack_24153 { EntityUUID = c.Role.Id, ItemUUID = m.ItemUUID, PosInBackpackX = item?.X ?? 0, PosInBackpackY = item?.Y ?? 0 });
+            });
+            this.On<C2G_OrganizeBackpackRequest>((c, m) =>
+            {
+                // The new places are taken only if each names an item of the backpack and all of them fit together.
+                List<Item> moved = m.ItemsNewPosition.Select(p => c.Role.Backpack.FirstOrDefault(i => i.Id == p.ItemUID)).ToList();
+                List<(int x, int y)> old = c.Role.Backpack.Select(i => (i.X, i.Y)).ToList();
+                bool ok = !moved.Contains(null) && moved.Distinct().Count() == moved.Count;
+                for (int i = 0; ok && i < moved.Count; i++)
+                {
+                    (moved[i].X, moved[i].Y) = (m.ItemsNewPosition[i].PosInBackpackX, m.ItemsNewPosition[i].PosInBackpackY);
+                }
+                ok = ok && c.Role.Backpack.All(i => Fits(c.Role.Backpack, BackpackWidth, BackpackHeight, i, i.X, i.Y));
+                for (int i = 0; !ok && i < old.Count; i++)
+                {
+                    (c.Role.Backpack[i].X, c.Role.Backpack[i].Y) = old[i];
+                }
+                ErrorCode error = ok ? ErrorCode.ERROR_OK : ErrorCode.ERROR_CANNOT_PLACE_ITEMS_IN_BACKPACK;
+                c.Send(new G2C_OrganizeBackpackResponse { RpcId = m.RpcId, Error = (int)error, Message = ok ? "" : ErrorCodeString.GetString(error) });
+                Console.WriteLine($"{c.Role.Name} organised the backpack: {(ok ? "done" : "refused")}");
             });
             this.On<Request_Entity_Put_On_Items_23100>((c, m) =>
             {
@@ -267,8 +310,53 @@ namespace GameServer
                 if (item != null)
                 {
                     this.OutOfBackpack(c.Role, item);
-                    Console.WriteLine($"{c.Role.Name} dropped {(string)ItemInfo(item.Index)["Name"]}");
+                    this.OntoGround(item, c.Role.SceneId, c.Role.X, c.Role.Y, c.Role.Id);
+                    Console.WriteLine($"{c.Role.Name} dropped {(string)ItemInfo(item.Index)["Name"]} at ({c.Role.X}, {c.Role.Y})");
                 }
+            });
+            // A rename card renames the role to a name no other role has, and is used up.
+            this.On<C2G_ResetRoleNameRequest>((c, m) =>
+            {
+                Item card = c.Role.Backpack.FirstOrDefault(i => i.Id == m.ItemUid && i.Index == RenameCard);
+                ErrorCode error = card == null ? ErrorCode.ERROR_ITEM_DOES_NOT_EXIST : string.IsNullOrWhiteSpace(m.Name) ? ErrorCode.ERROR_NAME_STR
+                        : this.accounts.Values.SelectMany(a => a.Roles.Values).Concat(this.bots).Any(r => r.Name == m.Name) ? ErrorCode.ERROR_GAME_NAME_EXIST : ErrorCode.ERROR_OK;
+                c.Send(new G2C_ResetRoleNameResponse { RpcId = m.RpcId, Error = (int)error, Message = error == ErrorCode.ERROR_OK ? "" : ErrorCodeString.GetString(error) });
+                if (error == ErrorCode.ERROR_OK)
+                {
+                    Console.WriteLine($"{c.Role.Name} is now called {m.Name}");
+                    c.Role.Name = m.Name;
+                    this.OutOfBackpack(c.Role, card);
+                }
+            });
+            this.On<Request_Pick_Up_Items_24000>((c, m) =>
+            {
+                // Within a few cells of it; an item goes where the client asks if it fits there, or else where it fits.
+                var lying = this.ground.FirstOrDefault(g => g.item.Id == m.ItemUUID && g.sceneId == c.Role.SceneId && Math.Abs(g.x - c.Role.X) <= 3 && Math.Abs(g.y - c.Role.Y) <= 3);
+                Item item = lying.item;
+                ErrorCode error = item == null ? ErrorCode.ERROR_ITEM_DOES_NOT_EXIST : ErrorCode.ERROR_OK;
+                if (item != null && item.Index != Zen)
+                {
+                    (item.X, item.Y) = (m.PosInBackpackX, m.PosInBackpackY);
+                    error = Fits(c.Role.Backpack, BackpackWidth, BackpackHeight, item, item.X, item.Y) || Place(c.Role.Backpack, BackpackWidth, BackpackHeight, item)
+                            ? ErrorCode.ERROR_OK : ErrorCode.ERROR_BACKPACK_IS_FULL;
+                }
+                c.Send(new Response_Pick_Up_Items_24001 { ItemUUID = m.ItemUUID, Error = (int)error, Message = error == ErrorCode.ERROR_OK ? "" : ErrorCodeString.GetString(error) });
+                if (error != ErrorCode.ERROR_OK)
+                {
+                    c.Send(new Notify_Request_Error_22999 { Error = (int)error });
+                    return;
+                }
+                this.ground.Remove(lying);
+                this.ToScene(lying.sceneId, new Scene_Notify_Self_Other_Entity_Leave_22024 { Leaveduuid = { item.Id } });
+                if (item.Index == Zen)
+                {
+                    this.Gold(c.Role, item.Quantity);
+                }
+                else
+                {
+                    this.IntoBackpack(c.Role, item);
+                }
+                Console.WriteLine($"{c.Role.Name} picked up {(item.Index == Zen ? item.Quantity + " zen" : (string)ItemInfo(item.Index)["Name"])}");
             });
             this.On<Request_Merge_Single_Items_In_Entity_Backpack_24004>((c, m) =>
             {

@@ -112,7 +112,10 @@ namespace GameServer
             }
         }
 
-        /// <summary>Handles one request: by its own handler, or else by the general rule.</summary>
+        /// <summary>
+        /// Handles one request: by its own handler, or else by the general rule: the server does nothing for it,
+        /// so its reply says so (ERROR_UNKNOWN).
+        /// </summary>
         internal void Handle(Connection connection, ushort opcode, byte[] body)
         {
             if (!this.requestTypes.TryGetValue(opcode, out Type type))
@@ -130,14 +133,17 @@ namespace GameServer
                 }
                 else if (this.replyTypes.TryGetValue(type, out Type replyType))
                 {
-                    connection.Send(Reply(request, replyType));
+                    IMessage reply = Reply(request, replyType);
+                    replyType.GetProperty("Error")?.SetValue(reply, (int)ErrorCode.ERROR_UNKNOWN);
+                    Console.WriteLine($"{type.Name} is not carried out here: answered {ErrorCode.ERROR_UNKNOWN}");
+                    connection.Send(reply);
                 }
             }
         }
 
         /// <summary>
-        /// The general rule: the reply bound to the request, with the fields that share a name copied over, an
-        /// empty status for each one it doesn't carry, and no error.
+        /// The reply bound to the request, with the fields that share a name copied over, an empty status for each
+        /// one it doesn't carry, and no error.
         /// </summary>
         public static IMessage Reply(IMessage request, Type replyType)
         {

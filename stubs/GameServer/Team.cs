@@ -43,17 +43,14 @@ namespace GameServer
                 team.Members.Add(captain);
                 this.teams.Add(team);
             }
+            team.Members.Add(joiner);
+            // Those new to the team (both, when it is formed now) are told of it first; the others, of the joiner.
             foreach (Role member in team.Members)
             {
-                Tell(member, new Notify_Other_Player_Enter_Team_32104 { EnteredPlayerStatus = { InTeam(team, joiner) } });
-            }
-            team.Members.Add(joiner);
-            foreach (Role member in team.Members.Where(m => m == joiner || team.Members.Count == 2))
-            {
-                Tell(member, new Notify_Self_Enter_Team_32102
+                Tell(member, member == joiner || team.Members.Count == 2 ? new Notify_Self_Enter_Team_32102
                 {
                     ChatRoomID = team.Room, SelfStatus = InTeam(team, member), OtherPlayerStatus = { team.Members.Where(o => o != member).Select(o => InTeam(team, o)) },
-                });
+                } : new Notify_Other_Player_Enter_Team_32104 { EnteredPlayerStatus = { InTeam(team, joiner) } });
             }
             this.ToScene(joiner.SceneId, new Brocast_Other_Player_Enter_Team_32150 { EnteredPlayersUUID = { team.Members.Select(m => m.Id) } });
             Console.WriteLine($"{joiner.Name} joined {captain.Name}'s team");

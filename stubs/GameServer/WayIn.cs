@@ -49,6 +49,9 @@ namespace GameServer
         public readonly Dictionary<int, int> CareerKills = new Dictionary<int, int>();
         public readonly HashSet<long> Rooms = new HashSet<long>();
         public readonly HashSet<Role> Friends = new HashSet<Role>(), FriendRequests = new HashSet<Role>(), Blacklist = new HashSet<Role>();
+        /// <summary>The battle mode chosen (BattleMode), and the enemies who killed the role, by id, with when (Unix seconds).</summary>
+        public int BattleMode;
+        public readonly Dictionary<long, long> Enemies = new Dictionary<long, long>();
         public long WarehouseGold;
     }
 
@@ -176,6 +179,8 @@ namespace GameServer
                 }
             });
             this.On<Login_HeartBeat_Request_30>((c, m) => Console.WriteLine($"heartbeat from {c.Account?.Name}"));
+            // A ping's answer is its own echo: that is the whole of its work.
+            this.On<C2G_PingRequest>((c, m) => c.Send(this.ReplyTo<G2C_PingResponse>(m)));
             this.On<Request_Close_Self_22900>((c, m) => this.Leave(c));
             this.RegisterWorldHandlers();
             this.RegisterItemHandlers();
@@ -192,6 +197,7 @@ namespace GameServer
             this.RegisterTreasureMapHandlers();
             this.RegisterShopHandlers();
             this.RegisterDungeonHandlers();
+            this.RegisterPvpHandlers();
         }
 
         private void SignIn(Connection c, Login_AccountLogin_Request_20020 m)

@@ -1,6 +1,7 @@
 // Plain stand-in for the game's servers: the world. Roles move, see each other and the monsters of their
-// map (placed by the client's Config_SceneMonster rows), hit them and cast skills on them, spend attribute
-// points and teleport. A monster has 20 HP; a hit takes a random value from the attacker's attack range.
+// map (placed by the client's Config_SceneMonster rows), hit them and cast skills on them (but not from a
+// safe area), spend attribute points and teleport. A monster has 20 HP; a hit takes a random value from the
+// attacker's attack range, and a monster killed leaves its zen.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -64,6 +65,7 @@ namespace GameServer
             }
             this.TickDungeon(now);
             this.TickTreasureTasks(now);
+            this.TickRevivals(now);
             if (this.bosses.Count == 0)
             {
                 return;
@@ -119,8 +121,8 @@ namespace GameServer
                     Role bot = new Role { Id = ++this.nextId, Name = words[1], Type = int.Parse(words[2]), SceneId = int.Parse(words[3]), X = int.Parse(words[4]), Y = int.Parse(words[5]) };
                     NewProps(bot);
                     this.bots.Add(bot);
-                    this.ToScene(bot.SceneId, Props(bot.Id, bot.Props));
                     this.ToScene(bot.SceneId, new Scene_Notify_Self_Other_Entity_Enter_22023 { Playersstatus = { Status(bot) } });
+                    this.ToScene(bot.SceneId, Props(bot.Id, bot.Props));
                     return $"{bot.Name} stands on map {bot.SceneId} at ({bot.X}, {bot.Y})";
                 case "give" when role != null && words.Length >= 3:
                     return this.Give(role, int.Parse(words[2]), words.Length > 3 ? int.Parse(words[3]) : 1) ?? $"gave {words[2]} to {role.Name}";
@@ -136,7 +138,7 @@ namespace GameServer
                     this.bosses.Add((boss, DateTime.Now.AddSeconds(int.Parse(words[5]))));
                     return $"{boss.Name} comes to map {boss.SceneId} in {words[5]} s";
                 default:
-                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role) ?? this.ShopCommand(words, role) ?? this.CraftingCommand(words, role) ?? this.TreasureMapCommand(words, role) ?? this.DungeonCommand(words);
+                    return this.TradeCommand(words, role) ?? this.StallCommand(words, role) ?? this.MarketCommand(words, role) ?? this.ChatCommand(words, role) ?? this.TeamCommand(words, role) ?? this.AllianceCommand(words, role) ?? this.PetCommand(words, role) ?? this.QuestCommand(words, role) ?? this.ShopCommand(words, role) ?? this.CraftingCommand(words, role) ?? this.TreasureMapCommand(words, role) ?? this.DungeonCommand(words) ?? this.PvpCommand(words, role);
             }
         }
 
@@ -250,6 +252,12 @@ namespace GameServer
             }
             view.Playersstatus.Add(this.bots.Where(b => b.SceneId == role.SceneId).Select(Status));
             c.Send(view);
+            // The others' attributes once they are in view, as the client reads them.
+            foreach (Role other in this.OnlineRoles.Where(o => o != role && o.SceneId == role.SceneId))
+            {
+                c.Send(Props(other.Id, other.Props));
+            }
+            this.ArriveWithPvp(c);
             this.ArriveWithItems(c);
             this.ArriveAtMall(c);
             this.ArriveWithCareer(c);
@@ -266,7 +274,8 @@ namespace GameServer
                 {
                     this.monsters.Where(m => m.SceneId == c.Role.SceneId).Select(m => m.Id).Concat(this.InScene(c.Role.SceneId).Where(o => o != c).Select(o => o.Role.Id))
                             .Concat(this.bots.Where(b => b.SceneId == c.Role.SceneId).Select(b => b.Id))
-                            .Concat(Rows("Config_SceneNPC").Where(r => (int)r["SceneID"] == c.Role.SceneId).Select(r => NpcId(r))),
+                            .Concat(Rows("Config_SceneNPC").Where(r => (int)r["SceneID"] == c.Role.SceneId).Select(r => NpcId(r)))
+                            .Concat(this.ground.Where(g => g.sceneId == c.Role.SceneId).Select(g => g.item.Id)),
                 },
             });
         }
@@ -335,14 +344,23 @@ namespace GameServer
                 ErrorCode error = this.Teleport(c, m.TargetIndex);
                 c.Send(new G2C_MovePlayerToTargetAreaResponse { RpcId = m.RpcId, Error = (int)error, Message = ErrorCodeString.GetString(error) });
             });
-            this.On<Scene_Move_Player_To_Target_Area_Request_22029>((c, m) => this.Teleport(c, m.TargetIndex));
-            // Master talents open at level 400: a point a level over it, each talent up to its Config_GrandMaster Total.
+            this.On<Scene_Move_Player_To_Target_Area_Request_22029>((c, m) =>
+            {
+                // Scenes 100-103 are the families' maps, and no role is in a family here.
+                ErrorCode error = m.TargetIndex >= 100 && m.TargetIndex <= 103 ? ErrorCode.ERROR_GAME_NO_AUTHORITY_TO_OPERATE_ENTITY : this.Teleport(c, m.TargetIndex);
+                if (error != ErrorCode.ERROR_OK)
+                {
+                    c.Send(new Notify_Request_Error_22999 { Error = (int)error });
+                }
+            });
+            // Master talents open at level 400 after the third class change: a point a level over it, each talent up to its
+            // Config_GrandMaster Total.
             this.On<Request_Grand_Master_Upgrade_23162>((c, m) =>
             {
                 JsonData talent = Rows("Config_GrandMaster").FirstOrDefault(r => (int)r["Id"] == m.GrandMasterID);
                 long level = c.Role.Props[(int)MessageEntityPropID.ENTITY_PROP_LEVEL];
                 c.Role.Talents.TryGetValue(m.GrandMasterID, out int have);
-                if (talent == null || level - 400 <= c.Role.Talents.Values.Sum() || have >= (int)talent["Total"])
+                if (talent == null || c.Role.ClassLevel < 3 || level - 400 <= c.Role.Talents.Values.Sum() || have >= (int)talent["Total"])
                 {
                     c.Send(new Response_Grand_Master_Upgrade_23163 { EntityUUID = m.EntityUUID, GrandMasterID = m.GrandMasterID, Error = (int)ErrorCode.ERROR_DID_NOT_MEET_LEVEL_REQUIRE });
                     return;
@@ -366,6 +384,11 @@ namespace GameServer
             {
                 return;
             }
+            if (InSafeArea(attacker))
+            {
+                attacker.Connection?.Send(new Notify_Request_Error_22999 { Error = (int)ErrorCode.ERROR_CANNOT_FIGHT_IN_THE_AREA });
+                return;
+            }
             int min = (int)attacker.Props[(int)MessageEntityPropID.ENTITY_PROP_ATTACK_MIN], max = (int)attacker.Props[(int)MessageEntityPropID.ENTITY_PROP_ATTACK_MAX];
             int damage = this.random.Next(min, max + 1) * times;
             monster.Hp = Math.Max(0, monster.Hp - damage);
@@ -384,11 +407,14 @@ namespace GameServer
             this.ToScene(monster.SceneId, MonsterProps(monster));
             if (monster.Hp == 0)
             {
-                Console.WriteLine($"{monster.Name} died");
+                // It leaves its zen where it stood: 10 to 50, as the monsters here are of level 1.
+                int zen = this.random.Next(10, 51);
+                Console.WriteLine($"{monster.Name} died and left {zen} zen");
                 this.CountKill(attacker, monster);
                 this.monsters.Remove(monster);
                 this.ToScene(monster.SceneId, new Scene_Brocast_Entity_Death_22012 { DeadEntityUUID = monster.Id, LastAttackEntityUUID = attacker.Id });
                 this.ToScene(monster.SceneId, new Scene_Notify_Self_Other_Entity_Leave_22024 { Leaveduuid = { monster.Id } });
+                this.OntoGround(this.NewItem(Zen, zen), monster.SceneId, monster.X, monster.Y, monster.Id);
             }
             else if (monster.IsBoss)
             {
