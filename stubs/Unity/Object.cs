@@ -816,7 +816,7 @@ namespace UnityEngine
         }
 
         /// <summary>Runs the action; what it throws is logged and the frame goes on, as in Unity.</summary>
-        public static void Guard(Action action)
+        internal static void Guard(Action action)
         {
             try
             {
