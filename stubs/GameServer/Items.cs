@@ -319,7 +319,7 @@ namespace GameServer
             {
                 Item card = c.Role.Backpack.FirstOrDefault(i => i.Id == m.ItemUid && i.Index == RenameCard);
                 ErrorCode error = card == null ? ErrorCode.ERROR_ITEM_DOES_NOT_EXIST : string.IsNullOrWhiteSpace(m.Name) ? ErrorCode.ERROR_NAME_STR
-                        : this.NameTaken(m.Name) ? ErrorCode.ERROR_GAME_NAME_EXIST : ErrorCode.ERROR_OK;
+                        : this.accounts.Values.SelectMany(a => a.Roles.Values).Concat(this.bots).Any(r => r.Name == m.Name) ? ErrorCode.ERROR_GAME_NAME_EXIST : ErrorCode.ERROR_OK;
                 c.Send(new G2C_ResetRoleNameResponse { RpcId = m.RpcId, Error = (int)error, Message = error == ErrorCode.ERROR_OK ? "" : ErrorCodeString.GetString(error) });
                 if (error == ErrorCode.ERROR_OK)
                 {

@@ -65,9 +65,6 @@ namespace GameServer
 
         public IEnumerable<Role> OnlineRoles => this.Connections.Where(c => c.Role != null && !c.Closed).Select(c => c.Role).Concat(this.bots);
 
-        /// <summary>Whether a role of any account, or a player the stand-in plays, has the name.</summary>
-        private bool NameTaken(string name) => this.accounts.Values.SelectMany(a => a.Roles.Values).Concat(this.bots).Any(r => r.Name == name);
-
         private void RegisterHandlers()
         {
             this.On<Login_AccountLogin_Request_20020>(this.SignIn);
@@ -148,7 +145,7 @@ namespace GameServer
             this.On<Archive_GetAllArchiveInfo_Request_20110>((c, m) => c.Send(this.Archives(c.Account)));
             this.On<Archive_CreateArchive_Request_20100>((c, m) =>
             {
-                ErrorCode error = this.NameTaken(m.Name) ? ErrorCode.ERROR_GAME_NAME_EXIST
+                ErrorCode error = this.accounts.Values.SelectMany(a => a.Roles.Values).Any(r => r.Name == m.Name) ? ErrorCode.ERROR_GAME_NAME_EXIST
                         : c.Account.Roles.ContainsKey(m.BoxID) ? ErrorCode.ERROR_GAME_BOXID_EXIST : ErrorCode.ERROR_OK;
                 Role role = null;
                 if (error == ErrorCode.ERROR_OK)
