@@ -31,9 +31,9 @@ namespace ETHotfix
                 UGUIComponent.Instance.InVisibilityUI("SceneTranslateCanvas");
                 MapNames selectMapName = (MapNames)message.NewSceneID;
                 // MessagePosition must be set before LoadScene, because the new scene reads the
-                // spawn point from it.
+                // spawn point from it. The scene is loaded again even when it is the current one.
                 SceneComponent.Instance.MessagePosition = Struct_Position_In_SceneExtend.ToMessagePosition(message.NewPosition);
-                SceneComponent.Instance.LoadScene(selectMapName.ToString());
+                SceneComponent.Instance.LoadScene(selectMapName.ToString(), null, false);
             }
         }
     }

@@ -81,12 +81,14 @@ namespace Tests
 
             this.client.Click("FriendCanvas/Background/Content/[Lancelot]/TransmitBtn");
             this.client.WaitServerSaid("Arthur went to Lancelot on map 1", before);
+            this.client.Says("MainCanvas/LTImage/Text", "Lorencia_MainMap:(128,130)");
         }
 
         [Fact, Order(603)]
         public void FormATeamTalkInItAndPartWays()
         {
             int before = this.client.ServerLines;
+            Assert.True(this.client.Until(() => Player.Program.Find("ROLE_WIZARD") != null));
             this.client.Click("ROLE_WIZARD");
             this.client.Shows("SelectOtherPlayerCanvas");
             this.client.Click("SelectOtherPlayerCanvas/groupBtn");
