@@ -61,7 +61,7 @@ namespace Tests
             this.client.WaitServerSaid("Arthur raised Short Sword to +1", before);
             this.client.Says("HintCanvas/Text", "Equipment Crafted Successfully");
             Assert.True(this.client.Until(() => Gold == gold - 1000));
-            Assert.Equal(1, GlobalDataManager.NPCMergeItems.Single(i => i.UUID == sword).ITEM_VALUE_LEVEL);
+            Assert.True(this.client.Until(() => GlobalDataManager.NPCMergeItems.Single(i => i.UUID == sword).ITEM_VALUE_LEVEL == 1));
 
             this.client.Do("drag NPCGemMergeCanvas/bg/ShopGridParent/1_0 KnapsackCanvas/Grids2/7_1");
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.TryGetValue(sword, out var s) && s.ITEM_VALUE_LEVEL == 1));
@@ -162,7 +162,7 @@ namespace Tests
             this.client.Server("give Arthur 20110001");
             this.client.Server("mark Arthur 20110001 rebirth 3");
             this.client.Server("gold Arthur 2000000");
-            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 20110001 && i.HasOptionRebirth())));
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 20110001 && i.HasOptionRebirth()) && Gold >= 2000000));
             this.VisitNpc("NPC_Restorer", 273, 261);
             this.client.Shows("NPCReductionCanvas");
             // Only an item with a rebirth option may be put in.
@@ -179,7 +179,7 @@ namespace Tests
             this.client.WaitServerSaid("Arthur restored Leather Armor", before);
             this.client.Says("HintCanvas/Text", "Combination Successful");
             Assert.True(this.client.Until(() => Gold == gold - 2000000));
-            Assert.False(GlobalDataManager.NPCMergeItems.Single(i => i.UUID == armour).HasOptionRebirth());
+            Assert.True(this.client.Until(() => !GlobalDataManager.NPCMergeItems.Single(i => i.UUID == armour).HasOptionRebirth()));
 
             this.client.Do("drag NPCReductionCanvas/bg/ShopGridParent/1_1 KnapsackCanvas/Grids2/6_6");
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.ContainsKey(armour)));
@@ -196,7 +196,7 @@ namespace Tests
                 this.client.Server(command);
             }
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015)
-                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_EXCELLENT == 1 && i.ITEM_VALUE_LEVEL == 4)));
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_EXCELLENT == 1 && i.ITEM_VALUE_LEVEL == 4) && Gold >= 1000000));
             KnapsackDataItem set = GlobalDataManager.KnapsackItems.Values.First(i => i.ITEM_VALUE_SET_ID != 0);
             KnapsackDataItem excellent = GlobalDataManager.KnapsackItems.Values.First(i => i.ITEM_VALUE_EXCELLENT == 1);
             this.OpenInlay("btn_YingZhiStoneChouiqu");
@@ -236,7 +236,7 @@ namespace Tests
                 this.client.Server(command);
             }
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015)
-                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.IsInlayItem()) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_SOCKET_GEMS_PROP_ID == 1)));
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.IsInlayItem()) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ITEM_VALUE_SOCKET_GEMS_PROP_ID == 1) && Gold >= 1000000));
             KnapsackDataItem armour = GlobalDataManager.KnapsackItems.Values.First(i => i.IsInlayItem());
             long armourId = armour.UUID;
             this.OpenInlay("btn_InlayYingGuangGems");
@@ -277,7 +277,7 @@ namespace Tests
             {
                 this.client.Server(command);
             }
-            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22015) == 2));
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22015) == 2 && Gold >= 2000000));
             int gems = GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057);
             this.OpenInlay("btn_YingGuangGemsZuHe");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(22046)} InlayCanvas/YingguangGemZuHe/Items/item_0");
@@ -315,7 +315,7 @@ namespace Tests
                 this.client.Server(command);
             }
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 10510001 && i.HasOptionExcellent())
-                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 20110001 && i.HasOptionExcellent())));
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 20110001 && i.HasOptionExcellent()) && Gold >= 100000));
             int blessings = GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 24013);
             this.OpenInlay("btn_Excellent");
             // One excellent option is not enough.
@@ -342,7 +342,7 @@ namespace Tests
             }
             this.client.Server("gold Arthur 10000000");
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22118) == 4
-                    && GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 1) >= 2));
+                    && GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 1) >= 2 && Gold >= 10000000));
             KnapsackDataItem[] gems = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22057).Take(2).ToArray();
             KnapsackDataItem[] runes = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22118).ToArray();
             this.OpenInlay("btn_UpGradetYingGuangGems");
@@ -378,7 +378,7 @@ namespace Tests
             {
                 this.client.Server(command);
             }
-            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 24022)));
+            Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22015) && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 24022) && Gold >= 5000000));
             this.VisitNpc("NPC_ChaosGoblin", 265, 257);
             this.client.Click("NPCGemMergeChoseCanvas/Background/NoramalBtn");
             this.client.Shows("NPCGemMergeCanvas");

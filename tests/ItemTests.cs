@@ -74,6 +74,8 @@ namespace Tests
             // A second stack of potions dropped on the first joins it.
             this.client.Server("give Arthur 110000003 2");
             Assert.True(this.client.Until(() => Backpack().Contains("110000003@2,0x2")));
+            // Its stack size comes after it.
+            this.Settle();
             this.client.Do("drag KnapsackCanvas/Grids2/2_0 KnapsackCanvas/Grids2/1_0");
             Assert.True(this.client.Until(() => Backpack() == "10510001@0,0x1 110000003@1,0x4 10010001@6,2x1"));
             this.client.Click("KnapsackCanvas/CloseBtn");

@@ -7,11 +7,16 @@ namespace Tests
     /// <summary>The consignment market, with Lancelot selling too.</summary>
     public partial class Jobs
     {
-        /// <summary>Lets the answers to what was asked arrive: each kind asked for first clears the list, then fills it.</summary>
+        /// <summary>
+        /// Lets what the server has sent, and the answers to what was asked, arrive (each kind asked for first clears the list,
+        /// then fills it): the server answers a session's requests in turn, after what it sent before, so they are in once a
+        /// ping sent after them is answered.
+        /// </summary>
         private void Settle()
         {
-            System.Threading.Thread.Sleep(100);
-            this.client.Frames(5);
+            bool answered = false;
+            SessionComponent.Instance.Call<G2C_PingResponse>(new C2G_PingRequest()).Then(reply => answered = true);
+            Assert.True(this.client.Until(() => answered));
         }
 
         [Fact, Order(500)]

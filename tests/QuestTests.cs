@@ -127,7 +127,9 @@ namespace Tests
                 return this.client.ServerSaid("Spider died", before) != null;
             }));
             this.client.Says("HintCanvas/Text", "Kill Spider <color=green>1</color>/1 monsters\n");
+            long gold = Gold;
             this.client.Server("gold Arthur 10000");
+            Assert.True(this.client.Until(() => Gold >= gold + 10000));
             this.client.Click("NPC_ClassMaster");
             this.client.Click("CareerChangeCanvas/CompleteBtn");
             this.client.WaitServerSaid("Arthur finished First Class Change: class level 4", before);

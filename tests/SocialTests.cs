@@ -165,12 +165,15 @@ namespace Tests
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/AppointBtn");
             this.client.Click("WarAllianceCanvas/Win/SetJob/ConfirmBtn");
             this.client.WaitServerSaid("Arthur appointed Lancelot as DeputyLeader", before);
+            this.client.Says("WarAllianceCanvas/Win/InputNameError/Text2", "'Lancelot' đã được bổ nhiệm Phó bang chủ");
+            this.client.Click("WarAllianceCanvas/Win/InputNameError/ConfirmBtn");
 
             // Lancelot is put out, and the list the server gives no longer holds him.
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/TeamInfoList/Viewport/Content/[Lancelot]");
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/Second/KickOutBtn");
             this.client.Click("WarAllianceCanvas/Win/ApplyJoin/ConfirmBtn");
             this.client.WaitServerSaid("Arthur put Lancelot out of the alliance RoundTable", before);
+            this.client.Says("WarAllianceCanvas/Win/InputNameError/Text2", "'Lancelot' đã bị đuổi khỏi bang");
             this.client.Click("WarAllianceCanvas/Win/InputNameError/ConfirmBtn");
             this.client.Click("WarAllianceCanvas/bg/WarAlliance/TeamBtn");
             this.Settle();

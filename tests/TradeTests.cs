@@ -117,7 +117,7 @@ namespace Tests
             this.client.Server("stall Lancelot 30");
             this.client.Server("stall Lancelot 500");
             this.client.WaitServerSaid("Lancelot sells Short Sword for 500 points", before);
-            Assert.True(this.client.Until(() => GlobalDataManager.StallKnapsackItems.Count > 0));
+            Assert.True(this.client.Until(() => Player.Program.Find("ROLE_ELF/[Lancelot's stall]") != null));
             this.client.Click("ROLE_ELF");
             this.client.Shows("StallUpOtherPlayerCanvas");
             Assert.True(this.client.Until(() => GlobalDataManager.StallKnapsackItems.Values.SelectMany(l => l).Any(i => i.ITEM_VALUE_BUY_INTEGRAL_IN_PLAYER_SHOP == 500)));

@@ -181,6 +181,9 @@ namespace GameServer
         {
             this.server = server;
             this.client = client;
+            // Each message goes out at once, as the client's session sends its own: a message that
+            // follows another (an item's properties after the item) is not held back for an ACK.
+            this.client.NoDelay = true;
             this.stream = client.GetStream();
             this.IsList = isList;
         }
