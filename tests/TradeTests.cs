@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ETHotfix;
+using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -56,8 +57,11 @@ namespace Tests
             this.client.Click("TipChangeCanvas/yesbtn");
             this.client.WaitServerSaid("Lancelot and Arthur trade", before);
             this.client.Shows("ExchangeCanvas");
+            // The first "Trade ended" has shrunk away before Lancelot ends this one, so the hint seen is his.
+            Transform hint = Player.Program.Find("HintCanvas/Text").transform;
+            Assert.True(this.client.Until(() => hint.localScale == Vector3.zero));
             this.client.Server("endtrade Lancelot");
-            this.client.Says("HintCanvas/Text", "Trade ended");
+            Assert.True(this.client.Until(() => hint.localScale != Vector3.zero && this.client.Text("HintCanvas/Text") == "Trade ended"));
             Assert.True(this.client.Until(() => !this.client.Visible("ExchangeCanvas")));
             Assert.Null(this.client.ServerSaid("Arthur and Lancelot traded", before));
         }
