@@ -554,6 +554,8 @@ namespace ETHotfix
 
             }
 
+            message = string.Empty;
+
         }
 
 

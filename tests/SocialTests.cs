@@ -28,6 +28,13 @@ namespace Tests
             this.client.Says("MainCanvas/Chat/Content/Item0/ContentText", "Lancelot:well met");
             Assert.Contains("<color=#00ff2b>[World]</color>Lancelot:well met",
                     Player.Program.Find("ChatCanvas/Background/Content").GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text));
+            // The box is empty after a line: sending again sends nothing.
+            Assert.True(this.client.Until(() => Player.Program.Find("ChatCanvas/Background/SendBtn").GetComponent<UnityEngine.UI.Button>().interactable));
+            this.client.Click("ChatCanvas/Background/SendBtn");
+            this.client.Says("HintCanvas/Text", "Cannot send empty message");
+            // The hint shrinks away before the next job looks for it again.
+            UnityEngine.Transform hint = Player.Program.Find("HintCanvas/Text").transform;
+            Assert.True(this.client.Until(() => hint.localScale == UnityEngine.Vector3.zero));
         }
 
         [Fact, Order(601)]
