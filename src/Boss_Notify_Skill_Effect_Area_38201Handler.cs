@@ -30,11 +30,11 @@ namespace ETHotfix
                     pos.y = roleY + 0.3f;
                     yuanGo.transform.position = pos;
                     yuanGo.transform.localScale = Vector3.one * area.Radius;
-                    // The animation speed is set to one over the warning time in whole seconds, so
-                    // 3000 ms gives 1/3. TimeLeft values that round to 0 seconds make this
+                    // The animation speed is set to one over the warning time in seconds, so
+                    // 3000 ms gives 1/3. A TimeLeft of 0 makes this
                     // division by zero.
                     yuanGo.GetComponentInChildren<Animator>().SetFloat("speed",
-                        1f / System.Convert.ToInt32(message.TimeLeft * 0.001f));
+                        1f / (message.TimeLeft * 0.001f));
                     yuanGo.SetActive(true);
                     // Markers are recycled one second after the warning time runs out, so 3000 ms
                     // gives 4000 ms.
