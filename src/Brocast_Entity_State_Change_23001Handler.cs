@@ -29,7 +29,7 @@ namespace ETHotfix
                             }
                             if(roleEntity.GetComponent<RoleBodyComponent>().NotDisplayed != state.TfEffectNotDisplayed)
                             {
-                                if(roleEntity.GetComponent<RoleBodyComponent>().NotDisplayed)
+                                if(state.TfEffectNotDisplayed)
                                 {
                                     roleEntity.GetComponent<RoleBodyComponent>().HideFashion();
                                 } 
