@@ -109,8 +109,8 @@ namespace ETHotfix
                     {
                         Item.Set(Proper.Properties);
                     }
-                    // Item is not reset before this loop. If the stall search matched, the shop
-                    // loop finds nothing new and the stall item gets Set a second time.
+                    // Item is reset before this loop so the shop search does not reuse a stall match.
+                    Item = null;
                     for (int i = 0; i < GlobalDataManager.ShopKnapsackItemsList.Count; i++)
                     {
                         List<KnapsackDataItem> items = GlobalDataManager.ShopKnapsackItemsList[i];
