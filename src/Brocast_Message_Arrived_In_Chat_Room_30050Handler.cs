@@ -68,6 +68,9 @@ namespace ETHotfix
                 MonoReference monoReference = mainChatContent.GetChild(i).GetMonoReference();
                 string text = mainChatContent.GetChild(i - 1).GetMonoReference().GetText("ContentText").text;
                 monoReference.GetText("ContentText").text = text;
+                Text prevTypeText = mainChatContent.GetChild(i - 1).GetMonoReference().GetText("TypeText");
+                monoReference.GetText("TypeText").text = prevTypeText.text;
+                monoReference.GetText("TypeText").color = prevTypeText.color;
             }
             //第一条赋值
             MonoReference mainComp = mainChatContent.GetChild(0).GetMonoReference();
@@ -78,8 +81,8 @@ namespace ETHotfix
                 mainChatContent.GetChild(i).gameObject.SetActive(true);
             }
 
-            // The type label is only set on the top row. Shifted rows keep their own type text, so
-            // a row's label can disagree with its message.
+            // The type label is set on the top row. Shifted rows carry their type text along with
+            // their message.
             Text mainChatTypeText = mainComp.GetText("TypeText");
 
             #endregion
