@@ -20,7 +20,7 @@ namespace ETHotfix
 				//金角银角的特效
 				if (GlobalDataManager.MountsInfoDict[message.EntityUUID] == 14 || GlobalDataManager.MountsInfoDict[message.EntityUUID] == 15)
 				{
-					if (UnitEntityComponent.Instance.LocalRole.GetComponent<ZuoqiChangeColor>() != null)
+					if (UnitEntityComponent.Instance.LocalRole.Id == message.EntityUUID && UnitEntityComponent.Instance.LocalRole.GetComponent<ZuoqiChangeColor>() != null)
 					{
 						UnitEntityComponent.Instance.LocalRole.RemoveComponent<ZuoqiChangeColor>();
 					}
