@@ -64,7 +64,7 @@ namespace ETHotfix
 			}
 
 			//金角银角的特效
-			if (configMounts.Id == 14 || configMounts.Id == 15)
+			if (roleEntity.Id == UnitEntityComponent.Instance.LocalRole.Id && (configMounts.Id == 14 || configMounts.Id == 15))
 			{
 				if (UnitEntityComponent.Instance.LocalRole.GetComponent<ZuoqiChangeColor>() == null)
 				{
@@ -73,7 +73,7 @@ namespace ETHotfix
 
 				ZuoqiChangeColor.Instance.StarChange(sourceObj);
 			}
-			else
+			else if (roleEntity.Id == UnitEntityComponent.Instance.LocalRole.Id)
 			{
 				if (UnitEntityComponent.Instance.LocalRole.GetComponent<ZuoqiChangeColor>() != null)
 				{
