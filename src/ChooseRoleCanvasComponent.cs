@@ -94,6 +94,8 @@ namespace ETHotfix
 
             RoleArchiveInfo roleArchiveInfo = GlobalDataManager.GetRoleArchiveInfo(curSelectPlayerUUID);
 
+            long deleteUUID = curSelectPlayerUUID;
+
             // The box id is stored at dialog time because the confirm callback runs later and
             // selection can change meanwhile.
             curBoxId = roleArchiveInfo.BoxID;
@@ -114,6 +116,8 @@ namespace ETHotfix
 
                 // Local state is removed right after the request is sent, without waiting for a
                 // server reply.
+                curSelectPlayerUUID = deleteUUID;
+
                 DeleteRole();
 
             });
