@@ -410,10 +410,8 @@ namespace ETHotfix
 
 
 
-            // Hides surplus rows from serverList.Count on, but only half the zones fall in one
-            // group, so rows between the used ones and that count can stay visible from an earlier
-            // fill.
-            InitConeten(GlobalDataManager.serverList.Count, ZoneContent.childCount, ZoneContent);
+            // Hides every row; the rows used below are shown again by GetItem.
+            InitConeten(0, ZoneContent.childCount, ZoneContent);
 
 
 
@@ -531,15 +529,14 @@ namespace ETHotfix
 
 
 
-            for (int i = 0; i < lineCount; i++)
+            int i = 0;
+
+            foreach (ServerLineInfo serverLineInfo in zoneInfo.AllLineInfo.Values)
 
             {
 
-                // Looks lines up by key 0..count-1, which only matches when a zone's line ids have
-                // no gaps.
-                ServerLineInfo serverLineInfo = zoneInfo.AllLineInfo[i];
-
-                Transform transform = GetItem(i, LineContent);
+                // Walks the stored lines, so gaps in a zone's line ids are skipped.
+                Transform transform = GetItem(i++, LineContent);
 
 
 
