@@ -1,4 +1,5 @@
 using ETModel;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.U2D;
@@ -207,10 +208,8 @@ namespace ETHotfix
             {
                 return;
             }
-            // Hides rows from serverList.Count up to the child count. The filtered count can be
-            // smaller, so rows between the filtered count and serverList.Count can stay visible
-            // from an earlier fill.
-            InitConeten(GlobalDataManager.serverList.Count, ZoneContent.childCount, ZoneContent);
+            // Hides every row first, so only rows refilled below for the chosen type stay visible.
+            InitConeten(0, ZoneContent.childCount, ZoneContent);
             int rem = zoneType == ZoneType.NORMAL ? 0 : 1;
             int w = 0;
             foreach (var serverZone in GlobalDataManager.serverList)
@@ -264,9 +263,8 @@ namespace ETHotfix
             InitConeten(count, LineContent.childCount, LineContent);
             for (int i = 0; i < count; i++)
             {
-                // Lines are looked up by key i, assuming the ids run 0..count-1 with no gap. A
-                // skipped config column makes this lookup throw KeyNotFoundException.
-                ServerLineInfo serverLineInfo = serverZoneInfo.AllLineInfo[i];
+                // Lines are taken by position, so a gap in the line ids is tolerated.
+                ServerLineInfo serverLineInfo = serverZoneInfo.AllLineInfo.Values.ElementAt(i);
                 Transform tran = GetItem(i, LineContent);
                 tran.Find("Label").GetComponent<Text>().text = serverLineInfo.Name;
                 // The row icon is picked from the line's Status cast to LineStatus, through
@@ -376,7 +374,7 @@ namespace ETHotfix
 
         void ConnectListServer()
         {
-            UGUIComponent.Instance.VisibleUI("HintCanvas", "choos377===>"+GlobalDataManager.Key);
+            UGUIComponent.Instance.VisibleUI("HintCanvas", "choos377===>");
             SessionComponent.Instance.ConnectSession($"{GlobalDataManager.ListServerIP }:{GlobalDataManager.ListServerPort}", SessionType.List);
             SessionComponent.Instance.SendListMessage(new Login_keyLogin_Request_20024()
             {
