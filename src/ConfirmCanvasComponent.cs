@@ -3,7 +3,9 @@ using ETModel;
 using UnityEngine.UI;
 using System;
 using Assets.Hotfix.Miracle.Common.DataComponent;
+#if UNITY_EDITOR
 using UnityEditor;
+#endif
 using UnityEngine.EventSystems;
 
 namespace ETHotfix
@@ -180,21 +182,21 @@ namespace ETHotfix
 			// epoch.
 			DateTime nowDateTime = startTime.AddSeconds(ban_to_time);
 			// 登录被禁
-			this.SetTipText("Violation detected in game\n" + ban_conent + "\n\nWill be unbanned on " + nowDateTime.ToString("yyyy年MM月dd日 HH:mm"), "Your account has been restricted from entering the game", false);
+			this.SetTipText("Violation detected in game\n" + ban_conent + "\n\nWill be unbanned on " + nowDateTime.ToString("yyyy年MM月dd日 HH:mm"), "Your account has been restricted from entering the game", true);
 			this.AddActionEvent(QuitGame);
 		}
 
 		public void OnSceneIsRestricted(string ban_conent)
 		{
 			// 场景被禁
-			this.SetTipText("Violation detected in game\n" + ban_conent, "You have been kicked from the game", false);
+			this.SetTipText("Violation detected in game\n" + ban_conent, "You have been kicked from the game", true);
 			this.AddActionEvent(QuitGame);
 		}
 
 		public void OnOffline()
 		{
 			// 账号在其他地方登录
-			this.SetTipText("This account has already logged in on another device. If this is not your operation，please go to the official website to change your password\nwww.game-portal.example", "Account already logged in", false);
+			this.SetTipText("This account has already logged in on another device. If this is not your operation，please go to the official website to change your password\nwww.game-portal.example", "Account already logged in", true);
 			this.AddActionEvent(QuitGame);
 		}
 
@@ -210,7 +212,11 @@ namespace ETHotfix
 		private void QuitGame()
 		{
 			// 确定时退出游戏
+#if UNITY_EDITOR
 			EditorApplication.isPlaying = false;
+#else
+			Application.Quit();
+#endif
 		}
 	}
 
