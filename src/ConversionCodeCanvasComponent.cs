@@ -80,6 +80,7 @@ namespace ETHotfix
                Transform getItem = i >= currentSize ?
                     UnityEngine.Object.Instantiate(Content.GetChild(0), Content) :
                     Content.GetChild(i);
+               getItem.gameObject.SetActive(true);
 
                 stCDKeyItemData data = stCDKeyItems[i];
                 Config_Equipment item = ConfigComponent.Instance.GetItem<Config_Equipment>(data.ConfigId);
