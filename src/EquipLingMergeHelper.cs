@@ -1066,8 +1066,8 @@ namespace ETHotfix
 				}
 				else if (petCount == 2)
 				{
-					// Set true here and again after the fragment check, so the fragment stage can
-					// re-enable the flag after an egg shortfall.
+					// Set true here; the fragment stage keeps it true only when the egg count is
+					// also met.
 					IsCanMerge = true;
 					AddTextCompleted(petneeditem);
 				}
@@ -1105,7 +1105,7 @@ namespace ETHotfix
 				}
 				else if (suipianCount == 2)
 				{
-					IsCanMerge = true;
+					IsCanMerge = petCount == 2;
 					AddTextCompleted(needSuiPian);
 				}
 				else
@@ -1303,7 +1303,7 @@ namespace ETHotfix
 				}
 				else if (suipianCount == 2)
 				{
-					IsCanMerge = true;
+					IsCanMerge = petCount == 2;
 					AddTextCompleted(needSuiPian);
 				}
 				else
