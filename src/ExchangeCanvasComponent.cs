@@ -168,9 +168,14 @@ namespace ETHotfix
             }
             if (price != string.Empty)
             {
+                if (!long.TryParse(price, out var inputGold) || inputGold < 0)
+                {
+                    myMoney.text = curInputMoney;
+                    return;
+                }
                 // Clamps to the balance. For example, typing 500 with 300 gold rewrites the field
                 // to 300, and 300 is what gets sent.
-                if (int.Parse(price) > UnitEntityComponent.Instance.LocalRole.Property.ENTITY_PROP_GOLD)
+                if (inputGold > UnitEntityComponent.Instance.LocalRole.Property.ENTITY_PROP_GOLD)
                 {
                     myMoney.text = UnitEntityComponent.Instance.LocalRole.Property.ENTITY_PROP_GOLD.ToString();
                     curInputMoney = myMoney.text;
@@ -376,7 +381,7 @@ namespace ETHotfix
                 default:
                     break;
             }
-            isExitGrid = false;
+            isExitGrid = gridType == GridType.OtherExchang;
             chooseIsKnapsck = gridType == GridType.Knapsack;
 
             if (originArea.IsSinglePoint)
@@ -392,8 +397,8 @@ namespace ETHotfix
                 Vector2Int origin = new Vector2Int(x, y) - originArea.Point1;
                 Vector2Int newAreaPoint = originArea.Point2 + origin;
                 var list = GetAreaGrids(x, y, newAreaPoint.x, newAreaPoint.y, gridType);
-                // If the shifted area falls outside the grid, the list is empty and curChooseArea
-                // keeps the last valid target.
+                // If the shifted area falls outside the grid, the list is empty and the pointer
+                // counts as outside every cell.
                 if (list.Count > 0)
                 {
                     foreach (var item in list)
@@ -403,7 +408,11 @@ namespace ETHotfix
                     curChooseArea.Point1 = new Vector2Int(x, y);
                     curChooseArea.Point2 = new Vector2Int(newAreaPoint.x, newAreaPoint.y);
                 }
-                else return;
+                else
+                {
+                    isExitGrid = true;
+                    return;
+                }
             }
             curChooseArea.EquipmentPart = EquipmentPart.None;            
         }        
@@ -422,7 +431,7 @@ namespace ETHotfix
             // The destination carries the dragged item's UID so AddKnapsackItem can store it in
             // the target cells.
             curChooseArea.UID = originArea.UID;
-            switch (gridType)
+            switch (isExitGrid ? GridType.Null : gridType)
             {
                 case GridType.Null:
                     break;
@@ -489,9 +498,8 @@ namespace ETHotfix
                 default:
                     break;
             }
-            // grid is still null for the other-offer and Null cases, so this dereference is
-            // reached with null there.
-            if (grid.IsOccupy == false)
+            // grid is still null for the other-offer and Null cases, so no drag starts there.
+            if (grid == null || grid.IsOccupy == false)
                 return;
             // originArea refers to the cell's own Data object, not a copy.
             originArea = grid.Data;
