@@ -302,19 +302,21 @@ namespace ETHotfix
                     {
                         //是否是宝石
                         var canArry = Enum.GetValues(typeof(EItemId));
+                        bool isGem = false;
                         for(int i = 0; i < canArry.Length; ++i)
                         {
                             // An item Index that matches any EItemId value plays the gem sound.
-                            // The return then exits the whole Run, so the rest of the dropped
-                            // items, NPCs, pets and summons in this message are not spawned.
+                            // The other drop messages for this item are then skipped.
                             if((int)canArry.GetValue(i) == item.Index)
                             {
                                 AudioOptionComponent.Instance.PlaySkill("Gem_Drop", 1f);
                                 Game.EventManager.BroadCastEvent<string>("SHOW_MAINLB_TEXT", ("Dropped item <color=" + CommonDateExtend.GetHexText(GlobalDataManager.ItemNameColor) + ">"
                                     + itemConfig.Name + "</color>"));
-                                return;
+                                isGem = true;
+                                break;
                             }
                         }
+                        if (isGem) continue;
                         // Set items take priority over excellent ones in the text. Plain items
                         // show no message.
                         if (item.HasSet)
@@ -461,9 +463,8 @@ namespace ETHotfix
                         Brocast_Other_Entity_To_Leave_The_Mounts_33201Handler.HiddenZuoQi(item);
                     }        
                     //如果召唤兽死亡，处理召唤兽数据
-                    if(entity is SummonEntity) {
-                        // Any summon that leaves view clears MySummon, even when it belongs to
-                        // another player.
+                    if(entity is SummonEntity && GlobalDataManager.MySummon != null && GlobalDataManager.MySummon.EntityUUID == item) {
+                        // Only the local player's own summon leaving view clears MySummon.
                         GlobalDataManager.MySummon = null;
                         Game.EventManager.BroadcastEvent("SUMMON_DATA_REFRESH");
                     }
