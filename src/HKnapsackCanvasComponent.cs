@@ -447,7 +447,7 @@ namespace ETHotfix
                     }
                     else
                     {
-                        if (!ContainGridObj(i, j, i + index.Point2.x, j + index.Point2.y))
+                        if (i + index.Point2.x < LEGNTH_X && j + index.Point2.y < LEGNTH_Y && !ContainGridObj(i, j, i + index.Point2.x, j + index.Point2.y))
                         {
                             index.Point1 = new Vector2Int(i, j);
                             return new UnityEngine.Vector2Int(i, j);
@@ -1383,7 +1383,7 @@ namespace ETHotfix
                         }
                         else
                         {
-                            ResetGridObj(originArea);
+                            ResetGridObj(originArea, true);
                         }
                     }
                 }
@@ -2248,7 +2248,7 @@ namespace ETHotfix
         {
             if (isDroped)
             {
-                return;
+                isDroped = false;
             }
             base.Dispose();
             ClearAll();
@@ -2365,7 +2365,7 @@ namespace ETHotfix
             else if (usedataItem.ConfigId == 24016)
             {
                 if (targetItem.ITEM_VALUE_OPT > 0 ||
-                    targetItem.ITEM_VALUE_TYPE != 18 ||
+                    targetItem.ITEM_VALUE_TYPE != 18 &&
                     targetItem.ITEM_VALUE_TYPE != 19)
                 {
 
