@@ -53,9 +53,13 @@ namespace ETHotfix
 			// When no mount was found, the type is NONE, the switch matches no case, and no title
 			// or mount line is added.
 			UpGradeType(eageType);
+			if (eageType == E_EageType.NONE)
+			{
+				IsCanMerge = false;
+			}
 
-			// A missing mount doesn't clear IsCanMerge on its own. In that case the recipe can
-			// only be rejected by the leftover-items check or by a missing Nirvana Rebirth.
+			// A missing mount clears IsCanMerge above. The recipe can also be rejected by the
+			// leftover-items check or by a missing Nirvana Rebirth.
 			if (IsHaveNiePanChongS())
 			{
 				AddTextCompleted("Nirvana Rebirth");
