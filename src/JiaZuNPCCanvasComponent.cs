@@ -150,6 +150,7 @@ namespace ETHotfix
             item.transform.GetComponent<MonoReference>().GetText("name").text = memberData.Name;
             item.transform.GetComponent<MonoReference>().GetText("lev").text = memberData.Lev.ToString();
             Dropdown dropdown = item.transform.GetComponent<MonoReference>().GetImage("DW_Job").GetComponent<Dropdown>();
+            dropdown.onValueChanged.RemoveAllListeners();
             dropdown.value = GetJobType(memberData.Post); //职称
             item.transform.GetComponent<MonoReference>().GetText("help").text = memberData.Banggong.ToString();
             if (GlobalDataManager.FamilyLevel != 10)
@@ -343,14 +344,14 @@ namespace ETHotfix
         }
         /// <summary>
         /// Shows exactly one subpanel for the given type, except initPanel, which stays on whenever
-        /// FamilyID is nonzero. Hiding the donation panel also empties its input.
+        /// FamilyID is positive. Hiding the donation panel also empties its input.
         /// </summary>
         private void PanelMager(FamilyPaneType type)
         {
             ChooseScene.SetActive(type == FamilyPaneType.CHOOSE_SCENE);
             CreatFamily.SetActive(type == FamilyPaneType.CREAT_FAMILY);
             JoinFamily.SetActive(type == FamilyPaneType.JOIN_FAMILY);
-            initPanel.SetActive(GlobalDataManager.FamilyID != 0 || type == FamilyPaneType.INITFAMILY_PANEL);
+            initPanel.SetActive(GlobalDataManager.FamilyID > 0 || type == FamilyPaneType.INITFAMILY_PANEL);
             MemberPanel.SetActive(type == FamilyPaneType.MEMBER_PANEL);
             OfferHelp.SetActive(type == FamilyPaneType.OFFERHELP_PANEL);
             if (!OfferHelp.activeSelf) OfferHelpGold.text = null;
@@ -514,7 +515,7 @@ namespace ETHotfix
             if (SceneComponent.Instance.CurSceneName == MapNames.Lorencia_MainMap.ToString())
             {
                 PanelMager(FamilyPaneType.CHOOSE_SCENE);
-                // Forced off after PanelMager, which leaves initPanel on when FamilyID is nonzero.
+                // Forced off after PanelMager, which leaves initPanel on when FamilyID is positive.
                 initPanel.SetActive(false);
             }
             else
