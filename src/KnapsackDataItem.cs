@@ -1689,8 +1689,8 @@ namespace ETHotfix
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                 DateTime lastTime = dtStart.AddSeconds(ITEM_VALUE_TILL_TIME);
                 string lastTs = lastTime.ToString("yyyy year MM month dd day HH:mm:ss");
-                // eItem is used here without a null check, even though it was checked above.
-                if(eItem.PetPrompt != String.Empty)
+                // Without an equipment config only the expiry time is shown.
+                if(eItem != null && eItem.PetPrompt != String.Empty)
                 {
                     TempOption1.Add("<color=#dccb18>" + lastTs + " until </color>" + eItem.PetPrompt);
                 }
@@ -2179,8 +2179,7 @@ namespace ETHotfix
         }
 
         /// <summary>
-        /// This resets most decoded fields to zero. DREAM, END, SMOOTH_DUR, DUR-related mount
-        /// fields, IDTE, socket set and HP_140 are not included, and neither are UUID or positions.
+        /// This resets the decoded fields to zero. UUID and positions are not included.
         /// </summary>
         public void Clear()
         {
@@ -2237,6 +2236,16 @@ namespace ETHotfix
             ITEM_VALUE_TILL_TIME = 0;
             ITEM_VALUE_EXCELLENT = 0;
             ITEM_VALUE_SET_ID = 0;
+            ITEM_VALUE_DREAM = 0;
+            ITEM_VALUE_END = 0;
+            ITEM_VALUE_SMOOTH_DUR = 0;
+            ITEM_VALUE_REPAIR_MONEY = 0;
+            ITEM_VALUE_INVALID = 0;
+            ITEM_VALUE_MOUNTS_LEVEL = 0;
+            ITEM_VALUE_MOUNTS_EXP = 0;
+            ITEM_VALUE_IS_IDTE = 0;
+            ITEM_VALUE_DEFAULT_SOCKET_SET = 0;
+            HP_140 = 0;
         }
 
         /// <summary>
