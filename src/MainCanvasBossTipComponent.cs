@@ -127,11 +127,12 @@ namespace ETHotfix
                 isRollOver = false;
                 infotxt.text = infoQueue.Dequeue();                                 //写入信息
                 TextMove textMove = infotxt.GetComponent<TextMove>();               //获得信息的文本对象上所挂载的方法
-                textMove.RollOveraction = RollOver;                                 //滚动结束后将滚动状态设置为true
                 if (textMove == null)                                               //如果滚动方法为空，就将滚动状态设置为未开启
                 {
-                    textMove.enabled = false;
+                    isRollOver = true;
+                    return;
                 }
+                textMove.RollOveraction = RollOver;                                 //滚动结束后将滚动状态设置为true
                 // Scroll speed is reset for every notice.
                 textMove.speed = 50;                                               //滚动速度
                 this.NoticeObj.gameObject.SetActive(true);
