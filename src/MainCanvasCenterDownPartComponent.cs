@@ -182,8 +182,10 @@ namespace ETHotfix
             this.fubenTimerSpan = timespan;
             FuBenTimePanel.SetActive(true);
             this.fubenTimerText.gameObject.SetActive(true);
+            this.timerOverTime = TimeHelper.ClientNow() + (long)timespan.TotalMilliseconds;
+            this.fubenTimerFormatStr = "{0:m\\:s}";
             // Minutes and Seconds are not zero-padded, so 5 min 7 s shows as "5:7". Hours are
-            // dropped, and no end time is set here.
+            // dropped.
             this.fubenTimerText.text = this.fubenTimerSpan.Minutes + ":" + this.fubenTimerSpan.Seconds;
             startFubenTimer = true;
         }
@@ -631,6 +633,7 @@ namespace ETHotfix
         }
 
         float printTimer;
+        bool sdBroken;
         float printTime = 60;
         float refreshTimer = 0f;
         /// <summary>
@@ -969,9 +972,14 @@ namespace ETHotfix
             this.mpImage.transform.Find("Text").GetComponent<Text>().text = roleProp.ENTITY_PROP_MP.ToString();
             if (roleProp.ENTITY_PROP_SD == 0)
             {
-                // Plays on every refresh while the shield is 0, so it can repeat up to ten times a
-                // second.
-                AudioOptionComponent.Instance.PlaySkill("sd_break");
+                // Plays once when the shield reaches 0, not again until it has risen above 0.
+                if (!this.sdBroken)
+                    AudioOptionComponent.Instance.PlaySkill("sd_break");
+                this.sdBroken = true;
+            }
+            else
+            {
+                this.sdBroken = false;
             }
 
             SDImage.fillAmount = roleProp.ENTITY_PROP_SD / (float)roleProp.ENTITY_PROP_SD_MAX;
