@@ -492,11 +492,18 @@ namespace ETHotfix
 
 		void OnCreateTeamBtn()
 	    {
-		    // Players without a party get a clean list; a captain's list is refilled over the
-		    // pooled rows as they stand.
+		    // Players without a party get a clean list; a captain's invite rows are hidden too,
+		    // while the party rows on the left stay as they are.
 		    if (GlobalDataManager.myStatusInTeam == null)
 		    {
 			    ClearTeamPanel();
+		    }
+		    else
+		    {
+			    for (int i = 0; i < teamPanelContent.transform.childCount; i++)
+			    {
+				    teamPanelContent.transform.GetChild(i).gameObject.SetActive(false);
+			    }
 		    }
 
 
