@@ -83,6 +83,7 @@ namespace ETHotfix
         public override void Dispose()
         {
             Game.EventManager.RemoveEventHandler("SUMMON_DATA_REFRESH", UpdateHP);
+            base.Dispose();
         }
     }
 }
