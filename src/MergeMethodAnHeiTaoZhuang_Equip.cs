@@ -164,13 +164,13 @@ namespace ETHotfix
         }
 
         /// <summary>
-        /// Takes every 10-stack of any part stone, so two different part stones both pass here, and
-        /// the title and name shown are those of the one removed last.
+        /// Takes a single 10-stack of a part stone; any other part stone stays behind and rejects the
+        /// merge, and the title and name shown are those of the one removed.
         /// </summary>
         private bool IsHaveZhuJianShi()
         {
             bool result = false;
-            for (int i = CheckedItems.Count - 1; i >= 0; --i)
+            for (int i = CheckedItems.Count - 1; i >= 0 && !result; --i)
             {
                 if (CheckedItems[i].ITEM_VALUE_QUANTITY == 10)
                 {
