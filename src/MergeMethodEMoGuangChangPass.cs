@@ -148,7 +148,7 @@ namespace ETHotfix
                     Money = 40000;
                     break;
                 case 4:
-                    Money = 700000;
+                    Money = 70000;
                     break;
                 case 5:
                     Money = 110000;
