@@ -24,7 +24,7 @@ namespace ETHotfix
         {
             tenmStoneCount = 0;
             FailedToDelete = true;
-            IsCanMerge = true;
+            IsCanMerge = false;
             SuccessRate = 100;
             isHideTextSynTopSucess = true;
 
