@@ -71,8 +71,7 @@ namespace ETHotfix
             {
                 AddTextCompleted("Ngọc Chaos x1");
             }
-            // Feather and fire are consumed when present, but missing ones do not clear
-            // IsCanMerge.
+            // Feather and fire are consumed when present, and missing ones clear IsCanMerge.
             if (HavaYuMao())
             {
                 AddTextCompleted("Lông chim ưng x1");
@@ -80,6 +79,7 @@ namespace ETHotfix
             else
             {
                 AddTextNotExist("Lông chim ưng x1");
+                IsCanMerge = false;
             }
             if (HavaHuoZhong())
             {
@@ -88,6 +88,7 @@ namespace ETHotfix
             else
             {
                 AddTextNotExist("Lửa chim ưng x1");
+                IsCanMerge = false;
             }
             // Only a stack of exactly 10 counts; a stack of 9 or 20 stays in the list and rejects
             // the window.
