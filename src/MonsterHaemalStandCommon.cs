@@ -32,6 +32,7 @@ namespace ETHotfix
             }
             // Zeroing the local position after parenting places the canvas exactly on the anchor.
             transform.localPosition = Vector3.zero;
+            sHaemalStand = transform.GetComponentInChildren<Slider>();
         }
 
         public void FixedUpdate()
