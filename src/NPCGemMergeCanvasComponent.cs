@@ -822,13 +822,16 @@ namespace ETHotfix
 			// the cells.
 			curChooseArea.UID = originArea.UID;
 
-			// Dropping a bag item back onto the bag does nothing here, so the item is left
-			// wherever the pointer released it.
+			// Dropping a bag item back onto the bag returns it to the cell it came from.
 			if (isKnapsack)
 			{
 				if (!chooseIsKnapsck)
 				{
 					KnapsckToMerge();
+				}
+				else
+				{
+					ResetGridObj(originArea, true);
 				}
 			}
 			else
@@ -896,6 +899,7 @@ namespace ETHotfix
 				return;
 			}
 
+			MergeMethod lastMethod = useMergeMethod;
 			useMergeMethod = null;
 			foreach (var method in allMergeMethod)
 			{
@@ -928,6 +932,8 @@ namespace ETHotfix
 					else
 					{
 						UGUIComponent.Instance.VisibleUI("HintCanvas", "Không thể đặt vật phẩm tại đây");
+						useMergeMethod = lastMethod;
+						useMergeMethod?.Init(GlobalDataManager.NPCMergeItems);
 						ResetGridObj(originArea, true);
 					}
 
@@ -945,6 +951,8 @@ namespace ETHotfix
 					else
 					{
 						UGUIComponent.Instance.VisibleUI("HintCanvas", "Không thể đặt vật phẩm tại đây");
+						useMergeMethod = lastMethod;
+						useMergeMethod?.Init(GlobalDataManager.NPCMergeItems);
 						ResetGridObj(originArea, true);
 					}
 
@@ -953,6 +961,8 @@ namespace ETHotfix
 			else
 			{
 				UGUIComponent.Instance.VisibleUI("HintCanvas", "Chỉ có thể đặt vật phẩm có thể ghép.");
+				useMergeMethod = lastMethod;
+				useMergeMethod?.Init(GlobalDataManager.NPCMergeItems);
 				ResetGridObj(originArea, true);
 			}
 		}
@@ -1050,8 +1060,8 @@ namespace ETHotfix
 				List<KnapsackGrid> gridList = GetAreaGrids(x, y, t1.x, t1.y, isKnapsack);
 				if (gridList.Count <= 0)
 				{
-					// An area off the grid keeps the previous curChooseArea, even though
-					// isExitGrid has already been cleared.
+					// An area off the grid counts as outside every cell.
+					isExitGrid = true;
 					return;
 				}
 
