@@ -598,7 +598,7 @@ namespace ETHotfix
                 arr = ShopGrids;
             }
             curChooseArea.UID = originArea.UID;
-            // A bag item dropped on the bag needs no handling in this branch.
+            // A bag item dropped on the bag is moved within the bag.
             if (isKnapsack)
             {
                 //把右边放在左边
@@ -631,7 +631,12 @@ namespace ETHotfix
                     }
                     // Selling waits for the "yes" button (OnKnapsckToShop), which uses originArea
                     // as it stands then.
+                    ResetGridObj(originArea, isKnapsack);
                     Tips.gameObject.SetActive(true);
+                }
+                else
+                {
+                    KnapsckToKnapsck();
                 }
             }
             else
@@ -771,9 +776,12 @@ namespace ETHotfix
                 Vector2Int endPoint = originArea.Point2 + offset;
 
                 List<KnapsackGrid> grids = GetAreaGrids(x, y, endPoint.x, endPoint.y, isKnapsack);
-                // If the shifted area leaves the grid, curChooseArea keeps its previous value.
+                // If the shifted area leaves the grid, the pointer counts as outside every cell.
                 if (grids.Count <= 0)
+                {
+                    isExitGrid = true;
                     return;
+                }
                 foreach (var item in grids)
                 {
                     item.ReadyColor();
