@@ -160,6 +160,7 @@ namespace ETHotfix
 		{
 			ChooseGift.SetActive(true);
 			btnYs.interactable = true;
+			curretnChooseGiftId = -1;
 			Transform tr = ChooseGift.transform.Find($"Gift_{index_}");
 			// Only the block for the chosen tier stays visible; the Gift_0 to Gift_3 children must
 			// exist.
