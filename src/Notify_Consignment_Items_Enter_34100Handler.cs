@@ -15,13 +15,14 @@ namespace ETHotfix
             // Both dictionaries are cleared first so Add cannot throw on a repeated UUID.
             GlobalDataManager.MyConsignmenItem.Clear();
             GlobalDataManager.ConsigItems.Clear();
+            GlobalDataManager.MyConsignItems.Clear();
             foreach (var item in message.AllEnteredItems)
             {
                 KnapsackDataItem dataitem = ObjectFactory.CreateWithId<KnapsackDataItem>(item.ItemUUID);
                 dataitem.UUID = item.ItemUUID;
                 dataitem.ConfigId = item.ItemIndex;
                 GlobalDataManager.MyConsignmenItem.Add(item.ItemUUID, dataitem);
-                // MyConsignItems is not cleared here, so repeated snapshots add to it each time.
+                // MyConsignItems is cleared before the loop, so each snapshot rebuilds it.
                 GlobalDataManager.MyConsignItems.Add(dataitem);
                 GlobalDataManager.ConsigItems.Add(item.ItemUUID, item);
                 // One event is raised per item, carrying the server record rather than the local
