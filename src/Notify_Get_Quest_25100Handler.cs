@@ -14,11 +14,11 @@ namespace ETHotfix
 			foreach (Struct_Quest_Status item in message.AllQuestStatus)
 			{
 				TaskComponent.Instance.SetTask(item);
-				// When the taskbar is not open, the loop stops after storing the first item, so
-				// later items are not stored.
+				// When the taskbar is not open, the item is only stored and the loop moves on
+				// to the next item.
 				if (UGUIComponent.Instance.GetUI("TaskbarCanvas") == null)
 				{
-					break;
+					continue;
 				}
 				// The component is looked up once and then reused for the rest of the loop.
 				if (object.Equals(taskbarCanvasComponent, null))
