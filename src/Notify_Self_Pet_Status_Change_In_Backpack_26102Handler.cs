@@ -34,11 +34,10 @@ namespace ETHotfix
 
                                 if (petUI == null)
                                 {
-                                    // If the pet canvas was never created, the main panel and
-                                    // LocalPetInfo are not updated for this change.
-                                    continue;
+                                    // If the pet canvas was never created, there is no
+                                    // selection to update on it.
                                 }
-                                if (petUI.Panel.activeSelf)
+                                else if (petUI.Panel.activeSelf)
                                 {
                                     // The index into the owner's list is used as the pet canvas's
                                     // selection index.
