@@ -48,6 +48,11 @@ namespace ETHotfix
 
 		public virtual void Dispose()
 		{
+			if (this.InstanceId == 0)
+			{
+				return;
+			}
+
 			Game.System.RemoveSystem(this);
 
 			this.InstanceId = 0;
