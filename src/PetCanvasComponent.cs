@@ -486,7 +486,21 @@ namespace ETHotfix
 		//宠物
 		void Refresh()
 		{
+			bool roleCanMove = GlobalDataManager.RoleCanMove;
+			PetInfo lastChoose = CurChooseInfo;
 			OnVisible();
+			GlobalDataManager.RoleCanMove = roleCanMove;
+			if (lastChoose != null)
+			{
+				for (int i = 0; i < currPetInfo.Count; i++)
+				{
+					if (currPetInfo[i].UUID == lastChoose.UUID)
+					{
+						ChoosePet(i);
+						break;
+					}
+				}
+			}
 			RefshItem();	
 		}
 
