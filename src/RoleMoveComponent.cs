@@ -183,7 +183,7 @@ namespace ETHotfix
             // A deceleration value is a percentage from 0 to 100: 30 gives a scale of 0.7, so 9
             // becomes 6.3. Values above 100 make the scale negative.
             var scale = (100 - decelerationValue) / 100f;
-            moveSpeedWalk = moveSpeedRunInit * scale;
+            moveSpeedWalk = moveSpeedWalkInit * scale;
             moveSpeedRun = moveSpeedRunInit * scale;
         }
         
@@ -647,9 +647,10 @@ namespace ETHotfix
 
         public void NavTarget(AstarNode targetPos)
         {
-            // Only the cell's x and z are converted here, through a Vector2 cast, so the target's
+            // Only the cell's x and z are converted here, through a Vector2, so the target's
             // y is 0.
-            var pos = (Vector3) AstarComponent.Instance.GetVectory2(targetPos.x, targetPos.z);
+            var pos2 = AstarComponent.Instance.GetVectory2(targetPos.x, targetPos.z);
+            var pos = new Vector3(pos2.x, 0, pos2.y);
             AstarComponent.Instance.FindPath(UnitEntityComponent.Instance.LocalRole.Transfrom.position, pos, AstarNavCallback);
         }
 
