@@ -189,8 +189,9 @@ namespace ETHotfix
 						{
 							return;
 						}
-						// The response is parsed into the current Avatar object, and that same
+						// The response is parsed into a new Avatar object, and that same
 						// object is then cached under allianceId.
+						this.Avatar = new WarAllianceAvatar();
 						if (!this.Avatar.Parse(res.AvatarData.ToByteArray()))
 						{
 							this.Avatar.Clear();
