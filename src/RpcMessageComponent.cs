@@ -105,6 +105,10 @@ namespace ETHotfix
             rpcTasks.Add(rpcTask.RpcId,rpcTask);
             // Several requests can share one deadline, hence a multimap from time to ids.
             timeout2RpcId.Add(rpcTask.TimeoutTime, rpcTask.RpcId);
+            if (rpcTask.TimeoutTime < minTime)
+            {
+                minTime = rpcTask.TimeoutTime;
+            }
 
             return rpcTask;
         }
