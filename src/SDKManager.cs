@@ -25,6 +25,7 @@ namespace ETHotfix
         {
             androidPlugin = new AndroidPluginComponent();
             androidPlugin.Awake();
+            Instance = this;
             Log.DebugBrown("sdkmanager ===> Initialization");
             Game.EventManager.AddEventHandler("SDK_MESSAGE", new Action(OnSDKMessage));
             ToAndroidLog("Register SDK listener event", "Registration complete");
