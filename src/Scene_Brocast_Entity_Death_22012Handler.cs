@@ -110,8 +110,9 @@ namespace ETHotfix
             if (role != null)
             {
 
-                // Any role's death clears the local safe-area flag, not only the local role's.
-                GlobalDataManager.IsSafeArea = false;
+                // Only the local role's death clears the local safe-area flag.
+                if (role == UnitEntityComponent.Instance.LocalRole)
+                    GlobalDataManager.IsSafeArea = false;
                 if (role.RoleType == RoleType.CLASS_SUMMONER || role.RoleType == RoleType.CLASS_ELF)
                 {
                     AudioOptionComponent.Instance.PlaySkill("WomanDead");
