@@ -648,6 +648,7 @@ namespace ETHotfix
                         RemoveItem(originArea, fromIsKnapsack);
                         AddKnapsackItem(curChooseArea, curDropObj, toIsKnapsack);
                         SendMoveBackpackItemToCacheSpaceMessage(item);
+                        GiveGoodsItem[item.UUID] = item;
                     }
                 }
             }
@@ -731,10 +732,11 @@ namespace ETHotfix
                 Vector2Int point2 = originArea.Point2 + offset;
                 List<KnapsackGrid> grid = GetAreaGrids(x, y, point2.x, point2.y, isKnapsack);
 
-                // If the shifted area leaves the grid, nothing is highlighted and curChooseArea
-                // keeps its previous value.
+                // If the shifted area leaves the grid, nothing is highlighted and the pointer
+                // counts as outside every cell.
                 if (grid.Count <= 0)
                 {
+                    isExitGrid = true;
                     return;
                 }
 
@@ -856,6 +858,35 @@ namespace ETHotfix
             UGUIComponent.Instance.InVisibilityUI("KnapsackIntroduceCanvas");
         }
 
+        private bool FindFreeGiveGoodsPos(int sizeX, int sizeY, out Vector2Int pos)
+        {
+            for (int y = 0; y < GIVEGOODS_LENGTH_Y; ++y)
+            {
+                for (int x = 0; x < GIVEGOODS_LENGTH_X; ++x)
+                {
+                    List<KnapsackGrid> area = GetAreaGrids(x, y, x + sizeX - 1, y + sizeY - 1, false);
+                    if (area.Count <= 0)
+                        continue;
+                    bool free = true;
+                    foreach (KnapsackGrid grid in area)
+                    {
+                        if (grid.IsOccupy)
+                        {
+                            free = false;
+                            break;
+                        }
+                    }
+                    if (free)
+                    {
+                        pos = new Vector2Int(x, y);
+                        return true;
+                    }
+                }
+            }
+            pos = Vector2Int.zero;
+            return false;
+        }
+
         public void AddKnapsackItem(KnapsackDataItem data, bool isKnapsack)
         {
             Config_Equipment configEquipment = ConfigComponent.Instance.GetItem<Config_Equipment>(data.ConfigId);
@@ -863,6 +894,20 @@ namespace ETHotfix
             {
                 Log.Error("No matching item configuration found in inventory:" + data.ConfigId);
                 return;
+            }
+
+            int posX = data.PosInBackpackX;
+            int posY = data.PosInBackpackY;
+            if (!isKnapsack)
+            {
+                Vector2Int freePos;
+                if (!FindFreeGiveGoodsPos(data.ITEM_VALUE_X, data.ITEM_VALUE_Y, out freePos))
+                {
+                    Log.Error("No free gift grid area for item:" + data.UUID);
+                    return;
+                }
+                posX = freePos.x;
+                posY = freePos.y;
             }
 
             GameObject gameObject = ResComponentHelper.LoadMyEquipObject(configEquipment, data.ITEM_VALUE_LEVEL);
@@ -874,8 +919,8 @@ namespace ETHotfix
             gameObject.SubUI();
             // Covers ITEM_VALUE_X by ITEM_VALUE_Y cells, inclusive. For example, a 3x2 item at
             // (1,1) spans (1,1)-(3,2).
-            KnapsackGridData index = CreateGridData(data.PosInBackpackX, data.PosInBackpackY,
-                    data.PosInBackpackX + data.ITEM_VALUE_X - 1, data.PosInBackpackY + data.ITEM_VALUE_Y - 1);
+            KnapsackGridData index = CreateGridData(posX, posY,
+                    posX + data.ITEM_VALUE_X - 1, posY + data.ITEM_VALUE_Y - 1);
             index.UID = data.UUID;
             // The slot id from the equipment config is narrowed through byte before becoming an
             // EquipmentPart.
