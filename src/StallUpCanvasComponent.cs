@@ -193,7 +193,9 @@ namespace ETHotfix
             setPriceBg.SetActive(false);
             // Cancelling puts the dragged object back over its start cells, using the panel where
             // the drag ended.
+            curDropObj = (originIsKnapsck ? KnapsackGrids : StallUpGrids)[originArea.Point1.x][originArea.Point1.y].GridObj;
             ResetGridObj(originArea, originIsKnapsck);
+            curDropObj = null;
         }
 
         private void CoinValueChange(long coinValue)
@@ -717,10 +719,11 @@ namespace ETHotfix
                 UGUIComponent.Instance.VisibleUI("HintCanvas", "You cannot drag items while setting up a stall");
                 return;
             }
-            // Moving within the backpack is not done here; the item is left where the pointer
-            // released it.
+            // Moving within the backpack is not done here; the item is put back where it came
+            // from.
             if (fromIsKnapsack && toIsKnapsack)
             {
+                ResetGridObj(originArea, fromIsKnapsack);
                 return;
             }
 
@@ -839,10 +842,11 @@ namespace ETHotfix
 
                 
                 var grids = GetAreaGrids(x, y, tPoint2Pos.x, tPoint2Pos.y, isKnapsack);
-                // If the shifted area leaves the grid, nothing is highlighted and curChooseArea
-                // keeps the last valid target.
+                // If the shifted area leaves the grid, nothing is highlighted and the pointer
+                // counts as outside every cell.
                 if (grids.Count <= 0)
                 {
+                    isExitGrid = true;
                     return;
                 }
 
