@@ -124,7 +124,7 @@ namespace ETHotfix
         }
         private void OnCloseBtn()
         {
-            UGUIComponent.Instance.InVisibilityUI(UIType.StallUpCanvas);
+            UGUIComponent.Instance.InVisibilityUI(UIType.StallUpOtherPlayerCanvas);
         }
 
         /// <summary>
@@ -680,6 +680,7 @@ namespace ETHotfix
             if (!toIsKnapsack || IsTargetGridOccupy(toIsKnapsack))
             {
                 ResetGridObj(originArea, fromIsKnapsack);
+                return;
             }
 
 
@@ -765,10 +766,11 @@ namespace ETHotfix
                 Vector2Int start = new Vector2Int(x, y) - originArea.Point1;
                 Vector2Int end = originArea.Point2 + start;
                 List<KnapsackGrid> grids = GetAreaGrids(x, y, end.x, end.y, isKnapsack);
-                // When the shifted area falls off the grid, curChooseArea keeps its previous
-                // value, so a drop there checks the last valid area.
+                // When the shifted area falls off the grid, the pointer counts as outside every
+                // cell, so a drop there snaps back.
                 if (grids.Count <= 0)
                 {
+                    isExitGrid = true;
                     return;
                 }
                 foreach (KnapsackGrid grid in grids)

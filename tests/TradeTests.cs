@@ -66,17 +66,17 @@ namespace Tests
             Assert.Null(this.client.ServerSaid("Arthur and Lancelot traded", before));
         }
     
-        /// <summary>A backpack cell that no item covers.</summary>
-        private static string FreeCell()
+        /// <summary>The backpack cell to drop an item of this size on, its centre over an area that no item covers.</summary>
+        private static string FreeCell(int width = 1, int height = 1)
         {
-            for (int y = 7; y >= 0; y--)
+            for (int y = 8 - height; y >= 0; y--)
             {
-                for (int x = 7; x >= 0; x--)
+                for (int x = 8 - width; x >= 0; x--)
                 {
-                    if (!GlobalDataManager.KnapsackItems.Values.Any(i => x >= i.PosInBackpackX && x < i.PosInBackpackX + i.ITEM_VALUE_X
-                            && y >= i.PosInBackpackY && y < i.PosInBackpackY + i.ITEM_VALUE_Y))
+                    if (!GlobalDataManager.KnapsackItems.Values.Any(i => x < i.PosInBackpackX + i.ITEM_VALUE_X && i.PosInBackpackX < x + width
+                            && y < i.PosInBackpackY + i.ITEM_VALUE_Y && i.PosInBackpackY < y + height))
                     {
-                        return $"{x}_{y}";
+                        return $"{x + (width - 1) / 2}_{y + (height - 1) / 2}";
                     }
                 }
             }
@@ -125,11 +125,15 @@ namespace Tests
             this.client.Click("ROLE_ELF");
             this.client.Shows("StallUpOtherPlayerCanvas");
             Assert.True(this.client.Until(() => GlobalDataManager.StallKnapsackItems.Values.SelectMany(l => l).Any(i => i.ITEM_VALUE_BUY_INTEGRAL_IN_PLAYER_SHOP == 500)));
-            this.client.Do($"drag StallUpOtherPlayerCanvas/bg/StallUpGridParent/1_1 KnapsackCanvas/Grids2/{FreeCell()}");
+            KnapsackDataItem sword = GlobalDataManager.StallKnapsackItems.Values.SelectMany(l => l).First(i => i.ITEM_VALUE_BUY_INTEGRAL_IN_PLAYER_SHOP == 500);
+            this.client.Do($"drag StallUpOtherPlayerCanvas/bg/StallUpGridParent/1_1 KnapsackCanvas/Grids2/{FreeCell(sword.ITEM_VALUE_X, sword.ITEM_VALUE_Y)}");
             this.client.Says("HintCanvas/Text", "Insufficient points");
             this.client.Do($"drag StallUpOtherPlayerCanvas/bg/StallUpGridParent/0_0 KnapsackCanvas/Grids2/{FreeCell()}");
             this.client.WaitServerSaid("Arthur bought Large Healing Potion from Lancelot for 30 points", before);
             Assert.True(this.client.Until(() => Has(110000004)));
+            // Closing the stall lets the role walk again.
+            this.client.Click("StallUpOtherPlayerCanvas/CloseBtn");
+            Assert.True(this.client.Until(() => !this.client.Visible("StallUpOtherPlayerCanvas") && GlobalDataManager.RoleCanMove));
         }
     }
 }
