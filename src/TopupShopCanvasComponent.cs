@@ -563,8 +563,9 @@ namespace ETHotfix
                     }
                     productInfo.PriceType = PriceType.INTEGRAL;
                     // Points items are added to the same list as WCoins items, so the default view
-                    // and the type tabs show both kinds together.
+                    // and the type tabs show both kinds together. They also fill the points list.
                     allSyceeProduct.Add(productInfo);
+                    allIntegralProduct.Add(productInfo);
                 }
             }
 
@@ -802,7 +803,8 @@ namespace ETHotfix
                 }
                 SessionComponent.Instance.SendMessage(new Mall_Request_Redeem_Integral_36010() { SyceeNum = syseeNum });
                 // Clearing the field fires onValueChanged with empty text, which returns early.
-                // syseeNum therefore keeps its last value after a redeem.
+                // syseeNum is therefore reset here after a redeem.
+                syseeNum = 0;
                 mono.GetInputField("InputSycee").text = string.Empty;
                 IntegralTxt.text = string.Empty;
             });

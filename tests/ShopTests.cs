@@ -29,6 +29,11 @@ namespace Tests
             this.client.Click("TopupShopCanvas/BuyHintMessage/Image/Button_Buy");
             this.client.Says("HintCanvas/Mall/Text", ErrorCode.ERROR_SYCEE_SHORTAGE.GetString());
             Assert.Null(this.client.ServerSaid("Arthur bought Black Horse Horn", before));
+
+            // The points tab lists only what points buy.
+            this.client.Click("TopupShopCanvas/Background/Component/Img_jifen");
+            Assert.True(this.client.Until(() => Player.Program.Find(Goods + "[Black Horse Horn]") == null));
+            Assert.NotNull(Player.Program.Find(Goods + "[Large Healing Potion x10]"));
         }
 
         [Fact, Order(851)]
