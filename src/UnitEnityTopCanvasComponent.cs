@@ -292,9 +292,9 @@ namespace ETHotfix
         }
 
         /// <summary>
-        /// Runs every frame and overrides event-driven visibility: the slider object is forced off
-        /// each frame, non-monsters always show text, and monsters show the level line only while
-        /// selected.
+        /// Runs every frame and overrides event-driven visibility: the slider object is shown only
+        /// for a selected other player whose bar has been set and is off otherwise, non-monsters
+        /// always show text, and monsters show the level line only while selected.
         /// </summary>
         public void Update()
         {
@@ -304,7 +304,9 @@ namespace ETHotfix
             }
             if (sldHeamlStand != null)
             {
-                sldHeamlStand.gameObject.SetActive(false);
+                var selected = GlobalDataManager.currSelectEntity;
+                bool showBar = sldHeamlStand.enabled && GlobalDataManager.BattleModel != BattleMode.PEACE && selected != null && selected.Id == entity.Id && entity is RoleEntity && UnitEntityComponent.Instance.LocalRole != null && entity.Id != UnitEntityComponent.Instance.LocalRole.Id;
+                sldHeamlStand.gameObject.SetActive(showBar);
             }
             if (!(entity is MonsterEntity))
             {
