@@ -207,6 +207,8 @@ namespace ETHotfix
 				return unit;
 			}
 
+			mindDis = 18;
+			unitID = -1;
 			//没有之前选中的怪
 			foreach (var entity in units.Values.ToList())
 			{
@@ -246,8 +248,8 @@ namespace ETHotfix
 						}
 					}
 
-					// mindDis and unitID are fields that are never reset here, so the nearest
-					// distance found stays as the bar for later calls; with the initial 18, a unit
+					// mindDis and unitID are fields reset before each scan, so the nearest
+					// distance found is the bar within this call; with the initial 18, a unit
 					// at 12 nodes sets mindDis to 12 and a later unit at 14 is not chosen.
 					if(entity.curNode != null)
 					{
@@ -284,7 +286,7 @@ namespace ETHotfix
 					}
 				}
 			}
-			// unitID may name a unit picked in an earlier call; this lookup returns it only if it
+			// unitID names the unit picked in this scan; this lookup returns it only if it
 			// is still registered.
 			if (units.ContainsKey(unitID))
 			{
