@@ -13,6 +13,7 @@ namespace ETHotfix {
             public static Vector3 GetGroundPoint(float x, float z, float hOff = 0f) {
                 pos.x = x;
                 pos.z = z;
+                pos.y = 1f;
                 ray.x = x;
                 ray.z = z;
                 // RaycastAll gives no ordering of its hits, hence the search for the largest y
