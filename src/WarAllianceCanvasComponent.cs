@@ -41,11 +41,11 @@ namespace ETHotfix
         {
             if (Dragged)
             {
-                // The content rect's y position compared with the viewport height decides "at
+                // The scroll rect's vertical normalized position reaching 0 decides "at
                 // bottom". Only the transition matters, so staying at the bottom does not fire
                 // again until the content first scrolls back above it.
-                bool newValue = Content.GetComponent<RectTransform>().rect.position.y >
-                    Viewport.GetComponent<RectTransform>().rect.size.y;
+                bool newValue = Viewport.GetComponent<ScrollRect>().verticalNormalizedPosition <=
+                    0f;
                 // Edge-triggered: the action runs only when the state flips to true, not on every
                 // frame spent at the bottom.
                 if (newValue != DragToBottom)
