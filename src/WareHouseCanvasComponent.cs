@@ -738,6 +738,7 @@ namespace ETHotfix
                     PageList[page - 1].Add(clone);
                 }
             }
+            this.ChangeHousePage(curPage);
             // With zero pages PageList is empty, and indexing page 1 would throw.
             if (PageList.Count > curPage - 1)//服务器发送的数据格式超出前端设置
             {
@@ -850,12 +851,16 @@ namespace ETHotfix
             curChooseArea.UID = originArea.UID;
             // isKnapsack and x, y come from the cell where the drag began. chooseIsKnapsck was
             // last set by OnPointerEnter and names the panel under the pointer. A
-            // backpack-to-backpack drop matches no branch, so only the drag state is reset.
+            // backpack-to-backpack drop moves the item inside the backpack.
             if (isKnapsack)//从背包开始拖拽
             {
                 if (!chooseIsKnapsck)//背包物品拖动到仓库
                 {
                     KnapsckToHouse();
+                }
+                else
+                {
+                    KnapsckToKnapsck();
                 }
             }
             else
@@ -1042,9 +1047,10 @@ namespace ETHotfix
                 Vector2Int endGrid = originArea.Point2 + offset1;
                 var ss = GetAreaGrids(startX, startY, endGrid.x, endGrid.y, isKnapsack);
                 // If the area does not fit, curChooseArea keeps its previous value from the last
-                // cell that fit.
+                // cell that fit, and the pointer counts as outside every cell.
                 if (ss.Count <= 0)
                 {
+                    isExitGrid = true;
                     return;
                 }
                 foreach (var item in ss)
