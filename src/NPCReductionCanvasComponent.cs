@@ -310,8 +310,12 @@ namespace ETHotfix
                 Vector2Int area2 = origiArea.Point2 + dirVec;
 
                 List<KnapsackGrid> readGrids = GetAreaGrids(x, y, area2.x, area2.y, isKnapsack);
-                // Footprint off the grid: no highlight and curChooseArea keeps its previous value.
-                if (readGrids.Count <= 0) return;
+                // Footprint off the grid: no highlight, and the pointer counts as outside every cell.
+                if (readGrids.Count <= 0)
+                {
+                    isExitGrid = true;
+                    return;
+                }
                 foreach (KnapsackGrid grid in readGrids)
                 {
                     grid.ReadyColor();
