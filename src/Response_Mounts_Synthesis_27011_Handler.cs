@@ -59,7 +59,7 @@ namespace ETHotfix
                                 c.RemoveItemByUID(message.DeletedItemUUID[i]);
                             }
 
-                            if (message.OperationState == 0)
+                            if (message.OperationState == 0 && message.AddedItem != null)
                             {
                                 Struct_ItemInNpc_Status item = message.AddedItem;
                                 

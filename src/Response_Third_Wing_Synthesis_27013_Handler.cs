@@ -77,7 +77,7 @@ namespace ETHotfix
                                 }
 
                                 //添加合成出的新物品
-                                if (message.OperationState == 0)
+                                if (message.OperationState == 0 && message.AddedItem != null)
                                 {
                                     Struct_ItemInNpc_Status tmp = message.AddedItem;
 
