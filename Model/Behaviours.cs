@@ -317,7 +317,12 @@ namespace ETModel
 
         public void AddEnteraction(Action<Transform> action) => this.enterActions += action;
         public void AddLeaveaction(Action<Transform> action) => this.leaveActions += action;
-        public void RenoveEnteraction(Action<Transform> action) => this.enterActions -= action;
+        /// <summary>Takes the action off the area, whether it was added for entering or for leaving.</summary>
+        public void RenoveEnteraction(Action<Transform> action)
+        {
+            this.enterActions -= action;
+            this.leaveActions -= action;
+        }
 
         public void Enter(Transform who) => this.enterActions?.Invoke(who);
         public void Leave(Transform who) => this.leaveActions?.Invoke(who);

@@ -136,8 +136,8 @@ namespace ETHotfix
                 return;
             }
             base.Dispose();
-            // Both handlers are removed through RenoveEnteraction, though the leave handler was
-            // added with AddLeaveaction.
+            // Both handlers are removed through RenoveEnteraction, which takes an action off
+            // either list.
             SimpleSingleton<TriggerEvent>.Instance.RenoveEnteraction(SiegeCitySitThrone);
             SimpleSingleton<TriggerEvent>.Instance.RenoveEnteraction(SiegeCityLeaveThrone);
         }
