@@ -2246,10 +2246,7 @@ namespace ETHotfix
         /// </summary>
         public override void Dispose()
         {
-            if (isDroped)
-            {
-                isDroped = false;
-            }
+            isDroped = false;
             base.Dispose();
             ClearAll();
         }

@@ -32,12 +32,8 @@ namespace ETHotfix
                                 var petUI = UGUIComponent.Instance.GetUI("PetCanvas");
                                 var mainUI = UGUIComponent.Instance.GetUI("MainCanvas");
 
-                                if (petUI == null)
-                                {
-                                    // If the pet canvas was never created, there is no
-                                    // selection to update on it.
-                                }
-                                else if (petUI.Panel.activeSelf)
+                                // A pet canvas that was never created has no selection to update.
+                                if (petUI != null && petUI.Panel.activeSelf)
                                 {
                                     // The index into the owner's list is used as the pet canvas's
                                     // selection index.
