@@ -93,7 +93,7 @@ namespace ETHotfix
         /// <summary>
         /// Picks a walkable neighbour of lastNode roughly toward targetNode when the direct step is
         /// blocked, trying four candidates per direction in a fixed order. Returns null if lastNode
-        /// equals targetNode or every candidate is blocked.
+        /// equals targetNode or every candidate is blocked or off the grid.
         /// </summary>
         public AstarNode GetCanMoveAstarNode(AstarNode lastNode, AstarNode targetNode)
         {
@@ -103,123 +103,122 @@ namespace ETHotfix
             // Both axes positive: try +x, then +z, then the two sideways diagonals.
             if (x > 0 && z > 0)
             {
-                // GetNode returns null outside the grid, so isWalkable here throws near the edge.
                 node = GetNode(lastNode.x + 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x == 0 && z > 0)
             {
                 node = GetNode(lastNode.x + 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x < 0 && z > 0)
             {
                 node = GetNode(lastNode.x, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x < 0 && z == 0)
             {
                 node = GetNode(lastNode.x - 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x < 0 && z < 0)
             {
                 node = GetNode(lastNode.x, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x == 0 && z < 0)
             {
                 node = GetNode(lastNode.x - 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x > 0 && z < 0)
             {
                 node = GetNode(lastNode.x + 1, lastNode.z);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x - 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
             else if (x > 0 && z == 0)
             {
                 node = GetNode(lastNode.x + 1, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x + 1, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x, lastNode.z + 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
                 node = GetNode(lastNode.x, lastNode.z - 1);
-                if (node.isWalkable)
+                if (node != null && node.isWalkable)
                     return node;
             }
 
