@@ -14,9 +14,12 @@ namespace ETHotfix
            
             entity?.GetComponent<UnitEnityTopCanvasComponent>()?
                      .SetPost(0, 0, entity.RoleName);
-            // This line runs for any quitting player, not only the local one, and expects the clan
-            // NPC canvas to exist.
-            UGUIComponent.Instance.GetUI("JiaZuNPCCanvas").GetComponent<JiaZuNPCCanvasComponent>().ExitFamily();
+            // Only the local player's own quit resets the clan panel state; that quit is sent from
+            // the clan NPC canvas, so the canvas exists.
+            if (message.EntityUUID == UnitEntityComponent.Instance.LocalRole.Id)
+            {
+                UGUIComponent.Instance.GetUI("JiaZuNPCCanvas").GetComponent<JiaZuNPCCanvasComponent>().ExitFamily();
+            }
         }
     }
 }
