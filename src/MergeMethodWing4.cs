@@ -34,6 +34,7 @@ namespace ETHotfix
             }
             else
             {
+                IsCanMerge = false;
                 AddTextNotExist("Bùa may mắn (+10% tỷ lệ, tùy chọn)");
             }
 
