@@ -72,7 +72,7 @@ namespace ETHotfix
     {
         protected override void Run(ETModel.Session session, Response_Add_Trade_Item_24209 message)
         {
-            if (message.Error == 0)
+            if (message.Error != 0)
             {
                 UGUIComponent.Instance.VisibleUI(UIType.HintCanvas, message.Message);
             }

@@ -42,7 +42,10 @@ namespace Tests
             this.client.Click("SelectOtherPlayerCanvas/joinZhanmengBtn");
             this.client.Shows("ExchangeCanvas");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(10010001)} ExchangeCanvas(Clone)/MyGridParent/1_0");
-            this.client.Says("HintCanvas/Text", "Item added");
+            // An add the server refuses tells its reason.
+            new Response_Add_Trade_Item_24209Handler().Handle(SessionComponent.Instance.Session_Game.session,
+                    new Response_Add_Trade_Item_24209 { Error = (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST, Message = "No such item" });
+            this.client.Says("HintCanvas/Text", "No such item");
             this.client.Click("KnapsackCanvas/CloseBtn");
             this.client.Says("HintCanvas/Text", "Please remove the items from the panel before closing");
             this.client.Do("drag ExchangeCanvas(Clone)/MyGridParent/1_0 KnapsackCanvas/Grids2/7_5");

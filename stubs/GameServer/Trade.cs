@@ -190,7 +190,7 @@ namespace GameServer
                 Trade trade = this.TradeOf(c.Role);
                 Item item = c.Role.Backpack.FirstOrDefault(i => i.Id == m.AddedItemUuid);
                 bool ok = trade != null && item != null && !trade.Items[trade.SideOf(c.Role)].Contains(item);
-                c.Send(new Response_Add_Trade_Item_24209 { AddedItemUuid = m.AddedItemUuid, PosX = m.PosX, PosY = m.PosY, Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST, Message = ok ? "Item added" : "" });
+                c.Send(new Response_Add_Trade_Item_24209 { AddedItemUuid = m.AddedItemUuid, PosX = m.PosX, PosY = m.PosY, Error = ok ? 0 : (int)ErrorCode.ERROR_ITEM_DOES_NOT_EXIST, Message = ok ? "" : "No such item" });
                 if (ok)
                 {
                     this.Offer(trade, c.Role, item, m.PosX, m.PosY);
