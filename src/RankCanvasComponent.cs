@@ -79,9 +79,9 @@ namespace ETHotfix
                         if (!rankinfo.activeSelf)
                         {
                             rankinfo.SetActive(true);
-                            rankinfo.transform.Find("rank").GetComponent<Text>().text = (i + 1).ToString();
-                            rankinfo.transform.Find("name").GetComponent<Text>().text = data.key[i].Account.ToString();
                         }
+                        rankinfo.transform.Find("rank").GetComponent<Text>().text = (i + 1).ToString();
+                        rankinfo.transform.Find("name").GetComponent<Text>().text = data.key[i].Account.ToString();
 
                     }
                     catch (Exception e)
