@@ -56,13 +56,17 @@ namespace ETHotfix
                         }
                         else
                         {
-                            // Every non-pet here is treated as a role. Only the weapon is redrawn,
-                            // not the shield.
+                            // Every non-pet here is treated as a role. The weapon and the shield
+                            // are redrawn, as on entering.
                             var bodyComponent = unitEntity.GetComponent<RoleBodyComponent>();
                             bodyComponent.Remote_IsSafeArea = false;
                             if (bodyComponent.Remote_WeaponIndex != -1)
                             {
                                 bodyComponent.SetRemoteWeapon(bodyComponent.Remote_WeaponIndex, bodyComponent.Remote_WeaponLevel);
+                            }
+                            if (bodyComponent.Remote_ShieldIndex != -1)
+                            {
+                                bodyComponent.SetRemoteShield(bodyComponent.Remote_ShieldIndex, bodyComponent.Remote_ShieldLevel);
                             }
                             bodyComponent.UpdateSafeAraAnim();
                         }
