@@ -7,8 +7,8 @@ using UnityEngineExtend = ETModel.UnityEngineExtend;
 namespace ETHotfix
 {
 	/// <summary>
-	/// Adds or overwrites each entity's mount index. SockMountDict is keyed by mount index, so two
-	/// entities on the same mount share one decoration id.
+	/// Adds or overwrites each entity's mount index and its mount's decoration id, both keyed by
+	/// the entity.
 	/// </summary>
 	[MessageHandler]
 	public class Brocast_Other_Entity_To_Ride_The_Mounts_33200Handler : AMHandler<Brocast_Other_Entity_To_Ride_The_Mounts_33200>
@@ -21,12 +21,12 @@ namespace ETHotfix
 				if (GlobalDataManager.MountsInfoDict.ContainsKey(single.EntityUUID))
 				{
 					GlobalDataManager.MountsInfoDict[single.EntityUUID] = single.MountsIndex;
-					GlobalDataManager.SockMountDict[single.MountsIndex] = single.SockId;
+					GlobalDataManager.SockMountDict[single.EntityUUID] = single.SockId;
 				}
 				else
 				{
 					GlobalDataManager.MountsInfoDict.Add(single.EntityUUID, single.MountsIndex);
-					GlobalDataManager.SockMountDict[single.MountsIndex] = single.SockId;
+					GlobalDataManager.SockMountDict[single.EntityUUID] = single.SockId;
 				}
 			}
 		}
@@ -82,9 +82,9 @@ namespace ETHotfix
 			}
 
 			//加载装饰
-			if (GlobalDataManager.SockMountDict[mountsConfigID] != 0)
+			if (GlobalDataManager.SockMountDict[roleUUID] != 0)
 			{
-				var configEquip = ConfigComponent.Instance.GetItem<Config_Equipment>(GlobalDataManager.SockMountDict[mountsConfigID]);
+				var configEquip = ConfigComponent.Instance.GetItem<Config_Equipment>(GlobalDataManager.SockMountDict[roleUUID]);
 				GameObject parent = ResourcesComponent.Instance.LoadGameObject(configEquip.ResName.ToABExtension(), configEquip.ResName);
 				//设置不显示到世界
 				UnityEngineExtend.SubWorld(parent,false);
