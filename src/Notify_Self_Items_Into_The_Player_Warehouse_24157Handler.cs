@@ -22,7 +22,7 @@ namespace ETHotfix
                     }
                 }
                 // A new object is made even when the UUID exists, and the old one is replaced
-                // without being disposed. Item level is not copied here.
+                // without being disposed.
                 KnapsackDataItem it = ObjectFactory.CreateWithId<KnapsackDataItem>(item.ItemUID);
                 it.ConfigId = item.Index;
                 it.PosInBackpackX = item.PosInBackpackX;
@@ -31,6 +31,7 @@ namespace ETHotfix
                 it.ITEM_VALUE_X = item.GridX;
                 it.ITEM_VALUE_Y = item.GridY;
                 it.ITEM_VALUE_QUANTITY = item.Quantity;
+                it.ITEM_VALUE_LEVEL = item.ItemLevel;
                 if (index == -1)
                 {
                     GlobalDataManager.WareHouseItems.Add(it);
