@@ -722,7 +722,7 @@ namespace ETHotfix
                 case "item_0":
                     // The gem in item_0 decides which result is previewed, through the
                     // YingZhiShiDic mapping.
-                    if (YingZhiShiDic.ContainsKey(currentdataItem.ConfigId))
+                    if (YingZhiShiDic.ContainsKey(currentdataItem.ConfigId) && !InlayItem.ContainsKey(go.name))
                     {
                         nowShowItemId = YingZhiShiDic[currentdataItem.ConfigId];
                         SetItemIcon(currentdataItem, go.transform);
@@ -770,8 +770,9 @@ namespace ETHotfix
             {
                 case "item_0":
                     // Reading the sockets of the equipment fills IsOwnOption, and item_1 is then
-                    // checked against it, so the equipment has to be placed before the gem.
-                    if (currentdataItem.IsInlayItem())
+                    // checked against it, so the equipment has to be placed before the gem. A
+                    // filled slot keeps its item, so another one changes nothing.
+                    if (currentdataItem.IsInlayItem() && !InlayItem.ContainsKey(go.name))
                     {
                         //宝石属性IsOwnOption
                         IsOwnOption.Clear();
@@ -929,7 +930,7 @@ namespace ETHotfix
             switch (go.name)
             {
                 case "item_0":
-                    if (currentdataItem.IsInlayItem())
+                    if (currentdataItem.IsInlayItem() && !InlayItem.ContainsKey(go.name))
                     {
                         Struct_Item_Option tenItemAttr = GlobalDataManager.EquipmentAttr[currentdataItem.UUID];
                         //关闭没有镶嵌物品的Toggle
@@ -1018,7 +1019,7 @@ namespace ETHotfix
             switch (go.name)
             {
                 case "item_0":
-                    if (YingGuanGems.Contains(currentdataItem.ConfigId))
+                    if (YingGuanGems.Contains(currentdataItem.ConfigId) && !InlayItem.ContainsKey(go.name))
                     {
                         curenLeve = currentdataItem.ITEM_VALUE_LEVEL;
                         nowShowItemId = currentdataItem.ConfigId;
@@ -1137,7 +1138,7 @@ namespace ETHotfix
                     // The preview depends on how many excellent options the item has: 2 or 3 gives
                     // ZhufuGem, 4 or 5 gives LinhubnGem, 6 or more gives ShengmingGem. Items with
                     // fewer than 2 are refused.
-                    if (currentdataItem.ITEM_VALUE_EXCELLENT == 1 && currentdataItem.HasOptionExcellent())
+                    if (currentdataItem.ITEM_VALUE_EXCELLENT == 1 && currentdataItem.HasOptionExcellent() && !InlayItem.ContainsKey(go.name))
                     {
                         int xx = GlobalDataManager.EquipmentAttr[currentdataItem.UUID].OptionExcellent.count;
                         if (xx >= 2)

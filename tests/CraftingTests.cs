@@ -154,6 +154,23 @@ namespace Tests
             Assert.True(fruit.CanUseThisMerge());
             Assert.False(fruit.CanMerge());
             Assert.False(new MergeMethodGuoShi().Init(new List<KnapsackDataItem> { chaos, creation, bless }).CanUseThisMerge());
+
+            // The Garuda feather takes one +10% lucky charm at most: two refuse the merge.
+            KnapsackDataItem wing = Item(22031, level: 13);
+            wing.ITEM_VALUE_OPT_LEVEL = 4;
+            List<KnapsackDataItem> feather = new List<KnapsackDataItem> { wing, Item(23173) };
+            foreach (long bundle in new[] { KnapsackStaticData.ITEM_ID_MAYA_GEMS_GROUP, KnapsackStaticData.ITEM_ID_SOUL_GEMS_GROUP, KnapsackStaticData.ITEM_ID_BLESSING_GEM_GROUP, KnapsackStaticData.ITEM_ID_CREATE_GEMS_GROUP })
+            {
+                KnapsackDataItem jewels = Item(bundle);
+                jewels.ITEM_VALUE_QUANTITY = 30;
+                feather.Add(jewels);
+            }
+            MergeMethod garuda = new MergeJiaLuDaZhiYu().Init(feather.Append(Item(24200)).ToList());
+            Assert.True(garuda.CanUseThisMerge() && garuda.CanMerge());
+            Assert.Equal(15, garuda.SuccessRate);
+            garuda = new MergeJiaLuDaZhiYu().Init(feather.Append(Item(24200)).Append(Item(24200)).ToList());
+            Assert.True(garuda.CanUseThisMerge());
+            Assert.False(garuda.CanMerge());
         }
 
         [Fact, Order(303)]
@@ -341,9 +358,11 @@ namespace Tests
                 this.client.Server("give Arthur 22118");
             }
             this.client.Server("gold Arthur 10000000");
+            this.client.Server("give Arthur 22057");
             Assert.True(this.client.Until(() => GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22118) == 4
-                    && GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 1) >= 2 && Gold >= 10000000));
-            KnapsackDataItem[] gems = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22057).Take(2).ToArray();
+                    && GlobalDataManager.KnapsackItems.Values.Count(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 1) >= 2 && Gold >= 10000000
+                    && GlobalDataManager.KnapsackItems.Values.Any(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 0)));
+            KnapsackDataItem[] gems = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 1).Take(2).ToArray();
             KnapsackDataItem[] runes = GlobalDataManager.KnapsackItems.Values.Where(i => i.ConfigId == 22118).ToArray();
             this.OpenInlay("btn_UpGradetYingGuangGems");
             // No rune before the gem to raise: its level tells how many are needed.
@@ -352,6 +371,9 @@ namespace Tests
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(gems[0])} InlayCanvas/UpGradetYingGuangGems/Items/item_0");
             Assert.StartsWith("<color=blue>Yêu cầu vàng:10000000 (", this.client.Text("InlayCanvas/UpGradetYingGuangGems/Txt_Info"));
             Assert.EndsWith("Tỷ lệ thành công: 70 % </color>", this.client.Text("InlayCanvas/UpGradetYingGuangGems/Txt_Info"));
+            // Another gem dropped on the filled slot changes nothing: the level and cost stay the first gem's.
+            this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(GlobalDataManager.KnapsackItems.Values.First(i => i.ConfigId == 22057 && i.ITEM_VALUE_LEVEL == 0))} InlayCanvas/UpGradetYingGuangGems/Items/item_0");
+            Assert.StartsWith("<color=blue>Yêu cầu vàng:10000000 (", this.client.Text("InlayCanvas/UpGradetYingGuangGems/Txt_Info"));
             this.client.Says("InlayCanvas/UpGradetYingGuangGems/Items/item_2/txt", "<color=red>0/4</color>");
             this.client.Do($"drag KnapsackCanvas/Grids2/{Cell(gems[1])} InlayCanvas/UpGradetYingGuangGems/Items/item_1");
             foreach (KnapsackDataItem rune in runes)
